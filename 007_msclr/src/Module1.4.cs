@@ -1,0 +1,1458 @@
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Treats the first 8 bytes at _Left as a stored pointer and returns true when it is zero. The
+    /// second argument is ignored.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vfj(std.ei* _Left, void* __unnamed001)
+    {
+        // Reads the field as a 64-bit value, which assumes 64-bit pointers.
+        return *(long*)_Left == 0L;
+    }
+
+    /// <summary>
+    /// Returns the csVector pointer held in the first field of a. The pointer itself is returned,
+    /// not a copy of the vector.
+    /// </summary>
+    internal static unsafe csVector* vfk(std.ei* a)
+    {
+        return *(csVector**)a;
+    }
+
+    internal static unsafe std.ex* vfn(std.ex* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ex* vfo(std.ex* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ex* vfp(std.ex* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    /// <summary>
+    /// Reinterprets the container pointer as its allocator type before copying [_First, _Last) to
+    /// _Dest. This relies on the allocator sitting at offset 0.
+    /// </summary>
+    internal static unsafe std.ex* vft(std.ob* a, std.ex* _First, std.ex* _Last, std.ex* _Dest)
+    {
+        return wrx(_First, _Last, _Dest, (std.wl*)a);
+    }
+
+    internal static unsafe std.wi* vfu(std.wi* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.ox* vfw(std.ox* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Ignores both arguments and returns false unconditionally. The other two-argument bool
+    /// helpers of this form behave the same way.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vfx(std.wp* A_0, std.wp* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.ox* vfz(std.ox* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.ox* vga(std.ox* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.wp* vgb(std.wp* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.oy* vge(std.oy* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vgf(std.ws* A_0, std.ws* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.oy* vgh(std.oy* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.oy* vgi(std.oy* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ws* vgj(std.ws* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.oz* vgm(std.oz* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pb* vgq(std.pb* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vgr(std.wv* A_0, std.wv* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.pb* vgt(std.pb* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pb* vgu(std.pb* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.wv* vgv(std.wv* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.xb* vgz(std.xb* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pc* vha(std.pc* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vhb(std.xd* A_0, std.xd* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.pc* vhd(std.pc* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pc* vhe(std.pc* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.xd* vhf(std.xd* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ey* vhi(std.ey* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pd* vhl(std.pd* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vhm(std.xh* A_0, std.xh* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.pd* vho(std.pd* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pd* vhp(std.pd* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.xh* vhq(std.xh* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pe* vht(std.pe* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vhu(std.xk* A_0, std.xk* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.pe* vhw(std.pe* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pe* vhx(std.pe* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.xk* vhy(std.xk* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pf* vic(std.pf* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vid(std.xn* A_0, std.xn* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.pf* vif(std.pf* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pf* vig(std.pf* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.xn* vih(std.xn* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ny* vik(std.ny* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pg* vin(std.pg* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vio(std.xq* A_0, std.xq* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.pg* viq(std.pg* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pg* vir(std.pg* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.xq* vis(std.xq* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ph* viv(std.ph* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool viw(std.xt* A_0, std.xt* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.ph* viy(std.ph* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.ph* viz(std.ph* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.xt* vja(std.xt* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pi* vjd(std.pi* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pj* vjg(std.pj* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vjh(std.xw* A_0, std.xw* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.pj* vjj(std.pj* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pj* vjk(std.pj* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.xw* vjl(std.xw* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pk* vjo(std.pk* _Val)
+    {
+        return _Val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vjp(std.wy* A_0, std.wy* A_1)
+    {
+        return false;
+    }
+
+    internal static unsafe std.pk* vjr(std.pk* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pk* vjs(std.pk* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.wy* vjt(std.wy* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.fa* vjw(std.fa* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.pl* vjz(std.pl* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.yb* vkd(std.yb* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.nv* vkh(std.nv* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.es* vkj(std.es* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.nu* vkm(std.nu* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ns* vko(std.ns* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.nm* vkq(std.nm* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// A default forward_iterator_tag is passed only to pick the forward-iterator overload of wuy.
+    /// The tag carries no data.
+    /// </summary>
+    internal static unsafe void vkr(std.nm* a, apiObjInf* _First, apiObjInf* _Last)
+    {
+        std.forward_iterator_tag _Tag;
+        wuy(a, _First, _Last, _Tag);
+    }
+
+    internal static unsafe std.nm* vks(std.nm* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.nm* vkt(std.nm* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.zb* vku(std.zb* _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Same offset-0 allocator cast before the range copy.
+    /// </summary>
+    internal static unsafe apiObjInf* vkw(std.nm* a, apiObjInf* _First, apiObjInf* _Last, apiObjInf* _Dest)
+    {
+        return wvb(_First, _Last, _Dest, (std.zb*)a);
+    }
+
+    internal static unsafe std.pv* vkx(std.pv* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Tag is passed only to select the forward-iterator overload of wvf.
+    /// </summary>
+    internal static unsafe void vky(std.pv* a, csVector* _First, csVector* _Last)
+    {
+        std.forward_iterator_tag _Tag;
+        wvf(a, _First, _Last, _Tag);
+    }
+
+    internal static unsafe std.pv* vkz(std.pv* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.pv* vla(std.pv* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ze* vlb(std.ze* _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Same offset-0 allocator cast before the range copy.
+    /// </summary>
+    internal static unsafe csVector* vld(std.pv* a, csVector* _First, csVector* _Last, csVector* _Dest)
+    {
+        return wvi(_First, _Last, _Dest, (std.ze*)a);
+    }
+
+    /// <summary>
+    /// Equality is decided by the first 8 bytes of each object, the stored handle values, not by
+    /// what they point to. Two handles to equal but distinct nodes compare unequal.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vlf(boost.multi_index.detail.pw* x, boost.multi_index.detail.pw* y)
+    {
+        return *(long*)x == *(long*)y;
+    }
+
+    internal static unsafe objMetaData* vlg(objMetaData* o)
+    {
+        return o;
+    }
+
+    /// <summary>
+    /// Same handle-identity comparison as vlf: only the first 8 bytes are compared.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vlh(boost.multi_index.detail.pz* x, boost.multi_index.detail.pz* y)
+    {
+        return *(long*)x == *(long*)y;
+    }
+
+    /// <summary>
+    /// Returns a unchanged. The allocator b is accepted only for signature compatibility.
+    /// </summary>
+    internal static unsafe boost.ajg* vli(boost.ajg* a, std.afn* b)
+    {
+        return a;
+    }
+
+    internal static unsafe std.zk* vlj(std.zk* a, std.afn* _Al2)
+    {
+        return a;
+    }
+
+    internal static unsafe std.aab* vll(std.aab* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe float* vlm(float* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe float* vln(float* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe float* vlo(float* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    /// <summary>
+    /// Copies one float from a into _Ptr. The allocator argument is unused, and both pointers must
+    /// be valid.
+    /// </summary>
+    internal static unsafe void vlp(std.aag* __unnamed000, float* _Ptr, float* a)
+    {
+        *_Ptr = *a;
+    }
+
+    internal static unsafe std.aag* vlr(std.aag* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.od* vlt(std.od* _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Same offset-0 allocator cast before the range copy.
+    /// </summary>
+    internal static unsafe float* vlu(std.od* a, float* _First, float* _Last, float* _Dest)
+    {
+        return wvo(_First, _Last, _Dest, (std.aag*)a);
+    }
+
+    internal static unsafe std.ne* vlw(std.ne* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Tag is passed only to select the forward-iterator overload of wvu.
+    /// </summary>
+    internal static unsafe void vlx(std.ne* a, int* _First, int* _Last)
+    {
+        std.forward_iterator_tag _Tag;
+        wvu(a, _First, _Last, _Tag);
+    }
+
+    internal static unsafe int* vly(int* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe int* vlz(int* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    /// <summary>
+    /// Copies one int from a into _Ptr. The allocator argument is unused, and both pointers must be
+    /// valid.
+    /// </summary>
+    internal static unsafe void vma(std.zh* __unnamed000, int* _Ptr, int* a)
+    {
+        *_Ptr = *a;
+    }
+
+    internal static unsafe std.ne* vmc(std.ne* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.ne* vmd(std.ne* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.zh* vme(std.zh* _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Same offset-0 allocator cast before the range copy.
+    /// </summary>
+    internal static unsafe int* vmg(std.ne* a, int* _First, int* _Last, int* _Dest)
+    {
+        return wvx(_First, _Last, _Dest, (std.zh*)a);
+    }
+
+    internal static unsafe std.nt* vmh(std.nt* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.mi* vmj(std.mi* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.nq* vml(std.nq* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe sbyte* vmo(sbyte* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe std.lo* vmp(std.lo* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.lo* vmq(std.lo* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.lo* vmr(std.lo* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.aaq* vms(std.aaq* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.rm* vmu(std.rm* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Same handle-identity comparison: only the first 8 bytes are compared.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool vmv(boost.multi_index.detail.wa* x, boost.multi_index.detail.wa* y)
+    {
+        return *(long*)x == *(long*)y;
+    }
+
+    internal static unsafe SecDrafter_PlateSegmentDB* vmw(SecDrafter_PlateSegmentDB* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe cDPSPlateSegment* vmx(cDPSPlateSegment* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Intentionally empty. These allocator values hold no state, so there is nothing to exchange.
+    /// The other empty two-argument helpers follow the same rule.
+    /// </summary>
+    internal static unsafe void vna(std.wp* _Left, std.wp* _Right)
+    {
+    }
+
+    internal static unsafe void vnb(std.wp* _Left, std.wp* _Right)
+    {
+    }
+
+    internal static unsafe std.abp* vnc(std.abp* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.abp* vnd(std.abp* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Exchanges two pointer slots in place. Only the addresses move, so ownership moves with the
+    /// slot and nothing is freed or copied. Both arguments must be valid and may be the same slot.
+    /// </summary>
+    internal static unsafe void vne(std.abo** _Left, std.abo** _Right)
+    {
+        std.abo* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vnf(std.ws* _Left, std.ws* _Right)
+    {
+    }
+
+    internal static unsafe void vng(std.ws* _Left, std.ws* _Right)
+    {
+    }
+
+    internal static unsafe std.abt* vnh(std.abt* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.abt* vni(std.abt* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vnj(std.abr** _Left, std.abr** _Right)
+    {
+        std.abr* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vnk(std.wv* _Left, std.wv* _Right)
+    {
+    }
+
+    internal static unsafe void vnl(std.wv* _Left, std.wv* _Right)
+    {
+    }
+
+    internal static unsafe void vnm(std.wy* _Left, std.wy* _Right)
+    {
+    }
+
+    internal static unsafe void vnn(std.wy* _Left, std.wy* _Right)
+    {
+    }
+
+    internal static unsafe void vno(std.xd* _Left, std.xd* _Right)
+    {
+    }
+
+    internal static unsafe void vnp(std.xd* _Left, std.xd* _Right)
+    {
+    }
+
+    internal static unsafe std.abw* vnq(std.abw* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.abw* vnr(std.abw* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vns(std.abv** _Left, std.abv** _Right)
+    {
+        std.abv* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe std.xb* vnt(std.xb* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vnu(std.xa** _Left, std.xa** _Right)
+    {
+        std.xa* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vnv(std.xh* _Left, std.xh* _Right)
+    {
+    }
+
+    internal static unsafe void vnw(std.xh* _Left, std.xh* _Right)
+    {
+    }
+
+    internal static unsafe void vnx(std.xk* _Left, std.xk* _Right)
+    {
+    }
+
+    internal static unsafe void vny(std.xk* _Left, std.xk* _Right)
+    {
+    }
+
+    internal static unsafe std.acd* vnz(std.acd* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.acd* voa(std.acd* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vob(std.acc** _Left, std.acc** _Right)
+    {
+        std.acc* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe std.acg* voc(std.acg* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.acg* vod(std.acg* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void voe(std.acf** _Left, std.acf** _Right)
+    {
+        std.acf* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vof(std.xn* _Left, std.xn* _Right)
+    {
+    }
+
+    internal static unsafe void vog(std.xn* _Left, std.xn* _Right)
+    {
+    }
+
+    internal static unsafe std.acj* voh(std.acj* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.acj* voi(std.acj* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void voj(std.aci** _Left, std.aci** _Right)
+    {
+        std.aci* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vok(std.xq* _Left, std.xq* _Right)
+    {
+    }
+
+    internal static unsafe void vol(std.xq* _Left, std.xq* _Right)
+    {
+    }
+
+    internal static unsafe void vom(std.xt* _Left, std.xt* _Right)
+    {
+    }
+
+    internal static unsafe void von(std.xt* _Left, std.xt* _Right)
+    {
+    }
+
+    internal static unsafe std.acm* voo(std.acm* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.acm* vop(std.acm* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void voq(std.acl** _Left, std.acl** _Right)
+    {
+        std.acl* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe std.acp* vor(std.acp* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.acp* vos(std.acp* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vot(std.aco** _Left, std.aco** _Right)
+    {
+        std.aco* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vou(std.xw* _Left, std.xw* _Right)
+    {
+    }
+
+    internal static unsafe void vov(std.xw* _Left, std.xw* _Right)
+    {
+    }
+
+    internal static unsafe std.acs* vow(std.acs* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.acs* vox(std.acs* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void voy(std.acr** _Left, std.acr** _Right)
+    {
+        std.acr* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe std.abz* voz(std.abz* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.abz* vpa(std.abz* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vpb(std.aby** _Left, std.aby** _Right)
+    {
+        std.aby* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe std.yb* vpc(std.yb* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gi* vpe(std.gi* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gi* vpg(std.gi* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gi* vph(std.gi* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.yk* vpi(std.yk* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.gk* vpk(std.gk* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gk* vpm(std.gk* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gk* vpn(std.gk* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.yo* vpo(std.yo* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.gm* vpq(std.gm* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gm* vps(std.gm* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gm* vpt(std.gm* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ys* vpu(std.ys* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.go* vpw(std.go* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.go* vpy(std.go* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.go* vpz(std.go* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.yw* vqa(std.yw* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void vqc(std.zb* _Left, std.zb* _Right)
+    {
+    }
+
+    internal static unsafe void vqd(std.zb* _Left, std.zb* _Right)
+    {
+    }
+
+    internal static unsafe void vqf(std.ze* _Left, std.ze* _Right)
+    {
+    }
+
+    internal static unsafe void vqg(std.ze* _Left, std.ze* _Right)
+    {
+    }
+
+    internal static unsafe void vqi(std.zh* _Left, std.zh* _Right)
+    {
+    }
+
+    internal static unsafe void vqj(std.zh* _Left, std.zh* _Right)
+    {
+    }
+
+    /// <summary>
+    /// Loads the node pointer stored at p. p itself must not be null.
+    /// </summary>
+    internal static unsafe boost.multi_index.detail.zi* vql(boost.multi_index.detail.zi** p)
+    {
+        return *p;
+    }
+
+    internal static unsafe objMetaData* vqm(objMetaData* o)
+    {
+        return o;
+    }
+
+    /// <summary>
+    /// Loads the node pointer stored at p. p itself must not be null.
+    /// </summary>
+    internal static unsafe boost.multi_index.detail.aax* vqo(boost.multi_index.detail.aax** p)
+    {
+        return *p;
+    }
+
+    /// <summary>
+    /// Does nothing with _Ptr, so no destructor runs for the element here.
+    /// </summary>
+    internal static unsafe void vqq(std.afn* __unnamed000, objMetaData* _Ptr)
+    {
+    }
+
+    internal static unsafe std.afn* vqr(std.afn* a, std.zk* _Al2)
+    {
+        return a;
+    }
+
+    internal static unsafe std.aei* vqs(std.aei* a, std.zh* _Al2)
+    {
+        return a;
+    }
+
+    /// <summary>
+    /// Stores *_Val2 into the first 4 bytes of a and returns a. Every other argument is ignored, so
+    /// the float must sit at offset 0 of the target layout.
+    /// </summary>
+    internal static unsafe std.afy* vqt(std.afy* a, std._One_then_variadic_args_t __unnamed000, std.gd* _Val1, std._One_then_variadic_args_t* b, std.gc* _Args1, float* _Val2)
+    {
+        *(float*)a = *_Val2;
+        return a;
+    }
+
+    internal static unsafe std.gs* vqv(std.gs* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gs* vqx(std.gs* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.gs* vqy(std.gs* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.aad* vqz(std.aad* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.gu* vrc(std.gu* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe char* vre(char* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe void vrg(std.aaq* _Left, std.aaq* _Right)
+    {
+    }
+
+    internal static unsafe void vrh(std.aaq* _Left, std.aaq* _Right)
+    {
+    }
+
+    internal static unsafe char** vrj(char** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vrk(std.aan* __unnamed000, char** _Ptr)
+    {
+    }
+
+    internal static unsafe sbyte** vrl(sbyte** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vrm(std.aaq* __unnamed000, sbyte** _Ptr)
+    {
+    }
+
+    internal static unsafe std.vy* vrn(std.vy* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Copies the pointer value as a raw 8-byte word. No string data is duplicated, so both slots
+    /// then refer to the same characters.
+    /// </summary>
+    internal static unsafe void vrp(std.aaq* __unnamed000, sbyte** _Ptr, sbyte** a)
+    {
+        *(long*)_Ptr = *(long*)a;
+    }
+
+    /// <summary>
+    /// Sizes a raw allocation by request. Requests of 0x1000 (4096) bytes or more go to wxb,
+    /// smaller non-zero requests go to new, and a zero-byte request returns null without
+    /// allocating. Callers must accept null for a zero count.
+    /// </summary>
+    internal static unsafe void* vrq(ulong _Bytes)
+    {
+        // The boundary is inclusive: exactly 4096 bytes already takes the wxb path. A block must
+        // be freed by the route that matches the one that allocated it, so this threshold has to
+        // stay in step with the matching release code.
+        if (_Bytes >= 0x1000uL)
+        {
+            return wxb(_Bytes);
+        }
+        if (_Bytes != 0uL)
+        {
+            return @new(_Bytes);
+        }
+        // Reached only when _Bytes is zero.
+        return null;
+    }
+
+    internal static unsafe std.afb* vrs(std.afb* a, std.zk* _Al2)
+    {
+        return a;
+    }
+
+    /// <summary>
+    /// Frees a node with an explicit block size. The size passed to delete must equal the size the
+    /// block was allocated with, so it has to change if the node layout changes.
+    /// </summary>
+    internal static unsafe void vrt(std.afe* _Al, std.wh* _Ptr)
+    {
+        delete(_Ptr, 240ul);
+    }
+
+    /// <summary>
+    /// Converts an element count into a byte count at 16 bytes per element, saturating instead of
+    /// wrapping. For example, a count of 3 gives 48, and a count of 2^60 gives ulong.MaxValue.
+    /// </summary>
+    internal static ulong vrw(ulong _Count)
+    {
+        // This product is computed unchecked and may wrap. It is kept only when the count is
+        // within range.
+        ulong num = _Count * 0x10uL;
+        ulong num2;
+        // 1152921504606846975 is ulong.MaxValue / 16 (2^60 - 1), the largest count whose product
+        // still fits. Any larger count is clamped to ulong.MaxValue, so an oversized request never
+        // becomes a small wrapped size.
+        if (1152921504606846975uL < _Count)
+        {
+            num2 = ulong.MaxValue;
+        }
+        else
+        {
+            num2 = num;
+        }
+        num = num2;
+        return num;
+    }
+
+    /// <summary>
+    /// Swaps two handler pointers in place. Neither object is touched.
+    /// </summary>
+    internal static unsafe void vrx(cSecDraftHandler** _Left, cSecDraftHandler** _Right)
+    {
+        cSecDraftHandler* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    /// <summary>
+    /// Swaps control-block pointers without changing any reference count. The counts stay correct
+    /// only because both owners are swapped together.
+    /// </summary>
+    internal static unsafe void vry(std._Ref_count_base** _Left, std._Ref_count_base** _Right)
+    {
+        std._Ref_count_base* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    /// <summary>
+    /// Same sized-free rule: 32 bytes must match this node's allocation size.
+    /// </summary>
+    internal static unsafe void vrz(std.wp* _Al, std.abo* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe std.ajl* vsb(std.ajl* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vsd(std.ws* _Al, std.abr* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe std.oz* vsf(std.oz* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vsh(t_DBSecDraft_Design_Stiffener** _Left, t_DBSecDraft_Design_Stiffener** _Right)
+    {
+        t_DBSecDraft_Design_Stiffener* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vsi(std.wv* _Al, std.abv* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe std.ajm* vsk(std.ajm* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vsm(std.wy* _Al, std.aby* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe std.fa* vso(std.fa* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vsq(t_GeometryCheck** _Left, t_GeometryCheck** _Right)
+    {
+        t_GeometryCheck* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    /// <summary>
+    /// Sized free of a 192-byte node. Keep this in step with the node's allocation size.
+    /// </summary>
+    internal static unsafe void vss(std.xd* _Al, std.xa* _Ptr)
+    {
+        delete(_Ptr, 192ul);
+    }
+
+    /// <summary>
+    /// Sized free of a 72-byte node. Keep this in step with the node's allocation size.
+    /// </summary>
+    internal static unsafe void vsv(std.xh* _Al, std.acc* _Ptr)
+    {
+        delete(_Ptr, 72ul);
+    }
+
+    internal static unsafe t_DBSecDraft_Hot_Rolled_Neck* vsx(t_DBSecDraft_Hot_Rolled_Neck* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Element teardown goes through tfb with a flag of 0. Only the object is handled here, while
+    /// its storage belongs to the owning container.
+    /// </summary>
+    internal static unsafe void vsy(std.xh* __unnamed000, t_DBSecDraft_Hot_Rolled_Neck* _Ptr)
+    {
+        tfb(_Ptr, 0u);
+    }
+
+    internal static unsafe void vsz(Edge_Stiffener** _Left, Edge_Stiffener** _Right)
+    {
+        Edge_Stiffener* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vta(std.xk* _Al, std.acf* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe std.ez* vtc(std.ez* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vte(std.xn* _Al, std.aci* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe std.ny* vtg(std.ny* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vti(SecDrafterPlateSegment** _Left, SecDrafterPlateSegment** _Right)
+    {
+        SecDrafterPlateSegment* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vtj(std.xq* _Al, std.acl* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe std.pi* vtl(std.pi* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Sized free of a 128-byte node. Keep this in step with the node's allocation size.
+    /// </summary>
+    internal static unsafe void vtn(std.xt* _Al, std.aco* _Ptr)
+    {
+        delete(_Ptr, 128ul);
+    }
+
+    internal static unsafe EPS_PlateSegment* vtp(EPS_PlateSegment* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Element teardown goes through suu. The storage itself is released separately by the
+    /// container.
+    /// </summary>
+    internal static unsafe void vtq(std.xt* __unnamed000, EPS_PlateSegment* _Ptr)
+    {
+        suu(_Ptr);
+    }
+
+    internal static unsafe void vtr(EPS_PlateSegment** _Left, EPS_PlateSegment** _Right)
+    {
+        EPS_PlateSegment* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vts(std.xw* _Al, std.acr* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe std.ajn* vtu(std.ajn* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void vtw(csEdge** _Left, csEdge** _Right)
+    {
+        csEdge* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe void vtx(std.yd* _Al, std.ya* _Ptr)
+    {
+        delete(_Ptr, 32ul);
+    }
+
+    internal static unsafe void vtz(std.pu** _Left, std.pu** _Right)
+    {
+        std.pu* _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+}

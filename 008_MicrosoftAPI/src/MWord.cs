@@ -1,0 +1,559 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+using System.IO;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Math;
+using System.IO.Pipes;
+
+namespace MicrosoftAPI
+{
+    public class MWord
+    {
+        //class MWord - generate Word file
+        public static MWordDoc Doc;
+        public static int nPercent = 0;
+        public static int nErrorCode = -1;
+
+        #region Members
+        private static int nHeadLine;
+        private static int nText;
+        private static int nHeadPage;
+        private static int nPageBreak;
+        private static int nTable;
+        private static int nGraph;
+        private static int nPicture;
+        private static int nHeader;
+        private static int nFooter;
+        private static int nContent;
+        private static int nAppendix;
+
+        #endregion
+        #region Functions
+
+        #region reportProgress
+        private static void reportProgress(ref NamedPipeClientStream pipeClient, int percent = 0, int err = -1)
+        {
+            // Each message is 8 bytes: the percent as a 4-byte int, then the error code as a
+            // 4-byte int, both in the machine's byte order. An error code of -1 marks a progress
+            // update that is not the final result.
+            byte[] buffer = new byte[8];
+            int offset = 0;
+            offset += CopyBytes(BitConverter.GetBytes(percent), ref buffer, offset);
+            offset += CopyBytes(BitConverter.GetBytes(err), ref buffer, offset);
+            pipeClient.Write(buffer, 0, 8);
+        }
+
+        /// <summary>
+        /// Copies src into dst starting at offset and returns how many bytes were written, so calls
+        /// can be chained by adding to the offset. The caller must make sure dst has room for
+        /// offset plus src.Length bytes.
+        /// </summary>
+        private static int CopyBytes(byte[] src, ref byte[] dst, int offset)
+        {
+            for (int i = 0; i < src.Length; i++)
+            {
+                dst[offset + i] = src[i];
+            }
+            return src.Length;
+        }
+        #endregion
+        /// <summary>
+        /// export the status of data of the Word document
+        /// </summary>
+        /// <param name="filename"></param>
+        /// <param name="MWDoc"></param>
+        public static void SaveToFile(string filename, ref MWordDoc MWDoc)
+        {
+            try
+            {
+                BinaryWriter writer = new BinaryWriter(File.Open(filename,
+                    FileMode.Create));
+                MWDoc.Serialize(ref writer);
+                writer.Close();
+            }
+            catch (Exception)
+            {
+                // Errors are reported only through nErrorCode. This is the same code 3 that
+                // CreatePackage returns when the file cannot be created.
+                nErrorCode = 3; //could not create file
+            }
+        }
+        /// <summary>
+        /// create the Word document and report progress and result through the pipe
+        /// </summary>
+        /// <param name="strPath"></param>
+        /// <param name="strTemplatePath"></param>
+        /// <param name="WordDoc"></param>
+        public static void StartExport(string strPath, string strTemplatePath, ref MWordDoc WordDoc)
+        {
+            try
+            {
+                // Write-only client on the local machine. Connect blocks until the host opens the
+                // server end; a failed connect is caught below and nothing is reported.
+                NamedPipeClientStream pipeClient = new NamedPipeClientStream(".",
+                     "NorroRexPipe", PipeDirection.Out);
+                pipeClient.Connect();
+                // Result codes: 0 success, 1 destination locked, 2 template missing or locked, 3
+                // file could not be created or written.
+                nErrorCode = WriteToWordFile(strPath, strTemplatePath, ref WordDoc, ref pipeClient);
+                // The final message carries the last percent and the result code. Progress
+                // messages sent during the export carry -1 in that field.
+                reportProgress(ref pipeClient, nPercent, nErrorCode);
+                pipeClient.Close();
+            }
+            catch(Exception)
+            {
+                //do nothing -> end of process or pipe
+            }
+        }
+        /// <summary>
+        /// main function to create all content parts of the Word file
+        /// </summary>
+        /// <param name="strPath"></param>
+        /// <param name="strTemplatePath"></param>
+        /// <param name="WordDoc"></param>
+        public static int WriteToWordFile(string strPath, string strTemplatePath, ref MWordDoc WordDoc, ref NamedPipeClientStream pipeClient)
+        {
+            // The destination is checked before the template, so a locked destination returns 1
+            // even when the template is also bad.
+            if (!CheckDestinationPath(strPath))
+                return 1;
+            if (!CheckTemplatePath(strTemplatePath))
+                return 2;      
+            //copy word doc data to member and write
+            Doc = new MWordDoc();
+            // Doc points to the caller's model, not to a copy. The object created on the line
+            // before is discarded.
+            Doc = WordDoc;
+            return CreatePackage(strPath, strTemplatePath, ref pipeClient);
+        }
+
+        /// <summary>
+        /// copy the template to the destination and write the generated data into it
+        /// </summary>
+        /// <param name="filePath"></param>
+        public static int CreatePackage(string filePath, string tempfilePath,
+            ref NamedPipeClientStream pipeClient)
+        {
+            try
+            {
+                // The destination is overwritten with a copy of the template, and that copy is
+                // then edited in place. Styles, numbering and settings therefore come from the
+                // template.
+                File.Copy(tempfilePath, filePath, true);
+                using (WordprocessingDocument package = WordprocessingDocument.Open(filePath, true))
+                {
+                    CreateParts(package, ref pipeClient);
+                    package.Close();
+                    return 0; //success
+                }
+            }
+            catch (System.Exception)
+            {
+                // Any failure during generation, including an index past the end of one of the
+                // model's item lists, ends up here as code 3.
+                return 3; //could not create file
+            }
+        }
+
+        // Add parts to the package.
+        private static void CreateParts(WordprocessingDocument package, ref NamedPipeClientStream pipeClient)
+        {
+            package.ChangeDocumentType(WordprocessingDocumentType.Document);
+            // ChangeDocumentType turns a template package (.dotx) into a document package; without
+            // it the saved file would keep the template content type.
+            MainDocumentPart mainDocumentPart = package.MainDocumentPart;
+            GenerateMainDocumentPartContent(ref mainDocumentPart, ref pipeClient);
+        }
+
+        // Generates content of documentSettingsPart.
+        private static void GenerateDocumentSettingsPartContent(DocumentSettingsPart documentSettingsPart)
+        {
+            // EvenAndOddHeaders is appended on every call, so calling this twice on the same
+            // settings part would add a duplicate element.
+            EvenAndOddHeaders evenAndOddHeaders1 = new EvenAndOddHeaders();
+            documentSettingsPart.Settings.Append(evenAndOddHeaders1);
+            documentSettingsPart.Settings.Save();
+        }
+
+        // Generates content of mainDocumentPart1.
+        private static void GenerateMainDocumentPartContent(ref MainDocumentPart mainDocumentPart,
+            ref NamedPipeClientStream pipeClient)
+        {
+            // The counters are static, so they must be reset for each export. Each one is the read
+            // position in its own list of the model (Headers, Texts, Tables and so on).
+            nAppendix = nContent = nFooter = nHeader = nPicture = nGraph = nTable =
+            nPageBreak = nHeadPage = nText = nHeadLine = 0;
+            // Style ids are collected before any GetStyleId call below, which depends on them.
+            MWordStyle.CollectStyleIds(ref mainDocumentPart);
+
+            String paragraphStyleId = "";
+            string tableStyleId = "";
+
+            bool bIsFirst = true;
+            bool bIsHeadLine = true;
+            bool bIsHeadPage = false;
+
+            string firstHeaderRef = "";
+            string defaultHeaderRef = "";
+            string oddFooterRef = "";
+            string evenFooterRef = "";
+
+            DocumentFormat.OpenXml.Packaging.ImagePart imagePart = null;
+            string strImageID = "";
+
+            //delete last body
+            IEnumerable<OpenXmlElement> children = mainDocumentPart.Document.Descendants<OpenXmlElement>().ToList();
+            // The template's existing body is removed. Its content is replaced completely by the
+            // body built here.
+            foreach (OpenXmlElement child in children)
+            {
+                if (child is Body)
+                    child.Remove();
+            }
+
+            //create new body
+            Body body = new Body();
+            MWordSection.ResetSectionNr();
+            reportProgress(ref pipeClient, 0, -1);
+            // DocItemSequence gives the order of items. Each entry takes the next unused element
+            // from the list of its type, so every list must hold at least as many items as the
+            // sequence asks for.
+            for (int i = 0; i < Doc.DocItemSequence.Count; i++)
+            {
+                MWordDocType eItem = Doc.DocItemSequence[i];
+                System.Collections.Generic.List<OpenXmlElement> lChildren = new System.Collections.Generic.List<OpenXmlElement>();
+                switch (eItem)
+                {
+                    case MWordDocType.eHeaderItem:
+                        // A header item only stores data and adds nothing to the body. The parts
+                        // are built later, at the next appendix or after the loop.
+                        MWordHeader.SetHeader(Doc.Headers[nHeader]);
+                        nHeader++;
+                        break;
+                    case MWordDocType.eFooterItem:
+                        MWordFooter.SetFooter(Doc.Footers[nFooter]);
+                        nFooter++;
+                        break;
+                    case MWordDocType.eHeadPageItem:
+                        bIsHeadPage = true;
+                        MWordHeadPage.SetHeadPage(Doc.HeadPages[nHeadPage]);
+                        // The logo is always stored as a JPEG image part, whatever format the
+                        // image data has.
+                        MWordPicture.SetPicture(Doc.HeadPages[nHeadPage].Logo);
+                        DocumentFormat.OpenXml.Packaging.ImagePartType eHeadPageType =
+                            DocumentFormat.OpenXml.Packaging.ImagePartType.Jpeg;
+                        imagePart = mainDocumentPart.AddImagePart(eHeadPageType);
+                        strImageID = mainDocumentPart.GetIdOfPart(imagePart);
+                        paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eHeadPageDocType);
+                        MWordHeadPage.SetHeadPageDocTypeeStyleId(paragraphStyleId);
+                        paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eHeadPageTitle);
+                        MWordHeadPage.SetHeadPageTitleStyleId(paragraphStyleId);
+                        paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eHeadPageContent);
+                        MWordHeadPage.SetHeadPageContentStyleId(paragraphStyleId);
+                        // The glossary part is added only for the first head page. A package can
+                        // hold only one glossary document part.
+                        if (nHeadPage == 0)
+                        {                            
+                            GlossaryDocumentPart glossaryDocumentPart = mainDocumentPart.AddNewPart<GlossaryDocumentPart>();
+                            MWordHeadPage.GenerateGlossaryDocumentPartContent(ref glossaryDocumentPart);
+                        }
+                        lChildren.Add(MWordHeadPage.GenerateHeadPage(ref imagePart, strImageID, eHeadPageType));
+                        nHeadPage++;                           
+                        break;
+                    case MWordDocType.eContentItem:
+                        //only one whole content
+                        paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eTOCTitle);
+                        MWordContent.SetContentItem(Doc.Contents[nContent]);
+                        lChildren.Add(MWordContent.GenerateTOCTitle(paragraphStyleId));
+                        lChildren.Add(MWordContent.GenerateTOC());
+                        nContent++;
+                        break;
+                    case MWordDocType.eHeadLineItem:
+                        System.Collections.Generic.List<string> slIds = new System.Collections.Generic.List<string>();
+                        // After the first appendix, headings use the style list created for the
+                        // latest appendix (index nAppendix - 1) instead of the normal heading
+                        // styles.
+                        if (nAppendix > 0)
+                        {
+                            slIds = MWordStyle.GetNewStyleIdList(nAppendix - 1);
+                        }
+                        else
+                        {
+                            slIds = MWordStyle.GetStyleIdList(MWordStyle.eStyle.eHeadLine);
+                        }
+                        // Level is used directly as an index into the style list, so it must be
+                        // between 0 and the list's count minus 1.
+                        lChildren.Add(MWordHeadLine.GenerateHeadLine(slIds[Doc.HeadLines[nHeadLine].Level],
+                             Doc.HeadLines[nHeadLine], bIsFirst, bIsHeadLine));
+                        // Only the first heading of the document, or the first after each appendix
+                        // break, is generated with bIsFirst set. bIsHeadLine is set only for the
+                        // very first heading of the whole document.
+                        bIsFirst = false;
+                        bIsHeadLine = false;
+                        nHeadLine++;
+                        break;
+                    case MWordDocType.eTextItem:
+                        paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eNormal);
+                        lChildren.Add(MWordText.GenerateText(paragraphStyleId, Doc.Texts[nText], 0, -1, false, false));
+                        nText++;
+                        break;
+                    case MWordDocType.ePageBreakItem:
+                        lChildren.Add(MWordPageBreak.GeneratePageBreak());
+                        nPageBreak++;
+                        break;
+                    case MWordDocType.eTableItem:
+                        paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eTableText);
+                        tableStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eGridTable);
+                        lChildren.Add(MWordTable.GenerateTable(tableStyleId, paragraphStyleId, Doc.Tables[nTable]));
+                        // An empty paragraph after the table keeps two tables from joining and
+                        // gives the cursor a place to go after the table.
+                        lChildren.Add(new Paragraph());
+                        nTable++;
+                        break;
+                    case MWordDocType.eGraphItem:
+                        DocumentFormat.OpenXml.Packaging.ChartPart chartPart =
+                                        mainDocumentPart.AddNewPart<ChartPart>();
+                        // The chart's data goes into an embedded workbook inside the chart part.
+                        // The chart part keeps its own relationship id to that workbook.
+                        DocumentFormat.OpenXml.Packaging.EmbeddedPackagePart embeddedPackagePart =
+                            chartPart.AddEmbeddedPackagePart(
+                            "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet");
+                        string strChartRelID = mainDocumentPart.GetIdOfPart(chartPart);
+                        string strEmbeddedPackageRelID = chartPart.GetIdOfPart(embeddedPackagePart);
+                        MWordGraph.SetGraph(Doc.Graphs[nGraph]);
+                        lChildren.Add(MWordGraph.GenerateGraph(ref embeddedPackagePart, ref chartPart, nGraph,
+                            strEmbeddedPackageRelID, strChartRelID));
+                        nGraph++;
+                        break;
+                    case MWordDocType.ePictureItem:
+                        DocumentFormat.OpenXml.Packaging.ImagePartType eType =
+                            DocumentFormat.OpenXml.Packaging.ImagePartType.Jpeg;
+                        imagePart = mainDocumentPart.AddImagePart(eType);
+                        strImageID = mainDocumentPart.GetIdOfPart(imagePart);
+                        MWordPicture.SetPicture(Doc.Pictures[nPicture]);
+                        // A TextID greater than 0 chooses the layout with text next to the
+                        // picture.
+                        if (Doc.Pictures[nPicture].TextID > 0)
+                        {
+                            lChildren.Add(MWordPicture.GeneratePictureWithText(ref imagePart,
+                                strImageID, eType, JustificationValues.Left));
+                        }
+                        else
+                        {
+                            lChildren.Add(MWordPicture.GeneratePicture(ref imagePart,
+                                strImageID, eType, JustificationValues.Left));
+                        }
+                        if (Doc.Pictures[nPicture].ShowName)
+                        {
+                            Paragraph paragraph = new Paragraph();
+                            MWordBase.AddJustification(ref paragraph, JustificationValues.Center);
+                            MWordBase.GenerateRun(ref paragraph, Doc.Pictures[nPicture].Name);
+                            lChildren.Add(paragraph);
+                        }
+                        nPicture++;
+                        break;
+                    case MWordDocType.eAppendixItem:
+                        //create new paragraph styles
+                        MWordStyle.CreateNewAppendixStyle(mainDocumentPart.StyleDefinitionsPart.Styles, nAppendix);
+                        //create new numbering for each headline with specific letter (appendix)  
+                        if (mainDocumentPart.NumberingDefinitionsPart.Numbering != null)
+                        {
+                            // The abstract numbering id comes from MWordSection's running section
+                            // number, which is reset at the start of each export.
+                            AbstractNum abstractNum = new AbstractNum() { AbstractNumberId = MWordSection.GetSectionNr() };
+                            MWordSection.AddNewAbstarctNumbering(ref abstractNum, nAppendix);
+                            mainDocumentPart.NumberingDefinitionsPart.Numbering.Append(abstractNum);
+                        }
+                        bIsFirst = true;
+                        //header and footer
+                        DocumentFormat.OpenXml.Packaging.ImagePartType Header_eType =
+                            DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
+                        // nHeader - 1 is the header item seen most recently. If the sequence has
+                        // no header item before this point, the index is -1 and the lookup throws.
+                        if (Doc.Headers.Count > 0 && Doc.Headers[nHeader - 1] != null)
+                        {
+                            DocumentFormat.OpenXml.Packaging.HeaderPart headerPart =
+                                mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
+                            DocumentFormat.OpenXml.Packaging.HeaderPart headerPart1 =
+                                mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
+                            // When a head page comes before this section, the first header reuses
+                            // the logo image part and id of the head page instead of getting a new
+                            // image.
+                            if (!bIsHeadPage)
+                            {
+                                imagePart = headerPart.AddImagePart(Header_eType);
+                                strImageID = headerPart.GetIdOfPart(imagePart);
+                            }
+                            MWordHeader.GenerateHeaderPartContent(ref headerPart, ref imagePart, bIsHeadPage, strImageID, Header_eType);
+                            imagePart = headerPart1.AddImagePart(Header_eType);
+                            strImageID = headerPart1.GetIdOfPart(imagePart);
+                            MWordHeader.GenerateHeaderPartContent(ref headerPart1, ref imagePart, false, strImageID, Header_eType);
+                            // headerPart is used as the default header and headerPart1 as the
+                            // first-page header. The two footers below are used as even and odd.
+                            defaultHeaderRef = mainDocumentPart.GetIdOfPart(headerPart);
+                            firstHeaderRef = mainDocumentPart.GetIdOfPart(headerPart1);
+                            MWordSection.SetHeaderRef(firstHeaderRef, defaultHeaderRef);
+                        }
+                        if (Doc.Footers.Count > 0 && Doc.Footers[nFooter - 1] != null)
+                        {
+                            DocumentFormat.OpenXml.Packaging.FooterPart footerPart =
+                                mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
+                            DocumentFormat.OpenXml.Packaging.FooterPart footerPart1 =
+                                mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
+                            if (!bIsHeadPage)
+                            {
+                                imagePart = footerPart.AddImagePart(Header_eType);
+                                strImageID = footerPart.GetIdOfPart(imagePart);
+                            }
+                            MWordFooter.GenerateFooterPartContent(ref footerPart, ref imagePart, bIsHeadPage, strImageID, Header_eType);
+                            imagePart = footerPart1.AddImagePart(Header_eType);
+                            strImageID = footerPart1.GetIdOfPart(imagePart);
+                            MWordFooter.GenerateFooterPartContent(ref footerPart1, ref imagePart, false, strImageID, Header_eType);
+                            evenFooterRef = mainDocumentPart.GetIdOfPart(footerPart);
+                            oddFooterRef = mainDocumentPart.GetIdOfPart(footerPart1);
+                            MWordSection.SetFooterRef(oddFooterRef, evenFooterRef);
+                        }
+                        // The section break paragraph closes the section that holds the content so
+                        // far, using the header and footer references set just above.
+                        lChildren.Add(MWordSection.SetParagraphSectionProperties());
+                        // The head-page flag only lasts until the first section break after the
+                        // head page.
+                        bIsHeadPage = false;
+                        nAppendix++;
+                        break;
+                } //switch
+                foreach (OpenXmlElement child in lChildren)
+                {
+                    body.Append(child);
+                }
+                // Example: with 8 items, after the 3rd item the percent is (2+1)*100/8 = 37, using
+                // integer division. It reaches 100 after the last item.
+                nPercent = (i + 1) * 100 / Doc.DocItemSequence.Count;
+                reportProgress(ref pipeClient, nPercent);
+            } // for
+
+            //reset new numbering for each section of appendix
+            for (int j = 0; j <= nAppendix; j++)
+            {
+                NumberingInstance numberingInstance3 = new NumberingInstance() { NumberID = j + 1, };
+                MWordSection.AddNewNumberingInstance(ref numberingInstance3, j);
+                mainDocumentPart.NumberingDefinitionsPart.Numbering.Append(numberingInstance3);
+            }
+
+            //footer and header part
+            DocumentFormat.OpenXml.Packaging.ImagePartType Footer_eType =
+                DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
+            // The same header and footer setup as at an appendix break, used here for the final
+            // section that the body's own section properties describe.
+            if (Doc.Headers.Count > 0 && Doc.Headers[nHeader - 1] != null)
+            {
+                DocumentFormat.OpenXml.Packaging.HeaderPart headerPart =
+                    mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
+                DocumentFormat.OpenXml.Packaging.HeaderPart headerPart1 =
+                    mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
+                if (!bIsHeadPage)
+                {
+                    imagePart = headerPart.AddImagePart(Footer_eType);
+                    strImageID = headerPart.GetIdOfPart(imagePart);
+                }
+                MWordHeader.GenerateHeaderPartContent(ref headerPart, ref imagePart, bIsHeadPage, strImageID, Footer_eType);
+                imagePart = headerPart1.AddImagePart(Footer_eType);
+                strImageID = headerPart1.GetIdOfPart(imagePart);
+                MWordHeader.GenerateHeaderPartContent(ref headerPart1, ref imagePart, false, strImageID, Footer_eType);
+                defaultHeaderRef = mainDocumentPart.GetIdOfPart(headerPart);
+                firstHeaderRef = mainDocumentPart.GetIdOfPart(headerPart1);
+                MWordSection.SetHeaderRef(firstHeaderRef, defaultHeaderRef);
+            }
+            if (Doc.Footers.Count > 0 && Doc.Footers[nFooter - 1] != null)
+            {
+                Footer_eType = DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
+                DocumentFormat.OpenXml.Packaging.FooterPart footerPart =
+                    mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
+                DocumentFormat.OpenXml.Packaging.FooterPart footerPart1 =
+                    mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
+                if (!bIsHeadPage)
+                {
+                    imagePart = footerPart.AddImagePart(Footer_eType);
+                    strImageID = footerPart.GetIdOfPart(imagePart);
+                }
+                // This footer gets an empty image id and the Bmp type instead of strImageID and
+                // Png, unlike the other footer calls.
+                MWordFooter.GenerateFooterPartContent(ref footerPart, ref imagePart, bIsHeadPage, "", DocumentFormat.OpenXml.Packaging.ImagePartType.Bmp);
+                imagePart = footerPart1.AddImagePart(Footer_eType);
+                strImageID = footerPart1.GetIdOfPart(imagePart);
+                MWordFooter.GenerateFooterPartContent(ref footerPart1, ref imagePart, false, strImageID, Footer_eType);
+                evenFooterRef = mainDocumentPart.GetIdOfPart(footerPart);
+                oddFooterRef = mainDocumentPart.GetIdOfPart(footerPart1);
+                MWordSection.SetFooterRef(oddFooterRef, evenFooterRef);
+            }
+
+            //set section properties of body
+            MWordSection.SetBodySectionProperties(ref body);
+            mainDocumentPart.Document.Append(body);
+            mainDocumentPart.Document.Save();
+        }
+        #region public
+        #endregion
+        #region protected
+        protected static bool CheckTemplatePath(string path)
+        {
+            //check if template file exists and is not locked
+            if (File.Exists(path))
+            {
+                FileInfo fileInfo = new FileInfo(path);
+                if (IsFileLocked(fileInfo))
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+            return true;
+        }
+
+        protected static bool CheckDestinationPath(string path)
+        {
+            // check if destination file is not locked
+            if (File.Exists(path))
+            {
+                FileInfo fileInfo = new FileInfo(path);
+                if (IsFileLocked(fileInfo))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        protected static bool IsFileLocked(FileInfo file)
+        {
+            FileStream stream = null;
+            try
+            {
+                // Opening with FileShare.None fails with an IOException if any other handle has
+                // the file open. Other exceptions, such as a denied access, are not caught here.
+                stream = file.Open(FileMode.Open, FileAccess.Read, FileShare.None);
+            }
+            catch (IOException)
+            {
+                //the file is already open by a third application
+                return true;
+            }
+            finally
+            {
+                if (stream != null)
+                    stream.Close();
+            }
+            return false;
+        }
+        #endregion 
+        #endregion
+    }
+}
