@@ -6,7 +6,6 @@ using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using System.IO;
 using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Math;
 using System.IO.Pipes;
 
 namespace MicrosoftAPI

@@ -1,4 +1,5 @@
 using System;
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 
 namespace MicrosoftAPI

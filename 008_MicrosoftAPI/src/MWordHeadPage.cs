@@ -228,7 +228,7 @@ namespace MicrosoftAPI
                 tableCell = new TableCell();
 
                 MWordTable.GenerateTextToCell(ref tableCell, m_headpage.ModelLabel, m_strContentStyleId,
-                                              JustificationValues.Left, wspecific: 3969);
+                                              JustificationValues.Left, CellWidth: 3969);
 
                 tableRow.Append(tableCell);
 
@@ -250,7 +250,7 @@ namespace MicrosoftAPI
                 tableCell = new TableCell();
 
                 MWordTable.GenerateTextToCell(ref tableCell, m_headpage.ProjectLabel, m_strContentStyleId,
-                                              JustificationValues.Left, wspecific: 3969);
+                                              JustificationValues.Left, CellWidth: 3969);
 
                 tableRow.Append(tableCell);
 
@@ -284,7 +284,7 @@ namespace MicrosoftAPI
                     tableCell = new TableCell();
 
                     MWordTable.GenerateTextToCell(ref tableCell, m_headpage.DesignerLabel, m_strContentStyleId,
-                                                  JustificationValues.Left, wspecific: 3969);
+                                                  JustificationValues.Left, CellWidth: 3969);
 
                     tableRow.Append(tableCell);
                 }
@@ -345,7 +345,7 @@ namespace MicrosoftAPI
                 tableCell = new TableCell();
 
                 MWordTable.GenerateTextToCell(ref tableCell, m_headpage.DesignStandardLabel, m_strContentStyleId,
-                                              JustificationValues.Left, wspecific: 3969);
+                                              JustificationValues.Left, CellWidth: 3969);
 
                 tableRow.Append(tableCell);
 
@@ -368,7 +368,7 @@ namespace MicrosoftAPI
                 tableCell = new TableCell();
 
                 MWordTable.GenerateTextToCell(ref tableCell, m_headpage.AnnexLabel, m_strContentStyleId,
-                                              JustificationValues.Left, wspecific: 3969);
+                                              JustificationValues.Left, CellWidth: 3969);
 
                 tableRow.Append(tableCell);
 
@@ -590,7 +590,7 @@ namespace MicrosoftAPI
             category.Append(gallery);
 
             docPartTypes = new DocPartTypes();
-            docPartType = new DocPartType() { Val = DocPartValues.BuildingBlockPlaceholder };
+            docPartType = new DocPartType() { Val = DocPartValues.SdtPlaceholder };
 
             docPartTypes.Append(docPartType);
 

@@ -21,6 +21,17 @@ namespace MicrosoftAPI
         public List<MWordTextItem> CellTexts;
         #endregion
 
+        /// <summary>
+        /// Cell alignment, with the same values as MWordText.eHorizontalAlignType.
+        /// </summary>
+        public enum ALIGN : int
+        {
+            eLeft = 0,
+            eCenter,
+            eRight,
+            eNone
+        }
+
         #region constructors/destructors
         public MWordTableItem()
         {
