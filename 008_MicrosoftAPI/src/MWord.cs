@@ -98,7 +98,9 @@ namespace MicrosoftAPI
                 pipeClient.Connect();
                 // Result codes: 0 success, 1 destination locked, 2 template missing or locked, 3
                 // file could not be created or written.
-                nErrorCode = WriteToWordFile(strPath, strTemplatePath, ref WordDoc, ref pipeClient);
+                int nResult = WriteToWordFile(strPath, strTemplatePath, ref WordDoc, ref pipeClient);
+                // A failed load recorded before the export (code 3) stays the result.
+                nErrorCode = nErrorCode == 3 ? 3 : nResult;
                 // The final message carries the last percent and the result code. Progress
                 // messages sent during the export carry -1 in that field.
                 reportProgress(ref pipeClient, nPercent, nErrorCode);
@@ -241,11 +243,10 @@ namespace MicrosoftAPI
                     case MWordDocType.eHeadPageItem:
                         bIsHeadPage = true;
                         MWordHeadPage.SetHeadPage(Doc.HeadPages[nHeadPage]);
-                        // The logo is always stored as a JPEG image part, whatever format the
-                        // image data has.
+                        // The logo's image part takes the format of the image itself.
                         MWordPicture.SetPicture(Doc.HeadPages[nHeadPage].Logo);
                         DocumentFormat.OpenXml.Packaging.ImagePartType eHeadPageType =
-                            DocumentFormat.OpenXml.Packaging.ImagePartType.Jpeg;
+                            MWordPicture.GetPictureType();
                         imagePart = mainDocumentPart.AddImagePart(eHeadPageType);
                         strImageID = mainDocumentPart.GetIdOfPart(imagePart);
                         paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eHeadPageDocType);
@@ -330,11 +331,11 @@ namespace MicrosoftAPI
                         nGraph++;
                         break;
                     case MWordDocType.ePictureItem:
+                        MWordPicture.SetPicture(Doc.Pictures[nPicture]);
                         DocumentFormat.OpenXml.Packaging.ImagePartType eType =
-                            DocumentFormat.OpenXml.Packaging.ImagePartType.Jpeg;
+                            MWordPicture.GetPictureType();
                         imagePart = mainDocumentPart.AddImagePart(eType);
                         strImageID = mainDocumentPart.GetIdOfPart(imagePart);
-                        MWordPicture.SetPicture(Doc.Pictures[nPicture]);
                         // A TextID greater than 0 chooses the layout with text next to the
                         // picture.
                         if (Doc.Pictures[nPicture].TextID > 0)
@@ -366,15 +367,17 @@ namespace MicrosoftAPI
                             // number, which is reset at the start of each export.
                             AbstractNum abstractNum = new AbstractNum() { AbstractNumberId = MWordSection.GetSectionNr() };
                             MWordSection.AddNewAbstarctNumbering(ref abstractNum, nAppendix);
-                            mainDocumentPart.NumberingDefinitionsPart.Numbering.Append(abstractNum);
+                            // Every abstractNum comes before the first num.
+                            mainDocumentPart.NumberingDefinitionsPart.Numbering.InsertBefore(abstractNum,
+                                mainDocumentPart.NumberingDefinitionsPart.Numbering.GetFirstChild<NumberingInstance>());
                         }
                         bIsFirst = true;
                         //header and footer
                         DocumentFormat.OpenXml.Packaging.ImagePartType Header_eType =
                             DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
-                        // nHeader - 1 is the header item seen most recently. If the sequence has
-                        // no header item before this point, the index is -1 and the lookup throws.
-                        if (Doc.Headers.Count > 0 && Doc.Headers[nHeader - 1] != null)
+                        // nHeader - 1 is the header item seen most recently. With no header item
+                        // before this point the section gets no header.
+                        if (nHeader > 0 && Doc.Headers[nHeader - 1] != null)
                         {
                             DocumentFormat.OpenXml.Packaging.HeaderPart headerPart =
                                 mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
@@ -398,7 +401,7 @@ namespace MicrosoftAPI
                             firstHeaderRef = mainDocumentPart.GetIdOfPart(headerPart1);
                             MWordSection.SetHeaderRef(firstHeaderRef, defaultHeaderRef);
                         }
-                        if (Doc.Footers.Count > 0 && Doc.Footers[nFooter - 1] != null)
+                        if (nFooter > 0 && Doc.Footers[nFooter - 1] != null)
                         {
                             DocumentFormat.OpenXml.Packaging.FooterPart footerPart =
                                 mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
@@ -449,7 +452,7 @@ namespace MicrosoftAPI
                 DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
             // The same header and footer setup as at an appendix break, used here for the final
             // section that the body's own section properties describe.
-            if (Doc.Headers.Count > 0 && Doc.Headers[nHeader - 1] != null)
+            if (nHeader > 0 && Doc.Headers[nHeader - 1] != null)
             {
                 DocumentFormat.OpenXml.Packaging.HeaderPart headerPart =
                     mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
@@ -468,7 +471,7 @@ namespace MicrosoftAPI
                 firstHeaderRef = mainDocumentPart.GetIdOfPart(headerPart1);
                 MWordSection.SetHeaderRef(firstHeaderRef, defaultHeaderRef);
             }
-            if (Doc.Footers.Count > 0 && Doc.Footers[nFooter - 1] != null)
+            if (nFooter > 0 && Doc.Footers[nFooter - 1] != null)
             {
                 Footer_eType = DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
                 DocumentFormat.OpenXml.Packaging.FooterPart footerPart =
@@ -480,9 +483,7 @@ namespace MicrosoftAPI
                     imagePart = footerPart.AddImagePart(Footer_eType);
                     strImageID = footerPart.GetIdOfPart(imagePart);
                 }
-                // This footer gets an empty image id and the Bmp type instead of strImageID and
-                // Png, unlike the other footer calls.
-                MWordFooter.GenerateFooterPartContent(ref footerPart, ref imagePart, bIsHeadPage, "", DocumentFormat.OpenXml.Packaging.ImagePartType.Bmp);
+                MWordFooter.GenerateFooterPartContent(ref footerPart, ref imagePart, bIsHeadPage, strImageID, Footer_eType);
                 imagePart = footerPart1.AddImagePart(Footer_eType);
                 strImageID = footerPart1.GetIdOfPart(imagePart);
                 MWordFooter.GenerateFooterPartContent(ref footerPart1, ref imagePart, false, strImageID, Footer_eType);

@@ -12,7 +12,15 @@ namespace MicrosoftAPI
         /// called from several threads at once.
         /// </summary>
         private static Run m_run;
+        /// <summary>
+        /// Last id handed out for drawings and bookmarks, above the section bookmark ids.
+        /// </summary>
+        private static uint m_nLastId = 1000;
         #region  public
+        public static uint GetNextId()
+        {
+            return ++m_nLastId;
+        }
         public static void GeneratePositionTab(ref Paragraph paragraph, AbsolutePositionTabAlignmentValues eAlign)
         {
             m_run = new Run();

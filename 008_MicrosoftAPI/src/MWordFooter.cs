@@ -17,6 +17,9 @@ namespace MicrosoftAPI
         public static void SetFooter(MWordFooterItem footer)
         {
             m_footer = footer;
+            // The start page number holds for the sections that this footer closes.
+            if (footer.StartPageNumber >= 0)
+                MWordSection.SetPageStartNumber(footer.StartPageNumber);
         }
 
         /// <summary>

@@ -122,7 +122,7 @@ namespace MicrosoftAPI
                 DW.Inline inline1 = new DW.Inline() { DistanceFromTop = (UInt32Value)0U, DistanceFromBottom = (UInt32Value)0U, DistanceFromLeft = (UInt32Value)0U, DistanceFromRight = (UInt32Value)0U };
                 DW.Extent extent1 = new DW.Extent() { Cx = width, Cy = height };
                 DW.EffectExtent effectExtent1 = new DW.EffectExtent() { LeftEdge = 0L, TopEdge = 0L, RightEdge = 0L, BottomEdge = 0L };
-                DW.DocProperties docProperties1 = new DW.DocProperties() { Id = (UInt32Value)1U, Name = graph.Name };
+                DW.DocProperties docProperties1 = new DW.DocProperties() { Id = MWordBase.GetNextId(), Name = graph.Name };
                 DW.NonVisualGraphicFrameDrawingProperties nonVisualGraphicFrameDrawingProperties1 = new DW.NonVisualGraphicFrameDrawingProperties();
 
                 A.Graphic graphic1 = new A.Graphic();

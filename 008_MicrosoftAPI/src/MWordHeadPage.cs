@@ -104,10 +104,10 @@ namespace MicrosoftAPI
 
             SdtContentBlock sdtContentBlock1 = new SdtContentBlock();
 
-            // The logo paragraph is added only when there are image bytes. In that case imagePart
+            // The logo paragraph is added only when there is image data or a path. In that case imagePart
             // is passed by ref so the picture code can create or fill the image part that the
             // drawing refers to.
-            if (m_headpage.Logo.Data != null)
+            if (m_headpage.Logo.DataBase64String.Length > 0 || !string.IsNullOrEmpty(m_headpage.Logo.Path))
             {
                 MWordPicture.SetPicture(m_headpage.Logo);
                 sdtContentBlock1.Append(MWordPicture.GeneratePicture(ref imagePart, strImageId, eImageType, JustificationValues.Center));
@@ -178,6 +178,7 @@ namespace MicrosoftAPI
             tblProp.Append(tableLook);
 
             table.Append(tblProp);
+            table.Append(new TableGrid());
 
             // Document Type
             TableRow tableRow = new TableRow();
@@ -445,8 +446,8 @@ namespace MicrosoftAPI
 
             proofErrorEnd = new ProofError() { Type = ProofingErrorValues.SpellEnd };
 
-            paragraph.Append(proofErrorStart);
             paragraph.Append(paragraphProperties);
+            paragraph.Append(proofErrorStart);
             paragraph.Append(run);
             paragraph.Append(proofErrorEnd);
 

@@ -68,7 +68,7 @@ namespace MicrosoftAPI
                 cell.Append(paragraph);
                 row.Append(cell);
 
-                imgTable.Append(imgProp);
+                imgTable.ReplaceChild(imgProp, imgTable.GetFirstChild<TableProperties>());
                 imgTable.Append(row);
 
                 return imgTable;
@@ -171,11 +171,9 @@ namespace MicrosoftAPI
                     RightEdge = 0,
                     BottomEdge = 0
                 };
-                // Every picture gets Id 1 here, so several pictures in one document share the same
-                // drawing id.
                 DW.DocProperties dp = new DW.DocProperties()
                 {
-                    Id = 1,
+                    Id = GetNextId(),
                     Name = "picture"
                 };
                 DW.Inline inline = new DW.Inline()
@@ -245,7 +243,8 @@ namespace MicrosoftAPI
         }
 
         /// <summary>
-        /// Detects the part type from the file's actual encoding rather than its extension. Any
+        /// Detects the part type from the image's actual encoding (its data, else its file) rather
+        /// than the file's extension. Any
         /// unknown format, load failure or missing picture falls back to Bmp.
         /// </summary>
         public static ImagePartType GetPictureType()
@@ -255,7 +254,9 @@ namespace MicrosoftAPI
                 ImagePartType imgType = ImagePartType.Bmp;
                 try
                 {
-                    System.Drawing.Image image = System.Drawing.Image.FromFile(m_picture.Path);
+                    System.Drawing.Image image = m_picture.DataBase64String.Length > 0
+                        ? System.Drawing.Image.FromStream(new MemoryStream(Convert.FromBase64String(m_picture.DataBase64String)))
+                        : System.Drawing.Image.FromFile(m_picture.Path);
                     if (System.Drawing.Imaging.ImageFormat.Bmp.Equals(image.RawFormat))
                         imgType = ImagePartType.Bmp;
                     else if (System.Drawing.Imaging.ImageFormat.Gif.Equals(image.RawFormat))

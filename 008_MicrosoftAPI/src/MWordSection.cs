@@ -83,8 +83,8 @@ namespace MicrosoftAPI
             AddPageProperties(ref sectionProperties);           
 
             paragraphProperties.Append(sectionProperties);
-            paragraph.Append(bookmarkEnd);
             paragraph.Append(paragraphProperties);
+            paragraph.Append(bookmarkEnd);
 
             nSectionNr++;
             return paragraph;
@@ -139,6 +139,7 @@ namespace MicrosoftAPI
 
             sectionProperties.Append(pageSize);
             sectionProperties.Append(pageMargin);
+            sectionProperties.Append(pageNumberType);
             sectionProperties.Append(titlePage);            
         }
 

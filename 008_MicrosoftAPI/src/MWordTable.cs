@@ -23,7 +23,7 @@ namespace MicrosoftAPI
             // cm before conversion to twentieths of a point.
             float fTotalWidth = proportion * MWTableItem.TableWidth * 0.01f;
             float fdxp_TotalWidth = MWordBase.GetDxaFromCm(fTotalWidth);
-            TableWidth tableWidth1 = new TableWidth() { Width = fdxp_TotalWidth.ToString(System.Globalization.CultureInfo.InvariantCulture), Type = TableWidthUnitValues.Dxa };
+            TableWidth tableWidth1 = new TableWidth() { Width = fdxp_TotalWidth.ToString("0", System.Globalization.CultureInfo.InvariantCulture), Type = TableWidthUnitValues.Dxa };
 
             TableCellMarginDefault cellMargin = new TableCellMarginDefault();
             // Cell side padding is zero so text uses the full column width.
@@ -46,7 +46,7 @@ namespace MicrosoftAPI
                 // least ColCount entries.
                 float fWidth = proportion * MWTableItem.ColWidths[nC] * 0.01f;
                 float fdxp_Width = MWordBase.GetDxaFromCm(fWidth);
-                GridColumn gridColumn1 = new GridColumn() { Width = fdxp_Width.ToString(System.Globalization.CultureInfo.InvariantCulture) };
+                GridColumn gridColumn1 = new GridColumn() { Width = fdxp_Width.ToString("0", System.Globalization.CultureInfo.InvariantCulture) };
                 tableGrid1.Append(gridColumn1);
             }
             table.Append(tableGrid1);
@@ -65,13 +65,14 @@ namespace MicrosoftAPI
                     TableCell tableCell1 = new TableCell();
 
                     TableCellProperties tableCellProperties1 = new TableCellProperties();
-                    TableCellWidth tableCellWidth1 = new TableCellWidth() { Width = fdxp_Width.ToString(System.Globalization.CultureInfo.InvariantCulture), Type = TableWidthUnitValues.Dxa };
+                    TableCellWidth tableCellWidth1 = new TableCellWidth() { Width = fdxp_Width.ToString("0", System.Globalization.CultureInfo.InvariantCulture), Type = TableWidthUnitValues.Dxa };
                     tableCellProperties1.Append(tableCellWidth1);
 
                     Paragraph paragraph1 = new Paragraph();
-                    // Every cell gets a bookmark with the same name and id.
-                    BookmarkStart bookmarkStart1 = new BookmarkStart() { Name = "_GoBack", Id = "0" };
-                    BookmarkEnd bookmarkEnd1 = new BookmarkEnd() { Id = "0" };
+                    // Every cell gets a bookmark with the same name; its id is the document's next one.
+                    string strBookmarkId = MWordBase.GetNextId().ToString();
+                    BookmarkStart bookmarkStart1 = new BookmarkStart() { Name = "_GoBack", Id = strBookmarkId };
+                    BookmarkEnd bookmarkEnd1 = new BookmarkEnd() { Id = strBookmarkId };
 
                     // CellTexts is read column by column: the index is row plus column times
                     // RowCount, so with 3 rows the cell at row 1, column 2 reads entry 7.
@@ -81,7 +82,6 @@ namespace MicrosoftAPI
                     ParagraphProperties paragraphProperties1 = new ParagraphProperties();
                     ParagraphStyleId paragraphStyleId1 = new ParagraphStyleId() { Val = strStyleID };
                     Run run1 = new Run();
-                    MWordText.GenerateRun(ref run1, MWTableItem.CellTexts[nTextIndex].Text, ref paragraphProperties1);
 
                     // Alignment values outside the listed cases fall back to left; eNone maps to
                     // justified text.
@@ -104,14 +104,15 @@ namespace MicrosoftAPI
                     }
                     Justification justification1 = new Justification() { Val = eJust };
 
-                    // The style and justification are appended after GenerateRun has been given
-                    // the paragraph properties, so they follow anything that call added.
+                    // The style and justification are appended before GenerateRun, which puts its
+                    // tab stops between them.
                     paragraphProperties1.Append(paragraphStyleId1);
                     paragraphProperties1.Append(justification1);
 
-                    paragraph1.Append(bookmarkStart1);
                     paragraph1.Append(paragraphProperties1);
+                    paragraph1.Append(bookmarkStart1);
                     paragraph1.Append(run1);
+                    MWordText.GenerateRun(ref run1, MWTableItem.CellTexts[nTextIndex].Text, ref paragraphProperties1);
                     paragraph1.Append(bookmarkEnd1);
 
                     tableCell1.Append(tableCellProperties1);
@@ -169,8 +170,8 @@ namespace MicrosoftAPI
                             // The merge marks are appended after the cell width already in the
                             // properties, because GenerateTable always writes the width first.
                             TableCellProperties tableCellProperties1 = tableCell1.Elements<TableCellProperties>().First();
-                            tableCellProperties1.Append(verticalMerge1);
                             tableCellProperties1.Append(horizontalMerge1);
+                            tableCellProperties1.Append(verticalMerge1);
                         }
                     }
                 }
@@ -232,6 +233,7 @@ namespace MicrosoftAPI
 
 
             tblNew.Append(tblProperties);
+            tblNew.Append(new TableGrid());
 
             return tblNew;
         }
@@ -255,13 +257,13 @@ namespace MicrosoftAPI
             // The run is wrapped in spell-start and spell-end marks, keeping it between them.
             ProofError proofError1 = new ProofError() { Type = ProofingErrorValues.SpellStart };
             Run run1 = new Run();
-            MWordText.GenerateRun(ref run1, strText, ref paragraphProperties1);
             ProofError proofError2 = new ProofError() { Type = ProofingErrorValues.SpellEnd };
 
 
-            paragraph1.Append(proofError1);
             paragraph1.Append(paragraphProperties1);
+            paragraph1.Append(proofError1);
             paragraph1.Append(run1);
+            MWordText.GenerateRun(ref run1, strText, ref paragraphProperties1);
             paragraph1.Append(proofError2);
 
             // Properties are appended to the given cell, so calling this twice on one cell adds a

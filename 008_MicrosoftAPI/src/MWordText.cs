@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 using DocumentFormat.OpenXml;
@@ -56,10 +57,8 @@ namespace MicrosoftAPI
                         run.Append(break1);
                     }
 
-                    // Run the text
-                    GenerateRun(ref run, txt.Text, ref paragraphProp);
-                    // Properties are appended after GenerateRun because tab stops found in the
-                    // text are added to them there.
+                    // Properties come first in the paragraph; GenerateRun still adds the tab stops
+                    // found in the text to them.
                     para.Append(paragraphProp);
 
                     // The bookmark is named and numbered from nNumberingId, so two sections with
@@ -79,6 +78,8 @@ namespace MicrosoftAPI
                     }
 
                     para.Append(run);
+                    // Run the text
+                    GenerateRun(ref run, txt.Text, ref paragraphProp);
 
                     return para;
                 }
@@ -92,6 +93,9 @@ namespace MicrosoftAPI
             // Format text
             FormatText(ref lst, txt);
 
+            // A run holds one set of properties, so a piece whose vertical position differs from
+            // the run's goes into a new run after it: the run must already stand in its paragraph.
+            Run current = run;
             foreach (KeyValuePair<int, string> kvp in lst)
             {
                 RunProperties runProp = new RunProperties();
@@ -99,9 +103,10 @@ namespace MicrosoftAPI
                 // back here.
                 VerticalTextAlignment vertical = new VerticalTextAlignment() { Val = (VerticalPositionValues)kvp.Key };
                 runProp.Append(vertical);
-                // A RunProperties is appended for every piece, so one run can hold several
-                // property elements interleaved with its content.
-                run.Append(runProp);
+                if (current.RunProperties != null && current.RunProperties.VerticalTextAlignment.Val.Value != vertical.Val.Value)
+                    current = current.InsertAfterSelf(new Run());
+                if (current.RunProperties == null)
+                    current.RunProperties = runProp;
 
                 // Check if some special characters
                 Match m = Regex.Match(kvp.Value, @"(\r\n|\n|\t{[0-9]*}|\t)");
@@ -109,22 +114,13 @@ namespace MicrosoftAPI
                 {
                     if (m.Value.Equals("\r\n") || m.Value.Equals("\n"))
                     {
-                       run.Append(new Break());
+                       current.Append(new Break());
                     }
                     else if(m.Value.Equals("\t"))
                     {
                         // insert a tab stop.
-                        Tabs tabs = new Tabs();
-                        TabStop tabStop = new TabStop()
-                        {
-                            Val = TabStopValues.Left,
-                            Position = 1000
-                        };
-                        tabs.Append(tabStop);
-                        // Each tab adds another Tabs element to the shared paragraph properties,
-                        // so repeated tabs add repeated tab stops.
-                        paragraphProp.Append(tabs);
-                        run.Append(new TabChar());
+                        AddTabStop(paragraphProp, 1000);
+                        current.Append(new TabChar());
                     }
                     else
                     {
@@ -137,32 +133,34 @@ namespace MicrosoftAPI
 
                                 if (nValue > 0)
                                 {
-                                    Tabs tabs = new Tabs();
-                                    // nValue / 10 is integer division, so {25} gives 2 cm and {5}
-                                    // gives 0 cm; the digits are read as tenths of a centimetre
-                                    // truncated to whole centimetres.
-                                    int nDxa = (int)MWordBase.GetDxaFromCm(nValue / 10);
-                                    TabStop tabStop = new TabStop()
-                                    {
-                                        Val = TabStopValues.Left,
-                                        Position = nDxa
-                                    };
-                                    tabs.Append(tabStop);
-                                    paragraphProp.Append(tabs);
+                                    // The digits are tenths of a centimetre: {25} gives 2.5 cm.
+                                    int nDxa = (int)MWordBase.GetDxaFromCm(nValue / 10f);
+                                    AddTabStop(paragraphProp, nDxa);
                                 }
                             }
                         }
 
-                        run.Append(new TabChar());
+                        current.Append(new TabChar());
                     }
                 }
                 else
                 {
                     Text t = new Text();
                     t.Text = kvp.Value;
-                    run.Append(t);
+                    current.Append(t);
                 }
             }
+        }
+
+        /// <summary>
+        /// The paragraph keeps one Tabs element, in its schema place, with each position once.
+        /// </summary>
+        private static void AddTabStop(ParagraphProperties paragraphProp, int nPosition)
+        {
+            if (paragraphProp.Tabs == null)
+                paragraphProp.Tabs = new Tabs();
+            if (!paragraphProp.Tabs.Elements<TabStop>().Any(t => t.Position == nPosition))
+                paragraphProp.Tabs.Append(new TabStop() { Val = TabStopValues.Left, Position = nPosition });
         }
 
         private static void FormatText(ref List<KeyValuePair<int, string>> lst, string txt)

@@ -29,8 +29,6 @@ namespace MWordExample
             headPage.ProjectName = "Warehouse 7";
             headPage.ModelLabel = "Model";
             headPage.ModelName = "Frame A";
-            headPage.DesignerLabel = "Designer";
-            headPage.DesignerNameList.Add("A. Engineer");
             headPage.Logo = Picture(Color.Navy);
             Add(doc, MWordDocType.eHeadPageItem, doc.HeadPages, headPage);
 
@@ -45,6 +43,7 @@ namespace MWordExample
             footer.Date = "20261213";
             footer.DateFormat = "dd.MM.yyyy.";
             footer.PageTxt = "Page";
+            footer.StartPageNumber = 1;
             footer.AppVersionName = "Report 1.0";
             footer.Picture = Picture(Color.Maroon);
             Add(doc, MWordDocType.eFooterItem, doc.Footers, footer);
@@ -56,7 +55,7 @@ namespace MWordExample
             Add(doc, MWordDocType.eContentItem, doc.Contents, content);
 
             Add(doc, MWordDocType.eHeadLineItem, doc.HeadLines, new MWordHeadLineItem { Text = "Loads", Level = 0 });
-            Add(doc, MWordDocType.eTextItem, doc.Texts, new MWordTextItem { Text = "Dead load g~Ak~A = 2.5 kN/m~F2~F\tsee table", Align = 0 });
+            Add(doc, MWordDocType.eTextItem, doc.Texts, new MWordTextItem { Text = "Dead load g~Ak~A = 2.5 kN/m~F2~F\t{25}see table", Align = 0 });
 
             MWordTableItem table = new MWordTableItem();
             table.RowCount = 2;
@@ -64,7 +63,8 @@ namespace MWordExample
             table.TableWidth = 100;
             table.ColWidths.AddRange(new[] { 50, 50 });
             table.MergedCells.Add(new MWordMergedCellItem { StartRow = 0, StartCol = 0, EndRow = 0, EndCol = 1 });
-            foreach (string text in new[] { "Load case", "LC1", "", "1.35" })
+            // Cell texts go column by column; a merged range shows the text of its last cell.
+            foreach (string text in new[] { "", "LC1", "Load case", "1.35" })
                 table.CellTexts.Add(new MWordTextItem { Text = text, Align = 1 });
             Add(doc, MWordDocType.eTableItem, doc.Tables, table);
 
@@ -91,6 +91,9 @@ namespace MWordExample
             picture.Name = "Cross-section";
             picture.ShowName = true;
             Add(doc, MWordDocType.ePictureItem, doc.Pictures, picture);
+
+            Add(doc, MWordDocType.eAppendixItem, new System.Collections.Generic.List<object>(), null);
+            Add(doc, MWordDocType.eHeadLineItem, doc.HeadLines, new MWordHeadLineItem { Text = "Appendix: input", Level = 0 });
             return doc;
         }
 

@@ -1,9 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Pipes;
 using System.Linq;
 using System.Threading.Tasks;
 using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Validation;
 using MicrosoftAPI;
 using Xunit;
 
@@ -14,8 +16,8 @@ namespace MicrosoftAPI.Tests
         static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>
-        /// Runs MDocProcess as the host starts it, with a pipe server of the test's own, and
-        /// returns the last message: percent and result code.
+        /// Starts MDocProcess as the host does, in a process of its own under Mono, with a pipe
+        /// server of the test's own, and returns the last message: percent and result code.
         /// </summary>
         static int[] RunMDocProcess(string output, string input)
         {
@@ -30,25 +32,32 @@ namespace MicrosoftAPI.Tests
                         last = new[] { BitConverter.ToInt32(buffer, 0), BitConverter.ToInt32(buffer, 4) };
                     return last;
                 });
-                typeof(MicrosoftDocProcess.MWordIOManager).Assembly.EntryPoint.Invoke(null,
-                    new object[] { new[] { output, Path.Combine(Dir, "Template.dotx"), input } });
+                string program = Path.Combine(Dir, "MDocProcess.exe");
+                using (Process process = Process.Start("mono", string.Join(" ", new[] { program, output,
+                    Path.Combine(Dir, "Template.dotx"), input }.Select(a => "\"" + a + "\""))))
+                    Assert.True(process.WaitForExit(60000));
                 Assert.True(listen.Wait(30000));
                 return listen.Result;
             }
         }
 
-        [Fact]
-        public void ExportWritesEveryElement()
+        /// <summary>
+        /// Writes the document as the input file, exports it and returns the output's path.
+        /// </summary>
+        static string Export(MWordDoc doc)
         {
             string input = Path.GetTempFileName();
             string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".docx");
-            MWordDoc doc = MWordExample.Program.BuildDocument();
             MWord.SaveToFile(input, ref doc);
-
-            int[] last = RunMDocProcess(output, input);
-
-            Assert.Equal(new[] { 100, 0 }, last);
+            Assert.Equal(new[] { 100, 0 }, RunMDocProcess(output, input));
             Assert.False(File.Exists(input));
+            return output;
+        }
+
+        [Fact]
+        public void ExportWritesEveryElement()
+        {
+            string output = Export(MWordExample.Program.BuildDocument());
             using (WordprocessingDocument word = WordprocessingDocument.Open(output, false))
             {
                 MainDocumentPart main = word.MainDocumentPart;
@@ -61,8 +70,62 @@ namespace MicrosoftAPI.Tests
                 Assert.Contains(main.FooterParts, f => f.Footer.InnerText.Contains("13.12.2026.") && f.Footer.InnerText.Contains("Report 1.0"));
                 Assert.NotEmpty(main.ChartParts);
                 Assert.True(main.ImageParts.Count() >= 2);
+                string[] errors = new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Office2016).Validate(word).Select(e => e.Part.Uri + e.Path.XPath + " " + e.Description).ToArray();
+                Assert.True(errors.Length == 0, string.Join("\n", errors));
             }
             File.Delete(output);
+        }
+
+        [Fact]
+        public void MissingInputReportsThree()
+        {
+            string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".docx");
+            Assert.Equal(3, RunMDocProcess(output, output + ".missing")[1]);
+            File.Delete(output);
+        }
+
+        [Fact]
+        public void AppendixBeforeFirstHeaderKeepsTheHeader()
+        {
+            MWordDoc doc = new MWordDoc();
+            doc.DocItemSequence.Add(MWordDocType.eAppendixItem);
+            doc.Headers.Add(new MWordHeaderItem { TextLeft = "after the appendix" });
+            doc.DocItemSequence.Add(MWordDocType.eHeaderItem);
+            string output = Export(doc);
+            using (WordprocessingDocument word = WordprocessingDocument.Open(output, false))
+                Assert.Contains(word.MainDocumentPart.HeaderParts, h => h.Header.InnerText.Contains("after the appendix"));
+            File.Delete(output);
+        }
+
+        [Fact]
+        public void HeadPageLogoGivenByPath()
+        {
+            string logo = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(8, 8))
+                bitmap.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            MWordDoc doc = new MWordDoc();
+            doc.HeadPages.Add(new MWordHeadPageItem { DocName = "Cover" });
+            doc.HeadPages[0].Logo.Path = logo;
+            doc.DocItemSequence.Add(MWordDocType.eHeadPageItem);
+            string output = Export(doc);
+            using (WordprocessingDocument word = WordprocessingDocument.Open(output, false))
+            {
+                ImagePart image = word.MainDocumentPart.ImageParts.Single();
+                Assert.Equal("image/png", image.ContentType);
+                Assert.Equal(File.ReadAllBytes(logo), ReadAll(image));
+            }
+            File.Delete(output);
+            File.Delete(logo);
+        }
+
+        static byte[] ReadAll(ImagePart part)
+        {
+            using (Stream stream = part.GetStream())
+            using (MemoryStream copy = new MemoryStream())
+            {
+                stream.CopyTo(copy);
+                return copy.ToArray();
+            }
         }
     }
 }
