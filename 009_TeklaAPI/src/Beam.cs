@@ -15,7 +15,7 @@ namespace TeklaAPI {
   /// from one call (BS, Report, Prop, the profile dimensions) are overwritten by the next call, and
   /// calls must not run concurrently.
   /// </summary>
-  public class Beam {
+  public partial class Beam {
     #region Parameters
     public static System.Drawing.Color cBeamColor;
     /// <summary>

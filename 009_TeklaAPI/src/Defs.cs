@@ -10,7 +10,7 @@ using Tekla.Structures;
 
 namespace TeklaAPI
 {
-    public class Defs
+    public partial class Defs
     {
         public string[] SelectGUIDs;
 
@@ -225,27 +225,27 @@ namespace TeklaAPI
             /// <summary>
             /// Any other enum value leaves strType as it was before the call.
             /// </summary>
-            public void SetType(Beam.BeamTypeEnum Type)
+            public void SetType(Tekla.Structures.Model.Beam.BeamTypeEnum Type)
             {
                 switch (Type)
                 {
-                    case Beam.BeamTypeEnum.BEAM:
+                    case Tekla.Structures.Model.Beam.BeamTypeEnum.BEAM:
                         strType = "BEAM";
                         break;
 
-                    case Beam.BeamTypeEnum.COLUMN:
+                    case Tekla.Structures.Model.Beam.BeamTypeEnum.COLUMN:
                         strType = "COLUMN";
                         break;
 
-                    case Beam.BeamTypeEnum.PAD_FOOTING:
+                    case Tekla.Structures.Model.Beam.BeamTypeEnum.PAD_FOOTING:
                         strType = "PAD_FOOTING";
                         break;
 
-                    case Beam.BeamTypeEnum.PANEL:
+                    case Tekla.Structures.Model.Beam.BeamTypeEnum.PANEL:
                         strType = "PANEL";
                         break;
 
-                    case Beam.BeamTypeEnum.STRIP_FOOTING:
+                    case Tekla.Structures.Model.Beam.BeamTypeEnum.STRIP_FOOTING:
                         strType = "STRIP_FOOTING";
                         break;
                 }
@@ -337,7 +337,7 @@ namespace TeklaAPI
 
         }
 
-        public struct t_GussetPlate
+        public partial struct t_GussetPlate
         {
             public int nParent_ID;
             public int nIsColumn;
@@ -528,6 +528,7 @@ namespace TeklaAPI
 
             eAssemblerB2BMoment = 17,
             eAssemblerGussetPlate = 18,
+            eGussetPlate = eAssemblerGussetPlate,
 
             //Wide flange connections
             eGPDoublePlateFlange = 19,
@@ -542,6 +543,29 @@ namespace TeklaAPI
             eCompSplicePlate4 = 26,
             eSplicePlate = 27,
             eGPAngleBrace = 28,
+        }
+
+        /// <summary>
+        /// How a gusset plate joins one brace member: with the splice plate component (pin) or the
+        /// angle bracing component, as GetConnectionTypeEnum reads the member's connection type.
+        /// </summary>
+        public enum ConnectionTypeEnum
+        {
+            CON_TYPE_PIN = e_JConnType.eGPSplicePlate,
+            CON_TYPE_ANGLE = e_JConnType.eGPAngleBrace
+        }
+
+        /// <summary>
+        /// Web plate shapes of the B2BMoment assembler, as the int in t_B2BMoment carries them.
+        /// </summary>
+        public static class ASM_WebPlateShapeType
+        {
+            public const int TYPE_NOCHAMFER = 0;
+            public const int TYPE_LEFTCHAMFER = 1;
+            public const int TYPE_RIGHTCHAMFER = 2;
+            public const int TYPE_BOTHCHAMFER = 3;
+            public const int TYPE_DOUBLE = 4;
+            public const int TYPE_NOWEBPLATE = 5;
         }
 
         // types of used joints

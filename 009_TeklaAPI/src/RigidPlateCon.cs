@@ -40,7 +40,7 @@ namespace TeklaAPI
             ModelObject objOne = model.SelectModelObject(new Identifier(RP.nParent_ID));
             // The parent has to be a Beam. Any other object type, or an unknown ID, makes the
             // method return false before anything is created.
-            Beam THEBEAM = objOne as Beam;
+            Tekla.Structures.Model.Beam THEBEAM = objOne as Tekla.Structures.Model.Beam;
             
 
             if (THEBEAM != null)  // If not null

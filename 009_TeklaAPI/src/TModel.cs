@@ -187,13 +187,13 @@ namespace TeklaAPI
 
                         while (enumerator.MoveNext())
                         {
-                            if (enumerator.Current as Beam != null)
+                            if (enumerator.Current as Tekla.Structures.Model.Beam != null)
                             {
                                 nReturn = 2;
                                 return nReturn;
                             }
                             
-                            if (enumerator.Current as ContourPlate != null)
+                            if (enumerator.Current as Tekla.Structures.Model.ContourPlate != null)
                             {
                                 nReturn = 2;
                                 return nReturn;
@@ -372,11 +372,11 @@ namespace TeklaAPI
             {
                 ModelObjectEnumerator objects = TeklaModel.GetModelObjectSelector().GetAllObjects();
 
-                Grid grid = new Grid();
+                Tekla.Structures.Model.Grid grid = new Tekla.Structures.Model.Grid();
 
                 while (objects.MoveNext())
                 {
-                    grid = objects.Current as Grid;
+                    grid = objects.Current as Tekla.Structures.Model.Grid;
                     if (grid != null)
                     {
                         grid.Delete();

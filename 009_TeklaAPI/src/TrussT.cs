@@ -30,7 +30,7 @@ namespace TeklaAPI
             THECHORD.GetReportProperty("START_Z", ref sz2);
             THECHORD.GetReportProperty("END_Z", ref ez2);
 
-            Beam brace = THEBRACE as Beam;
+            Tekla.Structures.Model.Beam brace = THEBRACE as Tekla.Structures.Model.Beam;
             // braec, chord rotation subroutine
             if (Math.Abs(sz1 - sz2) < 0.01)        // Initial point of brace contact with chord                 
             {
