@@ -9,7 +9,7 @@ namespace Tekla.Structures.Model
 {
     public class Model
     {
-        public bool GetConnectionStatus() { return TeklaHost.IsOpen; }
+        public bool GetConnectionStatus() { return TeklaHost.IsRunning; }
 
         public ModelInfo GetInfo() { return new ModelInfo { ModelName = TeklaHost.ModelName, ModelPath = TeklaHost.ModelPath }; }
 

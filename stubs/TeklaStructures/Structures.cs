@@ -48,7 +48,7 @@ namespace Tekla.Structures
         /// </summary>
         public static readonly List<string> Macros = new List<string>();
 
-        public static bool Connect() { return Model.TeklaHost.IsOpen; }
+        public static bool Connect() { return Model.TeklaHost.IsRunning; }
 
         public static void ExecuteScript(string script) { Macros.Add(script); }
     }

@@ -9,7 +9,11 @@ namespace Tekla.Structures.Model
 {
     public static class TeklaHost
     {
-        public static bool IsOpen;
+        /// <summary>
+        /// Whether the host program runs, so that the API connects.
+        /// </summary>
+        public static bool IsRunning = true;
+        public static bool IsOpen { get { return ModelName != ""; } }
         public static string ModelName = "";
         public static string ModelPath = "";
         public static string ModelGuid = "";
@@ -37,7 +41,6 @@ namespace Tekla.Structures.Model
         public static void OpenModel(string name, string path, string guid)
         {
             CloseModel();
-            IsOpen = true;
             ModelName = name;
             ModelPath = path;
             ModelGuid = guid;
@@ -48,7 +51,6 @@ namespace Tekla.Structures.Model
         /// </summary>
         public static void CloseModel()
         {
-            IsOpen = false;
             ModelName = ModelPath = ModelGuid = "";
             PickedPoint = null;
             LibraryProfiles.Clear();

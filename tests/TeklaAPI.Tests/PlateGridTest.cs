@@ -1,0 +1,44 @@
+using System.Linq;
+using Tekla.Structures.Model;
+using Xunit;
+
+namespace TeklaAPI.Tests
+{
+    public class PlateGridTest
+    {
+        [Fact]
+        public void ContourPlateIsMadeAndReadBack()
+        {
+            Host.Open();
+            Host.AddPlate(20, new[] { 0.0, 0, 0 }, new[] { 2000.0, 0, 0 }, new[] { 2000.0, 1000, 0 }, new[] { 0.0, 1000, 0 });
+
+            TeklaAPI.ContourPlate.GetContourPlates(true);
+            Defs.ContourPlatePar plate = TeklaAPI.ContourPlate.GetContourPlateObj().Single();
+            Assert.Equal("BL20", plate.strCPName);
+            Assert.Equal("S355", plate.strCPMaterial);
+            Assert.Equal(20, plate.dCPThickness);
+            Assert.Equal(8, plate.CPPointX.Length);
+            Assert.Equal(new[] { -10.0, 10 }, plate.CPPointZ.Distinct().OrderBy(z => z));
+            Assert.Equal(new[] { 0.0, 2000 }, plate.CPPointX.Distinct().OrderBy(x => x));
+        }
+
+        [Fact]
+        public void CreateGridAndGetGrid()
+        {
+            Host.Open();
+            Defs.t_Vector origin = new Defs.t_Vector { x = 1000, y = 0, z = 0 };
+            float alpha = 90;
+            TeklaAPI.Grid.CreateGrid(ref origin, ref alpha, "Grid A", "0 2*6000", "0 8000", "1 2 3", "A B", true, 1500);
+
+            Assert.Equal(0, TeklaAPI.Grid.GetGrid());
+            Defs.GridPar grid = TeklaAPI.Grid.GetGridObj().Single();
+            Assert.Equal("Grid A", grid.strName);
+            Assert.Equal("0 2*6000", grid.strCoordX);
+            Assert.Equal(1500, grid.dExtLeft);
+            Assert.Equal(new[] { "1", "2", "3", "A", "B", "+0" }, grid.GetGridPlaneObj().Select(p => p.strLabel));
+            // Turned by 90 degrees about the origin shifted to (0, 1000, 0): line 2 lies 6000 along the grid's X, the global Y.
+            Assert.Equal(new[] { 0, 7000, 0 }, grid.GetGridPlaneObj()[1].arrPlaneOrig.Select(v => (int)System.Math.Round(v)));
+            Assert.Equal(new[] { 0, 1000, 0 }, new[] { grid.dOrigX, grid.dOrigY, grid.dOrigZ }.Select(v => (int)System.Math.Round(v)));
+        }
+    }
+}
