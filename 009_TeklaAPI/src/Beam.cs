@@ -62,8 +62,7 @@ namespace TeklaAPI {
     public static Point StartPoint;
     public static Point EndPoint;
     /// <summary>
-    /// Shared return value of Add, Modify and Delete. It is reset inside each call except Delete on
-    /// a missing GUID, which returns whatever the previous call left in it.
+    /// Shared return value of Add, Modify and Delete. It is reset inside each call.
     /// </summary>
     public static Defs.t_TeklaReportBeam Report;
     public static Defs.t_TeklaBeamProp Prop;
@@ -431,11 +430,10 @@ namespace TeklaAPI {
       bIsLibraryProfile = LibProfile.Select(Prof.ProfileString);
       bool bIsUserDefined = LibProfile.IsProfileUserDefined();
       bool bIsParametric = LibProfile.IsProfileUserParametric();
+      // The type is read for library and parametric profiles alike: the switch at the end reads it.
+      B.GetReportProperty("PROFILE_TYPE", ref strProfType);
+      B.GetReportProperty("PROFILE.SUBTYPE", ref strProfSubType);
       if (bIsLibraryProfile == false) {
-        // strProfType is read only on the parametric path. On the library path it stays "" when
-        // the switch at the end reads it, so that switch goes to its default.
-        B.GetReportProperty("PROFILE_TYPE", ref strProfType);
-        B.GetReportProperty("PROFILE.SUBTYPE", ref strProfSubType);
         ParametricProfileItem PProfile = new ParametricProfileItem();
         if (PProfile.Select(Prof.ProfileString)) {
           ProfileItem.ProfileItemTypeEnum ProfType = PProfile.ProfileItemType;
@@ -477,7 +475,7 @@ namespace TeklaAPI {
                 B.GetReportProperty("PROFILE.WEB_THICKNESS", ref dWebThickness);
                 B.GetReportProperty("PROFILE.FLANGE_THICKNESS", ref dFlangeThickness1);
                 B.GetReportProperty("PROFILE.FLANGE_THICKNESS", ref dFlangeThickness2);
-                nTaperedFormat = 1;
+                BS.nTaperedFormat = nTaperedFormat = 1;
                 break;
               case ProfileItem.ProfileItemSubTypeEnum.IParallelUnequalFlanges: //IProfileSimpleAsymmetric1
                 B.GetReportProperty("PROFILE.HEIGHT", ref BS.dHeight1);
@@ -496,7 +494,7 @@ namespace TeklaAPI {
                 B.GetReportProperty("PROFILE.WEB_THICKNESS", ref dWebThickness);
                 B.GetReportProperty("PROFILE.FLANGE_THICKNESS_1", ref dFlangeThickness1);
                 B.GetReportProperty("PROFILE.FLANGE_THICKNESS_2", ref dFlangeThickness2);
-                nTaperedFormat = 1;
+                BS.nTaperedFormat = nTaperedFormat = 1;
                 break;
               default:
                 BS.nMacroCode = -1;
@@ -583,9 +581,8 @@ namespace TeklaAPI {
                 // The smaller diameter becomes the exported diameter.
                 if (BS.dHeight2 <= BS.dHeight1) dDiameter = BS.dHeight2;
                 B.GetReportProperty("PROFILE.PLATE_THICKNESS", ref dPlateThickness);
-                // This sets BS.nTaperedFormat. The static nTaperedFormat that GetBeamTapered reads
-                // stays 0 for circular profiles.
-                BS.nTaperedFormat = 1;// CircleProfileSimpleTapered1;
+                // Both the exported flag and the one that GetBeamTapered reads.
+                BS.nTaperedFormat = nTaperedFormat = 1;// CircleProfileSimpleTapered1;
                 break;
               default:
                 BS.nMacroCode = -1;
@@ -665,9 +662,8 @@ namespace TeklaAPI {
             }
           } else if (ProfType == ProfileItem.ProfileItemTypeEnum.L) {
             BS.nMacroCode = 106;
-            // A fold angle of 0 is stored in SecData[4], but that index lies past the checked
-            // range only if nSecDataLength were smaller. It is inside the range here, so an L
-            // section always fails CheckSecData and becomes -1.
+            // A fold angle of 0 is stored in SecData[4], so the range that must be non-zero ends
+            // before it, at the edge fold.
             dFoldAngle = 0;
             switch (ProfSubType) {
               case ProfileItem.ProfileItemSubTypeEnum.L:
@@ -698,7 +694,7 @@ namespace TeklaAPI {
             BS.SecData[3] = (float)Math.Min(dEdgeFold1, dEdgeFold2);
             BS.SecData[4] = (float)dFoldAngle;
             BS.SecData[5] = (float)dPlateThickness;
-            nSecDataLength = 6;
+            nSecDataLength = 4;
           } else if (strProfType == "RU") {
             BS.nMacroCode = 114;
             string str = strProfSubType;
@@ -816,10 +812,9 @@ namespace TeklaAPI {
     /// <param name="GUID">Tekla beam GUID</param>
     /// <returns>Report of the delete</returns>
     public static Defs.t_TeklaReportBeam Delete(string GUID) {
-      // A GUID that cannot be resolved leaves Report unchanged from the previous call.
       Tekla.Structures.Model.Beam FindBeam = GetTeklaBeamObj(GUID);
+      Report.Reset();
       if (FindBeam != null) {
-        Report.Reset();
         Report.strName = FindBeam.Name;
         Report.strSecName = FindBeam.Profile.ProfileString;
         Report.TeklaObjID = FindBeam.Identifier.ID;
@@ -832,6 +827,7 @@ namespace TeklaAPI {
           return Report;
         }
       }
+      Report.Status = Defs.UpdateStatus.eFailed;
       return Report; // Not found to delete
     }
     #endregion
@@ -847,9 +843,8 @@ namespace TeklaAPI {
       if (FindBeam != null) {
         VersionDefs.GetObjColor(FindBeam.Class, ref cBeamColor);
 
-        // The profile and position are computed before the BS identity fields are set. BeamProfile
-        // reads BS.strSecName for the CC, BLU and BLC tests, so here it sees the reset value and
-        // not this beam's name.
+        // BeamProfile reads BS.strSecName for the CC, BLU and BLC tests, so it is set first.
+        BS.strSecName = FindBeam.Profile.ProfileString;
         BeamProfile(ref FindBeam);
         StartPoint = GetStartPoint(ref FindBeam);
         EndPoint = GetEndPoint(ref FindBeam);
@@ -859,7 +854,6 @@ namespace TeklaAPI {
         BS.strGUID = FindBeam.Identifier.GUID.ToString();
         BS.strBeamName = FindBeam.Name;
         BS.strMaterial = FindBeam.Material.MaterialString;
-        BS.strSecName = FindBeam.Profile.ProfileString;
         BS.strPartNumPrefix = FindBeam.PartNumber.Prefix;
         BS.nPartNumStartNum = FindBeam.PartNumber.StartNumber;
         BS.nLayer = Int32.Parse(FindBeam.Class);
@@ -881,8 +875,8 @@ namespace TeklaAPI {
     ///</summary>
     public static Defs.t_TeklaBeamProp GetProperty(string GUID) {
       Tekla.Structures.Model.Beam FindBeam = GetTeklaBeamObj(GUID);
+      Prop.Reset();
       if (FindBeam != null) {
-        Prop.Reset();
         Prop.strName = FindBeam.Name;
         Prop.strSecName = FindBeam.Profile.ProfileString;
         Prop.fEccY = (float)FindBeam.Position.PlaneOffset;

@@ -75,9 +75,8 @@ namespace TeklaAPI
 
             MyConnection.Class = 99;
 
-            // Only the left material is converted here, and the right material goes to "mat2" as
-            // given.
             Global.ConvertMaterial(ref strLeftEndPlateMat);
+            Global.ConvertMaterial(ref strRightEndPlateMat);
             
             MyConnection.SetAttribute("tpl1", LeftPlate.fEndPlatetp);
             MyConnection.SetAttribute("tpl2", RightPlate.fEndPlatetp);

@@ -162,9 +162,11 @@ namespace TeklaAPI {
                 dOrigDelta.Z = vOrigin.z;
             }
             else {
-                dOrigDelta.X = (vOrigin.x) - TModel.csRefPoint.X + TModel.TeklaOrigo.X;
-                dOrigDelta.Y = (vOrigin.y) - TModel.csRefPoint.Y + TModel.TeklaOrigo.Y;
-                dOrigDelta.Z = (vOrigin.z) - TModel.csRefPoint.Z + TModel.TeklaOrigo.Z;
+                // The origin counts only when one was picked, as in Beam.Add.
+                Point origo = TModel.m_bTeklaOrigo && TModel.TeklaOrigo != null ? TModel.TeklaOrigo : new Point(0, 0, 0);
+                dOrigDelta.X = (vOrigin.x) - TModel.csRefPoint.X + origo.X;
+                dOrigDelta.Y = (vOrigin.y) - TModel.csRefPoint.Y + origo.Y;
+                dOrigDelta.Z = (vOrigin.z) - TModel.csRefPoint.Z + origo.Z;
             }
 
             // The work plane is changed only when there is a shift or a rotation, so a grid at the

@@ -329,9 +329,9 @@ namespace TeklaAPI
                 connSplicePlate.Number = 11;
 
                 connSplicePlate.Name = "Splice plate angle bracing";
+                connSplicePlate.LoadAttributesFromFile("standard");
                 connSplicePlate.SetAttribute("er", 20);
                 connSplicePlate.SetAttribute("adist1", 20);
-                connSplicePlate.LoadAttributesFromFile("standard");
                 
                 // Column connection with a single secondary: direction chosen by the secondary's orientation
                 connSplicePlate.Class = 99;

@@ -137,14 +137,12 @@ namespace TeklaAPI
             Tekla.Structures.Geometry3d.Point p;
             if (cPlate != null)
             {
-                // Shifts the point from the local reference system into the model origin: it
-                // subtracts csRefPoint and adds TeklaOrigo.
-                if (TModel.m_bTeklaOrigo)
-                    p = new Tekla.Structures.Geometry3d.Point(Vector.x - (float)TModel.csRefPoint.X + TModel.TeklaOrigo.X, 
-                                    Vector.y - (float)TModel.csRefPoint.Y + TModel.TeklaOrigo.Y, 
-                                    Vector.z - (float)TModel.csRefPoint.Z + TModel.TeklaOrigo.Z);
-                else
-                    p = new Tekla.Structures.Geometry3d.Point(Vector.x, Vector.y, Vector.z);
+                // Shifts the point from the local reference system into the model, as Beam.Add
+                // does: it subtracts csRefPoint and, when an origin was picked, adds TeklaOrigo.
+                Tekla.Structures.Geometry3d.Point origo = TModel.m_bTeklaOrigo && TModel.TeklaOrigo != null ? TModel.TeklaOrigo : new Tekla.Structures.Geometry3d.Point(0, 0, 0);
+                p = new Tekla.Structures.Geometry3d.Point(Vector.x - TModel.csRefPoint.X + origo.X, 
+                                Vector.y - TModel.csRefPoint.Y + origo.Y, 
+                                Vector.z - TModel.csRefPoint.Z + origo.Z);
 
                 ContourPoint contourPoint = new ContourPoint(p, null);
                 cPlate.AddContourPoint(contourPoint);
@@ -233,6 +231,10 @@ namespace TeklaAPI
 
         public static void GetVertex(ref Tekla.Structures.Model.ContourPlate CP)
         {
+            // The vertex lists hold one plate at a time.
+            MyList.Clear();
+            MyFaceNormalList.Clear();
+            UniqueList.Clear();
             FaceEnumerator fe = CP.GetSolid().GetFaceEnumerator();
             while (fe.MoveNext() != false)
             {
@@ -270,9 +272,6 @@ namespace TeklaAPI
                     MyList.AddRange(pointsList);
                 }
             }
-            // MyList and UniqueList are static and are never cleared, so points from earlier
-            // plates stay in them. A point already seen on an earlier plate is skipped here, and
-            // later plates can lose shared corners.
             foreach (Tekla.Structures.Geometry3d.Point p in MyList)
                 if (!UniqueList.Contains(p))
                 { 
@@ -324,14 +323,13 @@ namespace TeklaAPI
         private static double GetCPThickness(string strName)
         {
             double fThickness = 0.0;
-            // Takes only the first run of digits in the profile string. For example, "PL20" gives
-            // 20 and "BL12.5" gives 12, because the decimal part is lost. A name with no digits
-            // gives 0.
-            Regex rxAllNumbers = new Regex(@"\d+");
+            // Takes the first number in the profile string. For example, "PL20" gives 20 and
+            // "BL12.5" gives 12.5. A name with no digits gives 0.
+            Regex rxAllNumbers = new Regex(@"\d+(\.\d+)?");
             Match match = rxAllNumbers.Match(strName);
             if (match.Success)
             {
-                fThickness = double.Parse(match.Value);
+                fThickness = double.Parse(match.Value, System.Globalization.CultureInfo.InvariantCulture);
             }
             return fThickness;
         }

@@ -36,12 +36,6 @@ namespace TeklaAPI
                 case Defs.e_JointType.eJBeamSplice:
                     conn.Number = 14;          // 1XX
                     conn.Name = "SimplePlate";
-                    // These splice plate attributes are set before LoadAttributesFromFile. The
-                    // comment further down says values set before the load are not picked up, so
-                    // the file's values may take their place.
-                    conn.SetAttribute("tpl2", SP.fEndPlatetp);
-                    conn.SetAttribute("hpl2", SP.fEndPlatehp);
-                    conn.SetAttribute("bpl2", SP.fEndPlatebp);
                     conn.PositionType = PositionTypeEnum.MIDDLE_PLANE;
                     break;
                 case Defs.e_JointType.eJBeamToBeam:
@@ -57,6 +51,13 @@ namespace TeklaAPI
             //Load Attribute 먼저 수행 후 나머지 속성값을 입력해야함.
             //속성을 로드하는 시점이 다르면 인식을 하지 않음.
             conn.LoadAttributesFromFile("standard");            
+            // The splice plate attributes come after the load, which would replace them.
+            if (eJointType == Defs.e_JointType.eJBeamSplice)
+            {
+                conn.SetAttribute("tpl2", SP.fEndPlatetp);
+                conn.SetAttribute("hpl2", SP.fEndPlatehp);
+                conn.SetAttribute("bpl2", SP.fEndPlatebp);
+            }
             conn.Class = 99;
             conn.AutoDirectionType = AutoDirectionTypeEnum.AUTODIR_FROM_ATTRIBUTE_FILE;
             conn.UpVector = new Vector(0, 0, 1000);

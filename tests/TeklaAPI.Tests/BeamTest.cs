@@ -81,6 +81,11 @@ namespace TeklaAPI.Tests
 
             Assert.Equal(Defs.UpdateStatus.eDelete, TeklaAPI.Beam.Delete(guid).Status);
             Assert.Null(Host.ModelBeam(id) as object);
+            // A GUID that is gone gives a failed, empty report, not the last call's.
+            Defs.t_TeklaReportBeam missing = TeklaAPI.Beam.Delete(guid);
+            Assert.Equal(Defs.UpdateStatus.eFailed, missing.Status);
+            Assert.Equal("", missing.strName);
+            Assert.Equal("", TeklaAPI.Beam.GetProperty(guid).strName);
         }
 
         [Fact]
@@ -101,6 +106,40 @@ namespace TeklaAPI.Tests
 
             Defs.t_TeklaBeamProp property = TeklaAPI.Beam.GetProperty(TModel.GetObjGUIDByID(id));
             Assert.Equal(new[] { 25f, 40f, 15f }, new[] { property.fEccY, property.fEccZ, property.fRotation });
+        }
+
+        [Fact]
+        public void TaperedSectionsReadBackTheirTaper()
+        {
+            Host.Open();
+            int taperedI = Host.AddBeam(0, 0, 0, 6000, 0, 0, "HI300-500-10-20*200").TeklaObjID;
+            int taperedTube = Host.AddBeam(0, 1000, 0, 6000, 1000, 0, "PD300-200*8").TeklaObjID;
+
+            Assert.Equal(1, Host.ReadBeam(taperedI).nTaperedFormat);
+            Defs.BeamPar tube = Host.ReadBeam(taperedTube);
+            Assert.Equal(1, tube.nTaperedFormat);
+            Assert.Equal(50, System.Math.Abs(tube.dEccentricityZ));
+        }
+
+        [Fact]
+        public void ProfileFamiliesMapToTheirMacroCodes()
+        {
+            Host.Open();
+            TeklaHost.AddLibraryProfile("UPE200", "U", new System.Collections.Generic.Dictionary<string, double> { { "HEIGHT", 200 }, { "WIDTH", 80 } });
+            TeklaHost.AddLibraryProfile("L100*10", "L", new System.Collections.Generic.Dictionary<string, double> { { "HEIGHT", 100 }, { "WIDTH", 100 } });
+            int u = Host.AddBeam(0, 0, 0, 6000, 0, 0, "UPE200").TeklaObjID;
+            int l = Host.AddBeam(0, 1000, 0, 6000, 1000, 0, "L100*10").TeklaObjID;
+            Assert.Equal(15, Host.ReadBeam(u).nMacroCode);
+            Assert.Equal(200, Host.ReadBeam(u).dHeight2);
+            Assert.Equal(3, Host.ReadBeam(l).nMacroCode);
+
+            foreach (var profile in new[] { new { Name = "CC200-70-20-3", Code = 105 }, new { Name = "BLU200*100*5", Code = 104 },
+                new { Name = "BLC200*100*5", Code = 119 }, new { Name = "LP100-80-20-3", Code = 106 } })
+            {
+                int id = Host.AddBeam(0, 2000, 0, 6000, 2000, 0, profile.Name).TeklaObjID;
+                TeklaAPI.Beam.GetBeamPar(TModel.GetObjGUIDByID(id));
+                Assert.Equal(profile.Code, TeklaAPI.Beam.GetBeamParObj().nMacroCode);
+            }
         }
     }
 }

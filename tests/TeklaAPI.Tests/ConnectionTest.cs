@@ -161,7 +161,19 @@ namespace TeklaAPI.Tests
             Assert.True(TeklaAPI.BeamSplice.AddRigidPlate(ref left, ref right, "S355", "S235", "100", "8.8", true));
             Connection c = CheckConnection(14, beam, beam2);
             Assert.Equal("S355J2G3", Attribute(c, "mat"));
+            Assert.Equal("S235JRG2", Attribute(c, "mat2"));
             Assert.Equal("7991-8.8", Attribute(c, "screwdin"));
+        }
+
+        [Fact]
+        public void SimplePlateSpliceKeepsItsPlateOverTheAttributeFile()
+        {
+            TeklaHost.AddAttributeFile(14, "standard", new System.Collections.Generic.Dictionary<string, object> { { "tpl2", 8.0 }, { "lbtyp", 0 } });
+            Defs.t_SimplePlate plate = Plate(beam, beam2);
+            Assert.True(TeklaAPI.SimplePlate.Add(ref plate, "S355", "80", "8.8", Defs.e_JointType.eJBeamSplice));
+            Connection c = CheckConnection(14, beam, beam2);
+            Assert.Equal(15.0, Attribute(c, "tpl2"));
+            Assert.Equal(1, Attribute(c, "lbtyp"));
         }
 
         [Fact]
@@ -216,9 +228,10 @@ namespace TeklaAPI.Tests
             Assert.Equal("S355J2G3", Attribute(pin, "mat"));
             Assert.Equal("S275J2G3", Attribute(pin, "mat2"));
 
+            TeklaHost.AddAttributeFile(11, "standard", new System.Collections.Generic.Dictionary<string, object> { { "er", 5 } });
             Assert.True(TeklaAPI.GussetPlate.Add(ref gusset, ref connection, ref connection, ref connection, "S355", "S235", "S235", "S235",
                 "8.8", "8.8", "8.8", "S275", "S275", "S275", "Conn_GPAngleBrace", "Conn_NoConnection", "Conn_NoConnection"));
-            CheckConnection(11, column, upper);
+            Assert.Equal(20, Attribute(CheckConnection(11, column, upper), "er"));
         }
     }
 }

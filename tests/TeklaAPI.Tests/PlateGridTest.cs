@@ -23,6 +23,36 @@ namespace TeklaAPI.Tests
         }
 
         [Fact]
+        public void PlatesShiftLikeBeamsAndKeepTheirCorners()
+        {
+            Host.Open();
+            Defs.t_Vector reference = new Defs.t_Vector { x = 1000, y = 0, z = 0 };
+            TModel.SetCSRefPoint(ref reference);
+            Host.AddPlate(12.5, new[] { 1000.0, 0, 0 }, new[] { 2000.0, 0, 0 }, new[] { 2000.0, 1000, 0 }, new[] { 1000.0, 1000, 0 });
+            Host.AddPlate(12.5, new[] { 2000.0, 0, 0 }, new[] { 3000.0, 0, 0 }, new[] { 3000.0, 1000, 0 }, new[] { 2000.0, 1000, 0 });
+            Defs.BeamPar beam = Host.ReadBeam(Host.AddBeam(1000, 0, 0, 2000, 0, 0, "HI400-10-20*200").TeklaObjID);
+
+            TeklaAPI.ContourPlate.GetContourPlates(true);
+            Defs.ContourPlatePar[] plates = TeklaAPI.ContourPlate.GetContourPlateObj();
+            Assert.Equal(beam.dStartPointX, plates[0].CPPointX.Min());
+            Assert.Equal(12.5, plates[0].dCPThickness);
+            Assert.Equal(new[] { 8, 8 }, plates.Select(p => p.CPPointX.Length));
+        }
+
+        [Fact]
+        public void GridWithoutPickedOriginShiftsByTheReferencePoint()
+        {
+            Host.Open();
+            Defs.t_Vector reference = new Defs.t_Vector { x = 500, y = 0, z = 0 };
+            TModel.SetCSRefPoint(ref reference);
+            Defs.t_Vector origin = new Defs.t_Vector { x = 1500, y = 0, z = 0 };
+            float alpha = 0;
+            TeklaAPI.Grid.CreateGrid(ref origin, ref alpha, "G", "0", "0", "1", "A", false, 1000);
+            TeklaAPI.Grid.GetGrid();
+            Assert.Equal(1000, TeklaAPI.Grid.GetGridObj().Single().dOrigX);
+        }
+
+        [Fact]
         public void CreateGridAndGetGrid()
         {
             Host.Open();
