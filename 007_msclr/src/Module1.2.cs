@@ -8,7 +8,7 @@ using boost.uuids;
 using Gdiplus;
 using std;
 
-internal class Module1
+internal partial class Module1
 {
 	/// <summary>
 	/// Placement form: no memory is allocated. The given address is returned as is, and the caller
@@ -54,7 +54,7 @@ internal class Module1
 
 	internal static unsafe void AtlRaiseException(uint dwExceptionCode, uint dwExceptionFlags)
 	{
-		RaiseException(dwExceptionCode, dwExceptionFlags, 0u, 0L);
+		RaiseException(dwExceptionCode, dwExceptionFlags, 0u, (ulong*)0L);
 	}
 
 	internal static void AtlThrowImpl(int hr)
@@ -119,10 +119,10 @@ internal class Module1
 		{
 			// The copy is made by byte length, not by scanning for a terminator. Embedded null
 			// characters and odd byte counts therefore survive the copy.
-			uint iLen = SysStringByteLen(*(ulong*)self);
-			return SysAllocStringByteLen((byte*)(void*)(*(ulong*)self), iLen);
+			uint iLen = SysStringByteLen((char*)*(ulong*)self);
+			return SysAllocStringByteLen((sbyte*)(void*)(*(ulong*)self), iLen);
 		}
-		return SysAllocStringByteLen((byte*)0L, 0u);
+		return SysAllocStringByteLen((sbyte*)0L, 0u);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -386,23 +386,23 @@ internal class Module1
 	{
 		// This compares the raw buffers directly. Both strings must be null-terminated. The sign
 		// of the result orders the strings, and 0 means equal ignoring case.
-		return _wcsicmp((ushort*)(void*)(*(long*)self), (ushort*)lpsz);
+		return _wcsicmp((char*)(void*)(*(long*)self), lpsz);
 	}
 
 	internal static unsafe int StringCollate(csString* self, char* lpsz)
 	{
-		return wcscoll((ushort*)(void*)(*(long*)self), (ushort*)lpsz);
+		return wcscoll((char*)(void*)(*(long*)self), lpsz);
 	}
 
 	internal static unsafe int StringCollateNoCase(csString* self, char* lpsz)
 	{
-		return _wcsicoll((ushort*)(void*)(*(long*)self), (ushort*)lpsz);
+		return _wcsicoll((char*)(void*)(*(long*)self), lpsz);
 	}
 
 	internal static unsafe void StringParse(csString* self, int* p_Val)
 	{
 		ushort* lpszString = (ushort*)(void*)(*(long*)self);
-		*p_Val = _wtoi(lpszString);
+		*p_Val = _wtoi((char*)lpszString);
 	}
 
 	/// <summary>
@@ -412,25 +412,25 @@ internal class Module1
 	internal static unsafe void StringParse(csString* self, uint* p_Val)
 	{
 		ushort* lpszString = (ushort*)(void*)(*(long*)self);
-		*(int*)p_Val = _wtoi(lpszString);
+		*(int*)p_Val = _wtoi((char*)lpszString);
 	}
 
 	internal static unsafe void StringParseLong(csString* self, int* p_Val)
 	{
 		ushort* lpszString = (ushort*)(void*)(*(long*)self);
-		*p_Val = _wtol(lpszString);
+		*p_Val = _wtol((char*)lpszString);
 	}
 
 	internal static unsafe void StringParseLong(csString* self, uint* p_Val)
 	{
 		ushort* lpszString = (ushort*)(void*)(*(long*)self);
-		*(int*)p_Val = _wtol(lpszString);
+		*(int*)p_Val = _wtol((char*)lpszString);
 	}
 
 	internal static unsafe void StringParse(csString* self, long* p_Val)
 	{
 		ushort* lpszString = (ushort*)(void*)(*(long*)self);
-		*p_Val = _wtoi64(lpszString);
+		*p_Val = _wtoi64((char*)lpszString);
 	}
 
 	/// <summary>

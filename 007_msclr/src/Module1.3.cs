@@ -1098,7 +1098,7 @@ internal unsafe partial class Module1
         ulong buffer = (ulong)(*(long*)obj);
         if (buffer != 0ul)
         {
-            ygz(buffer);
+            ygz((void*)buffer);
         }
     }
     /// <summary>
@@ -1225,7 +1225,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void sxi(msclr.interop.details.oo* obj)
     {
-        ygz(*(long*)obj);
+        ygz((void*)*(long*)obj);
     }
     /// <summary>
     /// Stores a new buffer of _size bytes from yha in the first field, overwriting any earlier
@@ -1234,7 +1234,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static msclr.interop.details.oo* sxj(msclr.interop.details.oo* obj, ulong _size)
     {
-        *(long*)obj = yha(_size);
+        *(long*)obj = (long)yha(_size);
         return obj;
     }
 }

@@ -102,17 +102,14 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void yct(ATL.CAtlComModule* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe _Cvtvec* ycu(std._Locinfo* p0, _Cvtvec* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ushort* ycv(std._Locinfo* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe ushort* ycw(std._Locinfo* p0);
@@ -130,40 +127,33 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool ycy(boost.uuids.uuid* p0, boost.uuids.uuid* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ycz(ATL.jn* p0, HINSTANCE__* p1, uint p2);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void yda(ATL.jn* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ATL.jn* ydb(ATL.jn* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void ydc(ATL.tv* p0, int p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool ydd(ATL.tv* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe char* yde(ATL.tv* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     internal static extern unsafe char* ydf(ATL.tv* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -254,12 +244,10 @@ internal partial class Module1
     /// For a pointer cast, a failed dynamic cast returns null. When the last argument is nonzero,
     /// the cast is treated as a reference cast and a failure throws std::bad_cast instead.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void yeb(sbyte* p0);
@@ -513,7 +501,6 @@ internal partial class Module1
     /// NaN never compares equal to anything, including itself, so this is the way to test for it. A
     /// nonzero result means the value is NaN.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern int _isnan(double p0);
@@ -530,14 +517,12 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern unsafe void ygm(csColor* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe Gdiplus.Status GdipClonePath(Gdiplus.GpPath* p0, Gdiplus.GpPath** p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     internal static extern unsafe Gdiplus.Status GdipCloneStringFormat(Gdiplus.GpStringFormat* p0, Gdiplus.GpStringFormat** p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -590,7 +575,6 @@ internal partial class Module1
     /// "0". Values that overflow are clamped to the 64-bit limits.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe long _wtoi64(char* p0);
 
@@ -599,7 +583,6 @@ internal partial class Module1
     /// pointer, nothing was parsed and the 0.0 result means nothing.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe double wcstod(char* p0, char** p1);
 
@@ -607,12 +590,10 @@ internal partial class Module1
     /// As with _wtoi64, non-numeric text and a literal "0" both give 0, so the result alone cannot
     /// tell them apart.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int _wtol(char* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int _wtoi(char* p0);
@@ -650,7 +631,6 @@ internal partial class Module1
     internal static extern unsafe void ygx(csString* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void ygy();
 
@@ -660,7 +640,6 @@ internal partial class Module1
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     internal static extern unsafe void* calloc(ulong p0, ulong p1);
 
     /// <summary>
@@ -669,7 +648,6 @@ internal partial class Module1
     /// sequence is incomplete.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int _Mbrtowc(char* p0, sbyte* p1, ulong p2, _Mbstatet* p3, _Cvtvec* p4);
 
@@ -678,13 +656,11 @@ internal partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
     /// <summary>
     /// Never returns; it ends the process after reporting an invalid parameter.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void _invalid_parameter_noinfo_noreturn();
@@ -695,10 +671,8 @@ internal partial class Module1
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void __ExceptionPtrDestroy(void* p0);
@@ -707,7 +681,6 @@ internal partial class Module1
     /// Must be called once for every data block filled by __std_exception_copy. Calling it twice on
     /// the same block frees the message string twice.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
@@ -717,14 +690,12 @@ internal partial class Module1
     /// released with __std_exception_destroy.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
     /// <summary>
     /// The process heap belongs to the process, so passing it to HeapDestroy is not allowed.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* GetProcessHeap();
@@ -733,7 +704,6 @@ internal partial class Module1
     /// Fails, returning zero, while any window of that class still exists. Windows must be
     /// destroyed before the class is unregistered.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int UnregisterClassW(char* p0, HINSTANCE__* p1);
@@ -754,13 +724,11 @@ internal partial class Module1
     /// The comparison follows the current locale's collation and ignores case. On error it returns
     /// _NLSCMPERROR rather than a sign, so the result cannot always be treated as an ordering.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int _wcsicoll(char* p0, char* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int wcscoll(char* p0, char* p1);
 
@@ -768,7 +736,6 @@ internal partial class Module1
     /// The destination is cleared before the copy, so it must already hold a valid or empty
     /// VARIANT. Uninitialized memory here would be freed as if it were a live value.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
@@ -777,7 +744,6 @@ internal partial class Module1
     /// Undoes __CxxRegisterExceptionObject. The two calls must pair up on the same frame, or the
     /// runtime's exception bookkeeping goes out of step.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
@@ -787,21 +753,17 @@ internal partial class Module1
     /// register and unregister must be at least this large.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern int __CxxQueryExceptionSize();
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
@@ -811,14 +773,12 @@ internal partial class Module1
     /// string of that length. The result must be released with SysFreeString, not free.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe char* SysAllocStringByteLen(sbyte* p0, uint p1);
 
     /// <summary>
     /// Returns a byte count, not a character count; a null string gives 0.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint SysStringByteLen(char* p0);
@@ -842,7 +802,6 @@ internal partial class Module1
     /// Returns (SIZE_T)-1 on failure. Since this is ulong, the failure value is the maximum, not a
     /// negative number.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong HeapSize(void* p0, uint p1, void* p2);
@@ -851,7 +810,6 @@ internal partial class Module1
     /// On failure the original block stays valid and is still owned by the caller. Overwriting the
     /// only pointer with the null result would leak it.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* HeapReAlloc(void* p0, uint p1, void* p2, ulong p3);
@@ -860,7 +818,6 @@ internal partial class Module1
     /// Returns zero on failure. The pointer must come from the same heap handle passed as the first
     /// argument.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int HeapFree(void* p0, uint p1, void* p2);
@@ -869,12 +826,10 @@ internal partial class Module1
     /// Returns null when memory runs out, unless HEAP_GENERATE_EXCEPTIONS is set in the flags or on
     /// the heap.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* HeapAlloc(void* p0, uint p1, ulong p2);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int HeapDestroy(void* p0);
@@ -883,7 +838,6 @@ internal partial class Module1
     /// A null name returns the handle of the process executable. The handle is not
     /// reference-counted and must not be passed to FreeLibrary.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe HINSTANCE__* GetModuleHandleW(char* p0);
@@ -892,7 +846,6 @@ internal partial class Module1
     /// The section must not be owned, or waited on, by any thread at this point. After this call it
     /// cannot be entered again until it is reinitialized.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -901,7 +854,6 @@ internal partial class Module1
     /// Must be read right after the failing call, because later API calls may overwrite the value.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern uint GetLastError();
 
@@ -909,7 +861,6 @@ internal partial class Module1
     /// Never returns; it throws an MFC COleException carrying the given code.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void AfxThrowOleException(int p0);
 
@@ -918,7 +869,6 @@ internal partial class Module1
     /// may not exceed EXCEPTION_MAXIMUM_PARAMETERS, which is 15.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void RaiseException(uint p0, uint p1, uint p2, ulong* p3);
 
@@ -927,7 +877,6 @@ internal partial class Module1
     /// the result. A destination size of 0 returns the bytes needed without writing anything. A
     /// return of 0 means failure.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
@@ -937,7 +886,6 @@ internal partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     internal static extern void AfxThrowMemoryException();
 
     /// <summary>
@@ -945,12 +893,10 @@ internal partial class Module1
     /// realloc.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void free(void* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int _wcsicmp(char* p0, char* p1);
 
@@ -959,7 +905,6 @@ internal partial class Module1
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
 
     [SuppressUnmanagedCodeSecurity]
@@ -972,18 +917,15 @@ internal partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     internal static extern void _cexit();
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void Sleep(uint p0);
 
     /// <summary>
     /// Ends the process at once. atexit handlers and static destructors do not run.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void abort();
@@ -996,7 +938,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
@@ -1005,7 +946,6 @@ internal partial class Module1
     /// Ends the process; it is reached when an exception cannot be handled.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void terminate();
 
