@@ -91,6 +91,10 @@ namespace MWordExample
             picture.Name = "Cross-section";
             picture.ShowName = true;
             Add(doc, MWordDocType.ePictureItem, doc.Pictures, picture);
+            MWordPictureItem pictureWithText = Picture(Color.Gray);
+            pictureWithText.TextID = 1;
+            pictureWithText.Text = new MWordTextItem { Text = "Detail A: plate 20 mm", Align = 0 };
+            Add(doc, MWordDocType.ePictureItem, doc.Pictures, pictureWithText);
 
             Add(doc, MWordDocType.eAppendixItem, new System.Collections.Generic.List<object>(), null);
             Add(doc, MWordDocType.eHeadLineItem, doc.HeadLines, new MWordHeadLineItem { Text = "Appendix: input", Level = 0 });
