@@ -15,13 +15,7 @@ namespace Tekla.Structures.Model
 
         public ProjectInfo GetProjectInfo() { return new ProjectInfo { GUID = TeklaHost.ModelGuid }; }
 
-        public bool CommitChanges()
-        {
-            if (!TeklaHost.IsOpen)
-                return false;
-            TeklaHost.Commits++;
-            return true;
-        }
+        public bool CommitChanges() { return TeklaHost.IsOpen; }
 
         public ModelObjectSelector GetModelObjectSelector() { return new ModelObjectSelector(); }
 

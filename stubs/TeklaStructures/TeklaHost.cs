@@ -36,7 +36,6 @@ namespace Tekla.Structures.Model
         internal static readonly List<ModelObject> Selected = new List<ModelObject>();
         internal static CoordinateSystem WorkPlane = new CoordinateSystem();
         internal static int LastId;
-        public static int Commits;
 
         public static void OpenModel(string name, string path, string guid)
         {
@@ -58,7 +57,6 @@ namespace Tekla.Structures.Model
             Objects.Clear();
             Selected.Clear();
             WorkPlane = new CoordinateSystem();
-            Commits = 0;
             TeklaStructures.Macros.Clear();
         }
 
