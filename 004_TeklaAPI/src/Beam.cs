@@ -33,14 +33,15 @@ namespace TeklaAPI
             ArrayList ArrExport = new ArrayList();
 
             // External coordinates are moved into the model frame by removing the reference point
-            // and adding the model origin. Example: x 5000, csRefPoint.X 1000 and TeklaOrigo.X 200
-            // give 4200.
-            double dStartPointX = vStartVector.x - TModel.csRefPoint.X + TModel.TeklaOrigo.X;
-            double dStartPointY = vStartVector.y - TModel.csRefPoint.Y + TModel.TeklaOrigo.Y;
-            double dStartPointZ = vStartVector.z - TModel.csRefPoint.Z + TModel.TeklaOrigo.Z;
-            double dEndPointX = vEndVector.x - TModel.csRefPoint.X + TModel.TeklaOrigo.X;
-            double dEndPointY = vEndVector.y - TModel.csRefPoint.Y + TModel.TeklaOrigo.Y;
-            double dEndPointZ = vEndVector.z - TModel.csRefPoint.Z + TModel.TeklaOrigo.Z;
+            // and adding the model origin when one was picked, as in the 009 Add. Example: x 5000,
+            // csRefPoint.X 1000 and TeklaOrigo.X 200 give 4200.
+            Tekla.Structures.Geometry3d.Point origo = TModel.m_bTeklaOrigo && TModel.TeklaOrigo != null ? TModel.TeklaOrigo : new Tekla.Structures.Geometry3d.Point(0, 0, 0);
+            double dStartPointX = vStartVector.x - TModel.csRefPoint.X + origo.X;
+            double dStartPointY = vStartVector.y - TModel.csRefPoint.Y + origo.Y;
+            double dStartPointZ = vStartVector.z - TModel.csRefPoint.Z + origo.Z;
+            double dEndPointX = vEndVector.x - TModel.csRefPoint.X + origo.X;
+            double dEndPointY = vEndVector.y - TModel.csRefPoint.Y + origo.Y;
+            double dEndPointZ = vEndVector.z - TModel.csRefPoint.Z + origo.Z;
 
             if (TModel.TeklaModel.GetConnectionStatus())
             {

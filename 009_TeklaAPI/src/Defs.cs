@@ -337,7 +337,7 @@ namespace TeklaAPI
 
         }
 
-        public partial struct t_GussetPlate
+        public struct t_GussetPlate
         {
             public int nParent_ID;
             public int nIsColumn;
@@ -360,6 +360,9 @@ namespace TeklaAPI
             public float fGPlateClu;
             public float fGPlateCll;
 
+            public int nUpperConnType;
+            public int nMiddleConnType;
+            public int nLowerConnType;
         }
 
         public struct t_GP_Conn

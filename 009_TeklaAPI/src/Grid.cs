@@ -130,8 +130,8 @@ namespace TeklaAPI {
         #region Creation of grid
         /// <summary>
         /// Grid coordinates and labels are passed as the native grid strings. When bUpdate is
-        /// false, vOrigin is moved by subtracting TModel.csRefPoint and adding TModel.TeklaOrigo.
-        /// When bUpdate is true it is used as given. fAlpha is in degrees.
+        /// false, vOrigin is moved by subtracting TModel.csRefPoint and, when an origin was picked,
+        /// adding TModel.TeklaOrigo. When bUpdate is true it is used as given. fAlpha is in degrees.
         /// </summary>
         public static int CreateGrid(ref Defs.t_Vector vOrigin, ref float fAlpha,
             string strName, string strCoordX, string strCoordY,

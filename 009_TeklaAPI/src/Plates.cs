@@ -265,10 +265,13 @@ namespace TeklaAPI
 
                     }
                     // Reorders each face's first four vertices: after these two swaps the original
-                    // order 0,1,2,3 becomes 0,3,1,2. This throws ArgumentOutOfRangeException on a
-                    // face with fewer than four vertices.
-                    Swap(pointsList, 1, 3);
-                    Swap(pointsList, 2, 3);
+                    // order 0,1,2,3 becomes 0,3,1,2. A face with fewer than four vertices is read
+                    // as it is.
+                    if (pointsList.Count > 3)
+                    {
+                        Swap(pointsList, 1, 3);
+                        Swap(pointsList, 2, 3);
+                    }
                     MyList.AddRange(pointsList);
                 }
             }

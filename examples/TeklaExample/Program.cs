@@ -1,4 +1,4 @@
-// Example: drives the Tekla Structures stand-in through TeklaAPI. It sets the reference point,
+// Example: drives the Tekla Structures stand-in through TeklaAPI. It sets the reference point, picks the origin,
 // creates a grid, two beams and a contour plate, reads them back and prints what it got.
 using System;
 using Tekla.Structures.Model;
@@ -14,7 +14,8 @@ namespace TeklaExample
 
             Defs.t_Vector reference = new Defs.t_Vector { x = 1000, y = 0, z = 0 };
             TModel.SetCSRefPoint(ref reference);
-            TModel.TeklaOrigo = new Tekla.Structures.Geometry3d.Point(0, 0, 0);
+            TeklaHost.PickedPoint = new Tekla.Structures.Geometry3d.Point(0, 0, 0);
+            TModel.SetOrigo();
 
             Defs.t_Vector origin = new Defs.t_Vector { x = 1000, y = 0, z = 0 };
             float alpha = 0;

@@ -47,9 +47,10 @@ namespace TeklaAPI.Tests
         public void OldAddReturnsTheModelId()
         {
             Host.Open();
-            TeklaHost.PickedPoint = new Point(0, 0, 0);
-            TModel.SetOrigo();
-            Defs.t_Vector start = new Defs.t_Vector { x = 0, y = 0, z = 0 }, end = new Defs.t_Vector { x = 0, y = 0, z = 3000 };
+            Defs.t_Vector reference = new Defs.t_Vector { x = 1000, y = 500, z = 0 };
+            TModel.SetCSRefPoint(ref reference);
+            // No origin picked: the beam lands at the given point less the reference point.
+            Defs.t_Vector start = new Defs.t_Vector { x = 1000, y = 500, z = 0 }, end = new Defs.t_Vector { x = 1000, y = 500, z = 3000 };
             float eccY = 0, eccZ = 0, rotate = 0, hs = 0, he = 0, h = 0, sz = 0, radius = 0;
             int id = TeklaAPI.Beam.Add(ref start, ref end, ref eccY, ref eccZ, ref rotate, "PD219.1*8", "S235", "COLUMN", 1, 0,
                 ref hs, ref he, ref h, ref sz, 0, ref radius);

@@ -20,6 +20,12 @@ namespace TeklaAPI.Tests
             Assert.Equal(8, plate.CPPointX.Length);
             Assert.Equal(new[] { -10.0, 10 }, plate.CPPointZ.Distinct().OrderBy(z => z));
             Assert.Equal(new[] { 0.0, 2000 }, plate.CPPointX.Distinct().OrderBy(x => x));
+
+            Host.Open();
+            Host.AddPlate(10, new[] { 0.0, 0, 0 }, new[] { 3000.0, 0, 0 }, new[] { 0.0, 1000, 0 });
+            TeklaAPI.ContourPlate.GetContourPlates(true);
+            Defs.ContourPlatePar triangle = TeklaAPI.ContourPlate.GetContourPlateObj().Single();
+            Assert.Equal(new[] { "0 0", "0 1000", "3000 0" }, triangle.CPPointX.Zip(triangle.CPPointY, (x, y) => x + " " + y).Distinct().OrderBy(c => c));
         }
 
         [Fact]
