@@ -35,7 +35,7 @@ namespace TeklaAPI
             // External coordinates are moved into the model frame by removing the reference point
             // and adding the model origin when one was picked, as in the 009 Add. Example: x 5000,
             // csRefPoint.X 1000 and TeklaOrigo.X 200 give 4200.
-            Tekla.Structures.Geometry3d.Point origo = TModel.m_bTeklaOrigo && TModel.TeklaOrigo != null ? TModel.TeklaOrigo : new Tekla.Structures.Geometry3d.Point(0, 0, 0);
+            Tekla.Structures.Geometry3d.Point origo = TModel.GetPickedOrigo();
             double dStartPointX = vStartVector.x - TModel.csRefPoint.X + origo.X;
             double dStartPointY = vStartVector.y - TModel.csRefPoint.Y + origo.Y;
             double dStartPointZ = vStartVector.z - TModel.csRefPoint.Z + origo.Z;

@@ -163,7 +163,7 @@ namespace TeklaAPI {
             }
             else {
                 // The origin counts only when one was picked, as in Beam.Add.
-                Point origo = TModel.m_bTeklaOrigo && TModel.TeklaOrigo != null ? TModel.TeklaOrigo : new Point(0, 0, 0);
+                Point origo = TModel.GetPickedOrigo();
                 dOrigDelta.X = (vOrigin.x) - TModel.csRefPoint.X + origo.X;
                 dOrigDelta.Y = (vOrigin.y) - TModel.csRefPoint.Y + origo.Y;
                 dOrigDelta.Z = (vOrigin.z) - TModel.csRefPoint.Z + origo.Z;

@@ -139,7 +139,7 @@ namespace TeklaAPI
             {
                 // Shifts the point from the local reference system into the model, as Beam.Add
                 // does: it subtracts csRefPoint and, when an origin was picked, adds TeklaOrigo.
-                Tekla.Structures.Geometry3d.Point origo = TModel.m_bTeklaOrigo && TModel.TeklaOrigo != null ? TModel.TeklaOrigo : new Tekla.Structures.Geometry3d.Point(0, 0, 0);
+                Tekla.Structures.Geometry3d.Point origo = TModel.GetPickedOrigo();
                 p = new Tekla.Structures.Geometry3d.Point(Vector.x - TModel.csRefPoint.X + origo.X, 
                                 Vector.y - TModel.csRefPoint.Y + origo.Y, 
                                 Vector.z - TModel.csRefPoint.Z + origo.Z);

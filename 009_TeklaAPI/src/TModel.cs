@@ -95,6 +95,15 @@ namespace TeklaAPI
         }
 
         /// <summary>
+        /// The origin that external coordinates are shifted by: TeklaOrigo when one was picked,
+        /// else (0,0,0).
+        /// </summary>
+        public static Point GetPickedOrigo()
+        {
+            return m_bTeklaOrigo && TeklaOrigo != null ? TeklaOrigo : new Point(0, 0, 0);
+        }
+
+        /// <summary>
         /// Returns 0.0 until a point has been picked.
         /// </summary>
         public static double GetOrigoX()
