@@ -1149,8 +1149,7 @@ internal partial class Module1
     internal static ulong IntArrOverhead(
         ulong nItemNum)
     {
-        // Unlike the other overheads, the item count is not scaled. For example, 10 items give 34.
-        return nItemNum + 24ul;
+        return (nItemNum + 6ul) * 4ul;
     }
 
     internal static ulong FloatArrOverhead(

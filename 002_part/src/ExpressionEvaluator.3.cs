@@ -298,6 +298,8 @@ public partial class ExpressionEvaluator
 				return checked((int)this.singleValue);
 			case TypeCode.UInt32:
 				return checked((uint)this.singleValue);
+			case TypeCode.Int64:
+				return checked((long)this.singleValue);
 			case TypeCode.UInt64:
 				return checked((ulong)this.singleValue);
 			default:

@@ -164,7 +164,11 @@ internal partial class Module1
 	{
 		// The source handle is read before the source is cleared. Assigning an object to itself
 		// therefore keeps its handle instead of losing it. After a normal assignment, only self
-		// owns the handle.
+		// owns the handle, and the handle self owned before is closed.
+		if (self != h && *(long*)self != 0L)
+		{
+			CloseHandle(*(void**)self);
+		}
 		void* handle = *(void**)(void*)h;
 		*(long*)h = 0L;
 		*(long*)self = (long)handle;

@@ -81,6 +81,10 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     public static extern unsafe void* EncodePointer(void* _Ptr);
 
+    [DllImport("KERNEL32.dll", EntryPoint = "CloseHandle")]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int CloseHandle(void* hObject);
+
     /// <summary>
     /// The declarations with Unmanaged and PreserveSig bind straight to native code with no
     /// marshalling layer. Native return values reach the caller unchanged and are never turned into
