@@ -172,13 +172,16 @@ namespace IdeaConnectionLink
                 MemoryStream ms = null;
 
                 // The settings text is sent to the library as UTF-8 bytes in memory. The stream is
-                // rewound so reading starts at offset 0.
-                ms = new MemoryStream();
-                UTF8Encoding encoding = new UTF8Encoding();
-                byte[] settingsBytes = encoding.GetBytes(settings);
-                ms.Write(settingsBytes, 0, settingsBytes.Length);
-                ms.Flush();
-                ms.Seek(0, System.IO.SeekOrigin.Begin);
+                // rewound so reading starts at offset 0. Null is passed when the file is absent.
+                if (settings != null)
+                {
+                    ms = new MemoryStream();
+                    UTF8Encoding encoding = new UTF8Encoding();
+                    byte[] settingsBytes = encoding.GetBytes(settings);
+                    ms.Write(settingsBytes, 0, settingsBytes.Length);
+                    ms.Flush();
+                    ms.Seek(0, System.IO.SeekOrigin.Begin);
+                }
 
 
                 if (DEBUG == true)
@@ -215,7 +218,9 @@ namespace IdeaConnectionLink
                     MessageBox.Show("IdeaCon file save start", "Debug", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 // FileMode.Create truncates an existing connection file, so the data the library
-                // read at startup is replaced by what WriteProjectData writes.
+                // read at startup is replaced by what WriteProjectData writes. The read stream is
+                // closed first, so the file can be opened for writing.
+                ideaProjStreamCon?.Close();
                 ideaProjStreamCon = new FileStream(ideaConFullName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
 
                 if (ideaProjStreamCon != null)
@@ -229,7 +234,9 @@ namespace IdeaConnectionLink
                 }
 
             }
-            
+
+            ideaProjStream.Close();
+            ideaProjStreamR?.Close();
 		
 			window.Close();
 		}
