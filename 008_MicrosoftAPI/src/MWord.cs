@@ -67,9 +67,10 @@ namespace MicrosoftAPI
         /// <param name="MWDoc"></param>
         public static void SaveToFile(string filename, ref MWordDoc MWDoc)
         {
+            BinaryWriter writer = null;
             try
             {
-                BinaryWriter writer = new BinaryWriter(File.Open(filename,
+                writer = new BinaryWriter(File.Open(filename,
                     FileMode.Create));
                 MWDoc.Serialize(ref writer);
                 writer.Close();
@@ -80,6 +81,12 @@ namespace MicrosoftAPI
                 // CreatePackage returns when the file cannot be created.
                 nErrorCode = 3; //could not create file
             }
+            finally
+            {
+                // Closing in finally releases the file when Serialize fails too.
+                if (writer != null)
+                    writer.Close();
+            }
         }
         /// <summary>
         /// create the Word document and report progress and result through the pipe
@@ -89,16 +96,25 @@ namespace MicrosoftAPI
         /// <param name="WordDoc"></param>
         public static void StartExport(string strPath, string strTemplatePath, ref MWordDoc WordDoc)
         {
+            NamedPipeClientStream pipeClient = null;
             try
             {
                 // Write-only client on the local machine. Connect blocks until the host opens the
                 // server end; a failed connect is caught below and nothing is reported.
-                NamedPipeClientStream pipeClient = new NamedPipeClientStream(".",
+                pipeClient = new NamedPipeClientStream(".",
                      "NorroRexPipe", PipeDirection.Out);
                 pipeClient.Connect();
                 // Result codes: 0 success, 1 destination locked, 2 template missing or locked, 3
-                // file could not be created or written.
-                int nResult = WriteToWordFile(strPath, strTemplatePath, ref WordDoc, ref pipeClient);
+                // file could not be created or written, also when the export throws, e.g. on a
+                // destination that may not be read.
+                int nResult = 3;
+                try
+                {
+                    nResult = WriteToWordFile(strPath, strTemplatePath, ref WordDoc, ref pipeClient);
+                }
+                catch (Exception)
+                {
+                }
                 // A failed load recorded before the export (code 3) stays the result.
                 nErrorCode = nErrorCode == 3 ? 3 : nResult;
                 // The final message carries the last percent and the result code. Progress
@@ -109,6 +125,8 @@ namespace MicrosoftAPI
             catch(Exception)
             {
                 //do nothing -> end of process or pipe
+                if (pipeClient != null)
+                    pipeClient.Close();
             }
         }
         /// <summary>

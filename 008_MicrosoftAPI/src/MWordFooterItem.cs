@@ -20,6 +20,7 @@ namespace MicrosoftAPI
         public MWordFooterItem()
         {
             Picture = new MWordPictureItem();
+            PageTxt = "";
             Reset();
         }
         #endregion
@@ -45,8 +46,6 @@ namespace MicrosoftAPI
             file.Write(StartPageNumber);
             file.Write(SumPageNumber);
             file.Write(PageFormat);
-            // PageTxt is not set by the constructor, and BinaryWriter.Write throws on a null
-            // string, so it must be assigned before serializing.
             file.Write(PageTxt);
             file.Write(AppVersionName);
             Picture.Serialize(ref file);

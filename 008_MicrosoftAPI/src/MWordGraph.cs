@@ -604,7 +604,8 @@ namespace MicrosoftAPI
                 case GraphDataType.XValues:
                     // Rounding up keeps the largest point inside the axis and makes the axis
                     // maximum a whole number.
-                    y = (int)Math.Ceiling(m_fMaxValueX);
+                    // At least 1, so a series with no positive value still gets a positive unit.
+                    y = Math.Max(1, (int)Math.Ceiling(m_fMaxValueX));
                     maxAxisVal.Val = y;
                     // The division is done in double so the unit is not truncated. Example: a
                     // maximum X of 47.3 becomes 48, and with AxisXDivision 4 the gridlines fall
@@ -617,10 +618,9 @@ namespace MicrosoftAPI
                     axisID2 = 190758312U;
                     break;
                 case GraphDataType.YValues:
-                    y = (int)Math.Ceiling(m_fMaxValueY);
+                    y = Math.Max(1, (int)Math.Ceiling(m_fMaxValueY));
                     maxAxisVal.Val = y;
                     SetYDivision();
-                    // With a maximum of 0 the division count is 1, so the major unit is 0 / 1 = 0.
                     majorUnitVal.Val = (double)y / m_nAxisYDivision; ;
                     strColor = "00FF00";
                     axisPosVal = AxisPositionValues.Left;

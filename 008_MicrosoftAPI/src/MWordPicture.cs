@@ -236,7 +236,7 @@ namespace MicrosoftAPI
         /// </summary>
         private static void SetImgSizePx()
         {
-            System.Drawing.Image image = System.Drawing.Image.FromFile(m_picture.Path);
+            System.Drawing.Image image = LoadImage();
             m_picture.WidthPx = image.Width;
             m_picture.HeightPx = image.Height;
             image.Dispose();
@@ -254,9 +254,7 @@ namespace MicrosoftAPI
                 ImagePartType imgType = ImagePartType.Bmp;
                 try
                 {
-                    System.Drawing.Image image = m_picture.DataBase64String.Length > 0
-                        ? System.Drawing.Image.FromStream(new MemoryStream(Convert.FromBase64String(m_picture.DataBase64String)))
-                        : System.Drawing.Image.FromFile(m_picture.Path);
+                    System.Drawing.Image image = LoadImage();
                     if (System.Drawing.Imaging.ImageFormat.Bmp.Equals(image.RawFormat))
                         imgType = ImagePartType.Bmp;
                     else if (System.Drawing.Imaging.ImageFormat.Gif.Equals(image.RawFormat))
@@ -281,6 +279,16 @@ namespace MicrosoftAPI
                 }
             }
             return ImagePartType.Bmp;
+        }
+
+        /// <summary>
+        /// The image that the document shows: its data, else its file.
+        /// </summary>
+        private static System.Drawing.Image LoadImage()
+        {
+            return m_picture.DataBase64String.Length > 0
+                ? System.Drawing.Image.FromStream(new MemoryStream(Convert.FromBase64String(m_picture.DataBase64String)))
+                : System.Drawing.Image.FromFile(m_picture.Path);
         }
     }
 }

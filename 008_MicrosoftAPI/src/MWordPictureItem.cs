@@ -93,12 +93,15 @@ namespace MicrosoftAPI
         {
             Path = file.ReadString();
             int length = file.ReadInt32();
-            // With length 0 Data is not assigned, so a reused item keeps whatever bytes it held
-            // before.
+            // With length 0 the item holds no data, as it was written.
             if (length > 0)
             {
                 Data = new byte[length];
                 Data = file.ReadBytes(length);
+            }
+            else
+            {
+                Data = null;
             }
             DataBase64String = file.ReadString();
             WidthMM = file.ReadInt32();

@@ -184,9 +184,8 @@ namespace MicrosoftAPI
                 // last placeholder. Example with nAppendix = 1 and i = 2: "M2.%1.%2.%3". With
                 // nAppendix = -1 and i = 2: "%1.%2.%3".
                 do {
-                    // Level 0 always takes the "M" prefix and a trailing dot, whatever the value
-                    // of nAppendix.
-                    if (i == 0) {
+                    // In an appendix, level 0 takes the "M" prefix and a trailing dot.
+                    if (i == 0 && nAppendix >= 0) {
                         sTest += $"M{nAppendix + 1}.%{k + 1}.";
                     }
                     else {

@@ -118,6 +118,25 @@ namespace MicrosoftAPI.Tests
             File.Delete(logo);
         }
 
+        [Fact]
+        public void UnsetPageTextAndZeroSeriesExport()
+        {
+            MWordDoc doc = new MWordDoc();
+            doc.Footers.Add(new MWordFooterItem());
+            doc.DocItemSequence.Add(MWordDocType.eFooterItem);
+            MWordGraphSeriesItem series = new MWordGraphSeriesItem();
+            series.ValuesX.AddRange(new[] { 0f, 1f });
+            series.ValuesY.AddRange(new[] { 0f, -2f });
+            doc.Graphs.Add(new MWordGraphItem { Width = 120, Height = 80, AxisXDivision = 4 });
+            doc.Graphs[0].Series.Add(series);
+            doc.DocItemSequence.Add(MWordDocType.eGraphItem);
+            string output = Export(doc);
+            using (WordprocessingDocument word = WordprocessingDocument.Open(output, false))
+                Assert.All(word.MainDocumentPart.ChartParts.Single().ChartSpace.Descendants<DocumentFormat.OpenXml.Drawing.Charts.MajorUnit>(),
+                    unit => Assert.True(unit.Val > 0));
+            File.Delete(output);
+        }
+
         static byte[] ReadAll(ImagePart part)
         {
             using (Stream stream = part.GetStream())
