@@ -101,8 +101,9 @@ namespace TeklaAPI
                 try
                 {
                     // On failure the message names the beam, and -1 is returned before
-                    // CommitChanges is reached.
-                    Beam.Insert();
+                    // CommitChanges is reached. An insert that the model refuses returns -1 too.
+                    if (!Beam.Insert())
+                        return -1;
                 }
                 catch (Exception Exc)
                 {

@@ -174,10 +174,9 @@ namespace TeklaAPI {
     public static void SetCurveBeam(float fRadius, Int32 nCurvedir) {
       TeklaStructures.Connect();
       TeklaStructures.ExecuteScript("akit.Callback(\"acmd_display_selected_object_dialog\", \"\", \"View_01 window_1\");");
-      // Values are written with the current culture's ToString. The radius string therefore
-      // follows the system decimal separator.
+      // The radius is written with a decimal point whatever the culture.
       TeklaStructures.ExecuteScript("akit.ValueChange(\"part_attrib\", \"beam_curve\", \"" + nCurvedir.ToString() + "\");");
-      TeklaStructures.ExecuteScript("akit.ValueChange(\"part_attrib\", \"radius\", \"" + fRadius.ToString() + "\");");
+      TeklaStructures.ExecuteScript("akit.ValueChange(\"part_attrib\", \"radius\", \"" + fRadius.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\");");
       // The segment count is fixed here and is not taken from the caller.
       TeklaStructures.ExecuteScript("akit.ValueChange(\"part_attrib\", \"no_of_segments\", \"59\");");
       // Modify applies the new values to the selection, and Cancel only closes the dialog
@@ -226,10 +225,9 @@ namespace TeklaAPI {
           BS.strPartNumPrefix = TBeam.PartNumber.Prefix;
           BS.nPartNumStartNum = TBeam.PartNumber.StartNumber;
           BS.strBeamName = TBeam.Name;
-          // Class must hold an integer. A non-numeric class throws a FormatException and aborts
-          // the whole import loop.
-          BS.nLayer = Int32.Parse(TBeam.Class);
-          VersionDefs.GetObjColor(TBeam.Class, ref cBeamColor);
+          // A class that is not numeric reads as class 0.
+          Int32.TryParse(TBeam.Class, out BS.nLayer);
+          VersionDefs.GetObjColor(BS.nLayer.ToString(), ref cBeamColor);
           BS.nBeamColorR = cBeamColor.R;
           BS.nBeamColorG = cBeamColor.G;
           BS.nBeamColorB = cBeamColor.B;
@@ -798,8 +796,10 @@ namespace TeklaAPI {
             SetCurvedBeam(ref FindBeam, fRadius, nCurveDir);
           }
           // Changes are not committed here. The caller must call TeklaModelCommitChanges.
-          FindBeam.Modify();
-          bRes = true;
+          bRes = FindBeam.Modify();
+          if (!bRes) {
+            Report.Status = Defs.UpdateStatus.eFailed;
+          }
         }
       }
       Report.bRes = bRes;
@@ -841,7 +841,9 @@ namespace TeklaAPI {
       BS.Reset();
       Tekla.Structures.Model.Beam FindBeam = GetTeklaBeamObj(GUID);
       if (FindBeam != null) {
-        VersionDefs.GetObjColor(FindBeam.Class, ref cBeamColor);
+        // A class that is not numeric reads as class 0.
+        Int32.TryParse(FindBeam.Class, out BS.nLayer);
+        VersionDefs.GetObjColor(BS.nLayer.ToString(), ref cBeamColor);
 
         // BeamProfile reads BS.strSecName for the CC, BLU and BLC tests, so it is set first.
         BS.strSecName = FindBeam.Profile.ProfileString;
@@ -856,7 +858,6 @@ namespace TeklaAPI {
         BS.strMaterial = FindBeam.Material.MaterialString;
         BS.strPartNumPrefix = FindBeam.PartNumber.Prefix;
         BS.nPartNumStartNum = FindBeam.PartNumber.StartNumber;
-        BS.nLayer = Int32.Parse(FindBeam.Class);
         BS.nBeamColorR = cBeamColor.R;
         BS.nBeamColorG = cBeamColor.G;
         BS.nBeamColorB = cBeamColor.B;

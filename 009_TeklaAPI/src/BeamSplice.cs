@@ -30,10 +30,9 @@ namespace TeklaAPI
                 return AddApexHaunchRigidPlate(ref LeftPlate, strLeftEndPlateMat, strBoltRowPosition, strBoltMaterialData);
             }
 
-            // The result of the left plate insert is ignored, so only the right plate insert
-            // decides the return value.
-            RigidPlateCon.Add(ref LeftPlate, strLeftEndPlateMat, strBoltRowPosition, strBoltMaterialData, false);
-            return (RigidPlateCon.Add(ref RightPlate, strRightEndPlateMat, strBoltRowPosition, strBoltMaterialData, false));
+            // Both plates are inserted; the result is true only when both inserts succeed.
+            bool bLeft = RigidPlateCon.Add(ref LeftPlate, strLeftEndPlateMat, strBoltRowPosition, strBoltMaterialData, false);
+            return (RigidPlateCon.Add(ref RightPlate, strRightEndPlateMat, strBoltRowPosition, strBoltMaterialData, false)) && bLeft;
         }
 
         public static bool AddJoiningPlatesRigidPlate(ref Defs.t_PlateCon LeftPlate,
@@ -98,7 +97,7 @@ namespace TeklaAPI
             MyConnection.SetAttribute("lbd", strBoltRowPosition);
             // The bolt column spacing is the plate width minus the edge distance on both sides.
             // Example: width 200, edge 50 gives 100.
-            MyConnection.SetAttribute("lwd", System.Convert.ToString(LeftPlate.fEndPlatebp - (LeftPlate.fEndPlatew1 + LeftPlate.fEndPlatew1)));
+            MyConnection.SetAttribute("lwd", System.Convert.ToString(LeftPlate.fEndPlatebp - (LeftPlate.fEndPlatew1 + LeftPlate.fEndPlatew1), System.Globalization.CultureInfo.InvariantCulture));
             MyConnection.SetAttribute("lbtyp", 1);
             MyConnection.SetAttribute("rb1", LeftPlate.fe1);
             // The first bolt distance adds the edge distance to the end plate offset.
@@ -311,9 +310,9 @@ namespace TeklaAPI
             MyConnection.SetAttribute("nw", SP_Web.nBoltColNumber);
             MyConnection.SetAttribute("lba",  SP_Web.fBolte1);
             MyConnection.SetAttribute("rb1",  SP_Web.fBolte1);
-            MyConnection.SetAttribute("lbd", SP_Web.fBoltp1.ToString());
+            MyConnection.SetAttribute("lbd", SP_Web.fBoltp1.ToString(System.Globalization.CultureInfo.InvariantCulture));
             MyConnection.SetAttribute("rw1",  SP_Web.fBolte2);
-            MyConnection.SetAttribute("lwd", SP_Web.fBoltp2.ToString());
+            MyConnection.SetAttribute("lwd", SP_Web.fBoltp2.ToString(System.Globalization.CultureInfo.InvariantCulture));
             MyConnection.SetAttribute("tol2", SP_Web.fSplicegap);
 
             MyBoltMaterial = Global.ConvertBoltType(strSpicedPlateFlangeBoltMaterialData);
@@ -326,9 +325,9 @@ namespace TeklaAPI
             MyConnection.SetAttribute("nw2", SP_Flange.nBoltColNumber / 2);
             MyConnection.SetAttribute("lba2", SP_Flange.fBolte1);
             MyConnection.SetAttribute("rb21", SP_Flange.fBolte1);
-            MyConnection.SetAttribute("lbd2", SP_Flange.fBoltp1.ToString());
+            MyConnection.SetAttribute("lbd2", SP_Flange.fBoltp1.ToString(System.Globalization.CultureInfo.InvariantCulture));
             MyConnection.SetAttribute("rw21", SP_Flange.fBolte2);
-            MyConnection.SetAttribute("lwd2", SP_Flange.fBoltp2.ToString());
+            MyConnection.SetAttribute("lwd2", SP_Flange.fBoltp2.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             if (SP_Flange.nBoltColNumber > 2)
             {

@@ -66,7 +66,7 @@ namespace TeklaAPI
             // middle, inner. Example: width 400, w1 40, w2 100 gives 60, 160 and 60.
             float InnerWebWidthSpacing = RP.fEndPlatew2 - RP.fEndPlatew1;
             float WebWidthSpacing = RP.fEndPlatebp - (2 * (RP.fEndPlatew1 + InnerWebWidthSpacing));
-            string LongWebDistance = Convert.ToString(InnerWebWidthSpacing) + " " + Convert.ToString(WebWidthSpacing) + " " + Convert.ToString(InnerWebWidthSpacing);
+            string LongWebDistance = Convert.ToString(InnerWebWidthSpacing, System.Globalization.CultureInfo.InvariantCulture) + " " + Convert.ToString(WebWidthSpacing, System.Globalization.CultureInfo.InvariantCulture) + " " + Convert.ToString(InnerWebWidthSpacing, System.Globalization.CultureInfo.InvariantCulture);
             MyConnectionDetail.SetAttribute("lwd", LongWebDistance);
 
             MyConnectionDetail.SetAttribute("lbd", strBoltRowPosition);

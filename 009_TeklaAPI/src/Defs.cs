@@ -855,9 +855,7 @@ namespace TeklaAPI
                 goto EndFinding;
             }
 
-            // This RGB (240, 90, 120) differs from the class 9 colour in GetObjColorOld (165, 0,
-            // 0), so that colour falls through to class 1.
-            if (Renamedcolor.R.Equals(240) && Renamedcolor.G.Equals(90) && Renamedcolor.B.Equals(120))
+            if (Renamedcolor.R.Equals(165) && Renamedcolor.G.Equals(0) && Renamedcolor.B.Equals(0))
             {
                 nClass = 9;
                 goto EndFinding;

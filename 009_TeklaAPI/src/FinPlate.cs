@@ -55,7 +55,7 @@ namespace TeklaAPI
 
             if (FP.bUpperNotchUse)
             {
-                Connection.SetAttribute("b_cope_length", FP.fUpperNotchH);
+                Connection.SetAttribute("t_cope_depth", FP.fUpperNotchH);
                 Connection.SetAttribute("t_cut_length", FP.fUpperNotchB);
 
             }
@@ -94,7 +94,7 @@ namespace TeklaAPI
                 // The column spacing is what is left after both edges. For example, bp = 150, w1 =
                 // 50 and w2 = 40 gives 60.
                 double r = FP.fEndPlatebp - FP.fEndPlatew1 - FP.fEndPlatew2;
-                string rs = r.ToString();
+                string rs = r.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 Connection.SetAttribute("lwd", rs);
 
                 Connection.SetAttribute("nw", 2);

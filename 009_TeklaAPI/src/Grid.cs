@@ -182,9 +182,7 @@ namespace TeklaAPI {
                 dNewAxisY = arrcNewGlobalCoord.AxisY;
                 RotateVectorXY(ref dNewAxisX, fAlpha);
                 RotateVectorXY(ref dNewAxisY, fAlpha);
-                // The origin shift is rotated as well, so the offset is expressed in the rotated
-                // axes. For example, 90° turns an offset of (1000,0,0) into (0,1000,0).
-                RotateVectorXY(ref dOrigDelta, fAlpha);
+                // The origin is a point of the model, so the grid turns about it.
                 t_new = new TransformationPlane(dOrigDelta, dNewAxisX, dNewAxisY);
                 TeklaModel.GetWorkPlaneHandler().SetCurrentTransformationPlane(t_new);
             }
@@ -200,8 +198,8 @@ namespace TeklaAPI {
 
         #region Methods
         /// <summary>
-        /// Floors the dot product, so any value from 0 up to just under 1 counts as perpendicular.
-        /// A slightly negative dot product floors to -1 and gives false.
+        /// Floors the size of the dot product, so any value above -1 and below 1 counts as
+        /// perpendicular.
         /// </summary>
         public static bool IsVectorsPerpendicular(Vector TSGVector1, Vector TSGVector2) {
             if (TSGVector1 != null && TSGVector2 != null) {
@@ -211,7 +209,7 @@ namespace TeklaAPI {
                 d1 = TSGVector1.GetLength();
                 d2 = TSGVector2.GetLength();
                 rad = TSGVector1.GetAngleBetween(TSGVector2);
-                if (Math.Floor(Math.Abs(d1) * Math.Abs(d2) * Math.Cos(rad)) == 0) {
+                if (Math.Floor(Math.Abs(Math.Abs(d1) * Math.Abs(d2) * Math.Cos(rad))) == 0) {
                     return true;
                 } else {
                     return false;
@@ -238,13 +236,15 @@ namespace TeklaAPI {
 
         public static double GetAlpha(CoordinateSystem ModelCoordSys, CoordinateSystem GridCoordSys, Vector PlaneAxisX) {
             double d = 0;
-            // For a plane whose X axis lies along the grid's Y axis, the angle is measured from
-            // the reference Y axis. In every other case it is measured from X. The result is in
-            // radians and is never negative.
-            if (PlaneAxisX.GetAngleBetween(GridCoordSys.AxisY) == 0) {
+            // For a plane whose X axis lies along the grid's Y axis (within rounding), the angle
+            // is measured from the reference Y axis. In every other case it is measured from X.
+            // The result is in radians, negative for a clockwise turn.
+            if (PlaneAxisX.GetAngleBetween(GridCoordSys.AxisY) < 1e-6) {
                 d = PlaneAxisX.GetAngleBetween(ModelCoordSys.AxisY);
+                if (ModelCoordSys.AxisY.Cross(PlaneAxisX).Z < 0) d = -d;
             } else {
                 d = PlaneAxisX.GetAngleBetween(ModelCoordSys.AxisX);
+                if (ModelCoordSys.AxisX.Cross(PlaneAxisX).Z < 0) d = -d;
             }
             return d;
         }

@@ -227,11 +227,11 @@ namespace TeklaAPI
                 connSplicePlate.SetAttribute("nw", Conn_SP.nBoltColNumber); // number of bolt columns in width direction
                 // The spacings lwd and lbd are passed as strings here, while the other values are
                 // passed as numbers.
-                connSplicePlate.SetAttribute("lwd", Conn_SP.fPlatew2.ToString()); // distance between bolt columns
+                connSplicePlate.SetAttribute("lwd", Conn_SP.fPlatew2.ToString(System.Globalization.CultureInfo.InvariantCulture)); // distance between bolt columns
                 connSplicePlate.SetAttribute("nb", Conn_SP.nBoltRowNumber); // number of bolt rows
                 connSplicePlate.SetAttribute("rb1", Conn_SP.fE1); // 1st row distance from plate edge
                 connSplicePlate.SetAttribute("lba", Conn_SP.fE1); // distance of last bolt row from plate edge
-                connSplicePlate.SetAttribute("lbd", Conn_SP.fP1.ToString()); // distance between bolt rows
+                connSplicePlate.SetAttribute("lbd", Conn_SP.fP1.ToString(System.Globalization.CultureInfo.InvariantCulture)); // distance between bolt rows
 
                 // WELDS
                 connSplicePlate.SetAttribute("adist2", Conn_SP.fGap); // distance between the splice plates
@@ -248,38 +248,38 @@ namespace TeklaAPI
                 {
                     connSplicePlate.SetAttribute("diameter3", MI.fBoltDiameter);
                     connSplicePlate.SetAttribute("nw3", MI.nBoltColNumber);
-                    connSplicePlate.SetAttribute("lwd3", MI.fPlatew2.ToString());
+                    connSplicePlate.SetAttribute("lwd3", MI.fPlatew2.ToString(System.Globalization.CultureInfo.InvariantCulture));
                     connSplicePlate.SetAttribute("nb3", MI.nBoltRowNumber);
                     connSplicePlate.SetAttribute("rb31", MI.fE1);
                     connSplicePlate.SetAttribute("lba3", MI.fE1);
-                    connSplicePlate.SetAttribute("lbd3", MI.fP1.ToString());
+                    connSplicePlate.SetAttribute("lbd3", MI.fP1.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
 
-                // The lower member's bolts go to group 3 when there is no middle member, and to
-                // group 4 when the middle member takes group 3.
+                // The lower member's bolts go to group 3 when there is no middle member or the middle
+                // member has the main group, and to group 4 when the middle member takes group 3.
                 if (nLowerConnType == (int)Defs.ConnectionTypeEnum.CON_TYPE_PIN)
                 {
                     if (nUpperToMiddle == 1 || nMiddleToLower == 1)
                     {
-                        if (nMiddleConnType == -1)
+                        if (nMiddleConnType == -1 || nMiddleToLower == 1)
                         {
                             connSplicePlate.SetAttribute("diameter3", LO.fBoltDiameter);
                             connSplicePlate.SetAttribute("nw3", LO.nBoltColNumber);
-                            connSplicePlate.SetAttribute("lwd3", LO.fPlatew2.ToString());
+                            connSplicePlate.SetAttribute("lwd3", LO.fPlatew2.ToString(System.Globalization.CultureInfo.InvariantCulture));
                             connSplicePlate.SetAttribute("nb3", LO.nBoltRowNumber);
                             connSplicePlate.SetAttribute("rb31", LO.fE1);
                             connSplicePlate.SetAttribute("lba3", LO.fE1);
-                            connSplicePlate.SetAttribute("lbd3", LO.fP1.ToString());
+                            connSplicePlate.SetAttribute("lbd3", LO.fP1.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         }
                         else
                         {
                             connSplicePlate.SetAttribute("diameter4", LO.fBoltDiameter);
                             connSplicePlate.SetAttribute("nw4", LO.nBoltColNumber);
-                            connSplicePlate.SetAttribute("lwd4", LO.fPlatew2.ToString());
+                            connSplicePlate.SetAttribute("lwd4", LO.fPlatew2.ToString(System.Globalization.CultureInfo.InvariantCulture));
                             connSplicePlate.SetAttribute("nb4", LO.nBoltRowNumber);
                             connSplicePlate.SetAttribute("rb4", LO.fE1);
                             connSplicePlate.SetAttribute("lba4", LO.fE1);
-                            connSplicePlate.SetAttribute("lbd4", LO.fP1.ToString());
+                            connSplicePlate.SetAttribute("lbd4", LO.fP1.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         }
                     }
                 }
@@ -397,7 +397,7 @@ namespace TeklaAPI
                 {
                     if (nUpperToMiddle == 1 || nMiddleToLower == 1)
                     {
-                        if (nMiddleConnType == -1)
+                        if (nMiddleConnType == -1 || nMiddleToLower == 1)
                         {
                             connSplicePlate.SetAttribute("diameter3", LO.fBoltDiameter);
                             connSplicePlate.SetAttribute("nw3", LO.nBoltColNumber);
@@ -412,6 +412,7 @@ namespace TeklaAPI
                             connSplicePlate.SetAttribute("diameter4", LO.fBoltDiameter);
                             connSplicePlate.SetAttribute("nw4", LO.nBoltColNumber);
                             connSplicePlate.SetAttribute("lwd4", LO.fPlatew2);
+                            connSplicePlate.SetAttribute("nb4", LO.nBoltRowNumber);
                             connSplicePlate.SetAttribute("rb41", LO.fE1);
                             connSplicePlate.SetAttribute("lbd4", LO.fP1 * (LO.nBoltRowNumber - 1));
                             connSplicePlate.SetAttribute("lba4", LO.fE1);

@@ -64,8 +64,8 @@ namespace TeklaAPI
             // and w1 50 give 200.
             dLwd = RP.fEndPlatebp - 2 * RP.fEndPlatew1;
 
-            // Passed as text; ToString uses the current culture, so a decimal comma may appear.
-            string strLdw = dLwd.ToString();
+            // Passed as text, with a decimal point whatever the culture.
+            string strLdw = dLwd.ToString(System.Globalization.CultureInfo.InvariantCulture);
             Plate.SetAttribute("lwd", strLdw);
             Plate.SetAttribute("w2_size", RP.fWeldAwfu);
             Plate.SetAttribute("w2_size2", RP.fWeldAwfu);
@@ -164,17 +164,17 @@ namespace TeklaAPI
             pl_string = "BL";
             pl_string = pl_string + strThickness;
             cPlate.Profile.ProfileString = pl_string;
-            // An insert failure is only caught; the return value reflects CommitChanges, not
-            // whether the insert succeeded.
+            // Changes are committed either way; a failed or throwing insert returns false.
+            bool bRes = false;
             try
             {
-                cPlate.Insert();
+                bRes = cPlate.Insert();
             }
             catch (System.Exception e)
             {
                 string strError = "Could not insert Plate. (" + pl_string + ")\n" + e.Message;
             }
-            return Model.CommitChanges();
+            return Model.CommitChanges() && bRes;
         }
 
         public static Defs.ContourPlatePar[] GetContourPlateObj()
@@ -210,10 +210,9 @@ namespace TeklaAPI
                     CPS.dCPThickness = GetCPThickness(CPS.strCPName);
                     CPS.strCPMaterial = cp.Material.MaterialString;
 
-                    // Int32.Parse throws on a class that is not numeric, which aborts the whole
-                    // scan.
-                    CPS.nCPLayer = Int32.Parse(cp.Class);
-                    Defs.GetObjColorOld(cp.Class, ref cCPColor);
+                    // A class that is not numeric reads as class 0.
+                    Int32.TryParse(cp.Class, out CPS.nCPLayer);
+                    Defs.GetObjColorOld(CPS.nCPLayer.ToString(), ref cCPColor);
                     CPS.nCPColorR = cCPColor.R;
                     CPS.nCPColorG = cCPColor.G;
                     CPS.nCPColorB = cCPColor.B;

@@ -139,9 +139,7 @@ namespace TeklaAPI
                 // side. For example, bp 200 and w1 40 give 120. It is passed as a string because
                 // lwd takes a spacing list, like lbd.
                 double fLocktw = RP.fEndPlatebp - 2 * RP.fEndPlatew1;
-                // ToString follows the current culture, so a decimal value can be written with a
-                // comma decimal separator.
-                string strLocktw = fLocktw.ToString();
+                string strLocktw = fLocktw.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 conn.SetAttribute("lwd", strLocktw);
                 conn.SetAttribute("lbd", strBoltRowPosition);
 
@@ -325,7 +323,8 @@ namespace TeklaAPI
                 conn.SetAttribute("w9_size", RP.fLoweraw);
                 conn.SetAttribute("w9_size2", RP.fLoweraw);
 
-                if (RP.nShearStiffType == 4)
+                // Type 5 creates its stiffener above.
+                if (RP.nShearStiffType == 4 || RP.nShearStiffType == 5)
                 {
                     conn.SetAttribute("w10_size", RP.fShearStiffaw);
                     conn.SetAttribute("w10_size2", RP.fShearStiffaw);
@@ -411,7 +410,7 @@ namespace TeklaAPI
            
 
             double fLocktw = RP.fEndPlatebp - 2 * RP.fEndPlatew1;
-            string strLocktw = fLocktw.ToString();
+            string strLocktw = fLocktw.ToString(System.Globalization.CultureInfo.InvariantCulture);
             conn.SetAttribute("lwd", strLocktw);
             conn.SetAttribute("lbd", strBoltRowPosition);
             // The bolt layout is referenced, so lba below sets the first row from the plate edge:

@@ -101,7 +101,7 @@ namespace TeklaAPI
             // The bolt gauge is the plate width minus both edge distances, for example 200 - 2*40
             // = 120. rw1 and rw2 are set to the same edge distance.
             double fLocktw = SP.fEndPlatebp - 2 * SP.fEndPlatew1;
-            string strLocktw = System.Convert.ToString(fLocktw);
+            string strLocktw = System.Convert.ToString(fLocktw, System.Globalization.CultureInfo.InvariantCulture);
             conn.SetAttribute("lwd", strLocktw);
 
             bool bResult = conn.Insert();

@@ -328,9 +328,9 @@ namespace TeklaAPI
 
                     identifier = TeklaModel.GetIdentifierByGUID(strGUID);
 
-                    // A negative ID means the GUID was not found in the model, so that GUID is
-                    // skipped.
-                    if (identifier.ID >= 0)
+                    // A zero or negative ID means the GUID was not found in the model, so that GUID
+                    // is skipped.
+                    if (identifier.ID > 0)
                     {
                         modelObject = TeklaModel.SelectModelObject(identifier);
                         objects.Add(modelObject);

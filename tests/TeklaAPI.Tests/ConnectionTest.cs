@@ -83,12 +83,15 @@ namespace TeklaAPI.Tests
         {
             Defs.t_SimplePlate plate = Plate(beam, beam2);
             plate.fGap = 10;
+            plate.bUpperNotchUse = true;
+            plate.fUpperNotchH = 40;
             Assert.True(TeklaAPI.FinPlate.Add(ref plate, "S235", "70", "10.9", Defs.e_JointType.eJBeamToBeam));
             Connection c = CheckConnection(146, beam, beam2);
             Assert.Equal("S235JRG2", Attribute(c, "mat"));
             Assert.Equal("6914", Attribute(c, "screwdin"));
             Assert.Equal(30.0, Attribute(c, "lwa"));
             Assert.Equal(160.0, Attribute(c, "rw1"));
+            Assert.Equal(40.0, Attribute(c, "t_cope_depth"));
         }
 
         [Fact]
@@ -232,6 +235,21 @@ namespace TeklaAPI.Tests
             Assert.True(TeklaAPI.GussetPlate.Add(ref gusset, ref connection, ref connection, ref connection, "S355", "S235", "S235", "S235",
                 "8.8", "8.8", "8.8", "S275", "S275", "S275", "Conn_GPAngleBrace", "Conn_NoConnection", "Conn_NoConnection"));
             Assert.Equal(20, Attribute(CheckConnection(11, column, upper), "er"));
+
+            // With no upper brace the middle one has the main bolt group, so the lower one's bolts
+            // are group 3; with all three, group 4.
+            gusset.nBeamMiddle_ID = Host.AddBeam(0, 0, 2000, 3000, 0, 2000, "PD114.3*5").TeklaObjID;
+            Defs.t_GP_Conn lowerConnection = connection;
+            lowerConnection.nBoltRowNumber = 5;
+            foreach (string type in new[] { "Conn_GPSplicePlate", "Conn_GPAngleBrace" })
+            {
+                Assert.True(TeklaAPI.GussetPlate.Add(ref gusset, ref connection, ref connection, ref lowerConnection, "S355", "S235", "S235", "S235",
+                    "8.8", "8.8", "8.8", "S275", "S275", "S275", "Conn_NoConnection", type, type));
+                Assert.Equal(5, Attribute(CheckConnection(type == "Conn_GPAngleBrace" ? 11 : 20, column, gusset.nBeamMiddle_ID, lower), "nb3"));
+            }
+            Assert.True(TeklaAPI.GussetPlate.Add(ref gusset, ref connection, ref connection, ref lowerConnection, "S355", "S235", "S235", "S235",
+                "8.8", "8.8", "8.8", "S275", "S275", "S275", "Conn_GPAngleBrace", "Conn_GPAngleBrace", "Conn_GPAngleBrace"));
+            Assert.Equal(5, Attribute(CheckConnection(11, column, upper, gusset.nBeamMiddle_ID, lower), "nb4"));
         }
     }
 }

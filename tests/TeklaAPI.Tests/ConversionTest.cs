@@ -33,6 +33,9 @@ namespace TeklaAPI.Tests
                 Assert.Equal(teklaClass, Defs.GetTeklaClassAct(colour.R | colour.G << 8 | colour.B << 16));
             }
             Assert.Equal(1, Defs.GetTeklaClassAct(0x123456));
+            Color old = Color.Empty;
+            Defs.GetObjColorOld("9", ref old);
+            Assert.Equal(9, Defs.GetTeklaClassOld(old.R | old.G << 8 | old.B << 16));
         }
     }
 }

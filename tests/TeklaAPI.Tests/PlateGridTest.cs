@@ -23,8 +23,12 @@ namespace TeklaAPI.Tests
 
             Host.Open();
             Host.AddPlate(10, new[] { 0.0, 0, 0 }, new[] { 3000.0, 0, 0 }, new[] { 0.0, 1000, 0 });
+            // The same plate again is refused; a class that is not a number reads as 0.
+            Assert.False(TeklaAPI.ContourPlate.AddPlate("S355", 10));
+            TeklaAPI.ContourPlate.cPlate.Class = "Roof";
             TeklaAPI.ContourPlate.GetContourPlates(true);
             Defs.ContourPlatePar triangle = TeklaAPI.ContourPlate.GetContourPlateObj().Single();
+            Assert.Equal(0, triangle.nCPLayer);
             Assert.Equal(new[] { "0 0", "0 1000", "3000 0" }, triangle.CPPointX.Zip(triangle.CPPointY, (x, y) => x + " " + y).Distinct().OrderBy(c => c));
         }
 
@@ -52,10 +56,14 @@ namespace TeklaAPI.Tests
             Defs.t_Vector reference = new Defs.t_Vector { x = 500, y = 0, z = 0 };
             TModel.SetCSRefPoint(ref reference);
             Defs.t_Vector origin = new Defs.t_Vector { x = 1500, y = 0, z = 0 };
-            float alpha = 0;
+            // Clockwise, at an angle whose axes carry rounding.
+            float alpha = -61;
             TeklaAPI.Grid.CreateGrid(ref origin, ref alpha, "G", "0", "0", "1", "A", false, 1000);
             TeklaAPI.Grid.GetGrid();
-            Assert.Equal(1000, TeklaAPI.Grid.GetGridObj().Single().dOrigX);
+            Defs.GridPar grid = TeklaAPI.Grid.GetGridObj().Single();
+            Assert.Equal(new[] { 1000, 0 }, new[] { grid.dOrigX, grid.dOrigY }.Select(v => (int)System.Math.Round(v)));
+            Assert.Equal(-61, grid.dAlpha, 5);
+            Assert.True(TeklaAPI.Grid.IsVectorsPerpendicular(new Tekla.Structures.Geometry3d.Vector(1, 0, 0), new Tekla.Structures.Geometry3d.Vector(-1e-9, 1, 0)));
         }
 
         [Fact]
@@ -72,9 +80,9 @@ namespace TeklaAPI.Tests
             Assert.Equal("0 2*6000", grid.strCoordX);
             Assert.Equal(1500, grid.dExtLeft);
             Assert.Equal(new[] { "1", "2", "3", "A", "B", "+0" }, grid.GetGridPlaneObj().Select(p => p.strLabel));
-            // Turned by 90 degrees about the origin shifted to (0, 1000, 0): line 2 lies 6000 along the grid's X, the global Y.
-            Assert.Equal(new[] { 0, 7000, 0 }, grid.GetGridPlaneObj()[1].arrPlaneOrig.Select(v => (int)System.Math.Round(v)));
-            Assert.Equal(new[] { 0, 1000, 0 }, new[] { grid.dOrigX, grid.dOrigY, grid.dOrigZ }.Select(v => (int)System.Math.Round(v)));
+            // Turned by 90 degrees about its origin: line 2 lies 6000 along the grid's X, the global Y.
+            Assert.Equal(new[] { 1000, 6000, 0 }, grid.GetGridPlaneObj()[1].arrPlaneOrig.Select(v => (int)System.Math.Round(v)));
+            Assert.Equal(new[] { 1000, 0, 0 }, new[] { grid.dOrigX, grid.dOrigY, grid.dOrigZ }.Select(v => (int)System.Math.Round(v)));
         }
     }
 }
