@@ -73,7 +73,6 @@ namespace MicrosoftAPI
                 writer = new BinaryWriter(File.Open(filename,
                     FileMode.Create));
                 MWDoc.Serialize(ref writer);
-                writer.Close();
             }
             catch (Exception)
             {
@@ -83,7 +82,7 @@ namespace MicrosoftAPI
             }
             finally
             {
-                // Closing in finally releases the file when Serialize fails too.
+                // Closing in finally releases the file whether or not Serialize fails.
                 if (writer != null)
                     writer.Close();
             }
@@ -120,11 +119,13 @@ namespace MicrosoftAPI
                 // The final message carries the last percent and the result code. Progress
                 // messages sent during the export carry -1 in that field.
                 reportProgress(ref pipeClient, nPercent, nErrorCode);
-                pipeClient.Close();
             }
             catch(Exception)
             {
                 //do nothing -> end of process or pipe
+            }
+            finally
+            {
                 if (pipeClient != null)
                     pipeClient.Close();
             }
