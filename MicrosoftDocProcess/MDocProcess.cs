@@ -9,8 +9,8 @@ namespace MicrosoftDocProcess
             MWordDoc mWord = new MWordDoc();
             // args[2] names the temporary file; a failed load still leads to export, with error
             // code 3 recorded first.
-            if (false == MWordIOManager.LoadFromFile(args[2], ref mWord))
-                MWord.nErrorCode = 3;
+            if (!MWordIOManager.LoadFromFile(args[2], ref mWord))
+                MWord.nErrorCode = (int)MWordErrorType.eErrUnexpected;
 
             MWord.StartExport(args[0], args[1], ref mWord);
 

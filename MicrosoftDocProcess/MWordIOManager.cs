@@ -18,7 +18,7 @@ namespace MicrosoftDocProcess
 
                 return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return false;
             }
@@ -40,10 +40,10 @@ namespace MicrosoftDocProcess
 
                 return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return false;
             }
         }
-    }    
+    }
 }
