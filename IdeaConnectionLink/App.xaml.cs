@@ -1,10 +1,8 @@
 using IdeaConnectionLink.Properties;
 using System;
-using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows;
-using System.Diagnostics;
 using System.Reflection;
 
 
@@ -55,8 +53,8 @@ namespace IdeaConnectionLink
             // later null check sees that same outcome.
             dynLinkLazy = new Lazy<dynamic>(() =>
             {
-                string x = Path.Combine(ideaInstallDir, "IdeaRS.ConnectionLink.dll");
-                Assembly dynLinkAssembly = Assembly.LoadFrom(x);
+                string linkAssemblyPath = Path.Combine(ideaInstallDir, "IdeaRS.ConnectionLink.dll");
+                Assembly dynLinkAssembly = Assembly.LoadFrom(linkAssemblyPath);
                 dynamic objDynConnLink = dynLinkAssembly.CreateInstance("IdeaRS.ConnectionLink.ConnectionLink");
 
                 if (objDynConnLink == null)
