@@ -1,11 +1,4 @@
 using System.IO;
-using WORD = DocumentFormat.OpenXml.Wordprocessing;
-
-using System.Drawing;  // Image aus System.Drawing.dll
-using DocumentFormat.OpenXml.Wordprocessing;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml;
-
 
 namespace MicrosoftAPI
 {
@@ -42,35 +35,6 @@ namespace MicrosoftAPI
         {
             Text    = file.ReadString();
             Level   = file.ReadInt32();
-        }
-    }
-
-    public class MWordTextItem
-    {
-        public string Text;
-        public int  Align;
-
-        public MWordTextItem()
-        {
-            Reset();
-        }
-        public void Reset()
-        {
-            Text = "";
-            Align = -1;
-        }
-        public void Serialize(ref BinaryWriter file)
-        {
-            file.Write(Text);
-            file.Write(Align);
-        }
-        /// <summary>
-        /// Must mirror Serialize's field order.
-        /// </summary>
-        public void DeSerialize(ref BinaryReader file)
-        {
-            Text    = file.ReadString();
-            Align   = file.ReadInt32();
         }
     }
 }
