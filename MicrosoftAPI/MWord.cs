@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using System.IO;
@@ -78,7 +77,7 @@ namespace MicrosoftAPI
             {
                 // Errors are reported only through nErrorCode. This is the same code 3 that
                 // CreatePackage returns when the file cannot be created.
-                nErrorCode = 3; //could not create file
+                nErrorCode = (int)MWordErrorType.eErrUnexpected;
             }
             finally
             {
@@ -106,7 +105,7 @@ namespace MicrosoftAPI
                 // Result codes: 0 success, 1 destination locked, 2 template missing or locked, 3
                 // file could not be created or written, also when the export throws, e.g. on a
                 // destination that may not be read.
-                int nResult = 3;
+                int nResult = (int)MWordErrorType.eErrUnexpected;
                 try
                 {
                     nResult = WriteToWordFile(strPath, strTemplatePath, ref WordDoc, ref pipeClient);
@@ -115,7 +114,8 @@ namespace MicrosoftAPI
                 {
                 }
                 // A failed load recorded before the export (code 3) stays the result.
-                nErrorCode = nErrorCode == 3 ? 3 : nResult;
+                if (nErrorCode != (int)MWordErrorType.eErrUnexpected)
+                    nErrorCode = nResult;
                 // The final message carries the last percent and the result code. Progress
                 // messages sent during the export carry -1 in that field.
                 reportProgress(ref pipeClient, nPercent, nErrorCode);
@@ -141,13 +141,10 @@ namespace MicrosoftAPI
             // The destination is checked before the template, so a locked destination returns 1
             // even when the template is also bad.
             if (!CheckDestinationPath(strPath))
-                return 1;
+                return (int)MWordErrorType.eErrInvalidDestinationPath;
             if (!CheckTemplatePath(strTemplatePath))
-                return 2;      
-            //copy word doc data to member and write
-            Doc = new MWordDoc();
-            // Doc points to the caller's model, not to a copy. The object created on the line
-            // before is discarded.
+                return (int)MWordErrorType.eErrInvalidTemplatePath;
+            // Doc points to the caller's model, not to a copy.
             Doc = WordDoc;
             return CreatePackage(strPath, strTemplatePath, ref pipeClient);
         }
@@ -169,14 +166,14 @@ namespace MicrosoftAPI
                 {
                     CreateParts(package, ref pipeClient);
                     package.Close();
-                    return 0; //success
+                    return (int)MWordErrorType.eNoError;
                 }
             }
-            catch (System.Exception)
+            catch (Exception)
             {
                 // Any failure during generation, including an index past the end of one of the
                 // model's item lists, ends up here as code 3.
-                return 3; //could not create file
+                return (int)MWordErrorType.eErrUnexpected;
             }
         }
 
@@ -223,8 +220,10 @@ namespace MicrosoftAPI
             string oddFooterRef = "";
             string evenFooterRef = "";
 
-            DocumentFormat.OpenXml.Packaging.ImagePart imagePart = null;
+            ImagePart imagePart = null;
             string strImageID = "";
+            // Header and footer pictures always go into PNG image parts.
+            ImagePartType eHeaderFooterImageType = ImagePartType.Png;
 
             //delete last body
             IEnumerable<OpenXmlElement> children = mainDocumentPart.Document.Descendants<OpenXmlElement>().ToList();
@@ -246,7 +245,7 @@ namespace MicrosoftAPI
             for (int i = 0; i < Doc.DocItemSequence.Count; i++)
             {
                 MWordDocType eItem = Doc.DocItemSequence[i];
-                System.Collections.Generic.List<OpenXmlElement> lChildren = new System.Collections.Generic.List<OpenXmlElement>();
+                List<OpenXmlElement> lChildren = new List<OpenXmlElement>();
                 switch (eItem)
                 {
                     case MWordDocType.eHeaderItem:
@@ -264,12 +263,11 @@ namespace MicrosoftAPI
                         MWordHeadPage.SetHeadPage(Doc.HeadPages[nHeadPage]);
                         // The logo's image part takes the format of the image itself.
                         MWordPicture.SetPicture(Doc.HeadPages[nHeadPage].Logo);
-                        DocumentFormat.OpenXml.Packaging.ImagePartType eHeadPageType =
-                            MWordPicture.GetPictureType();
+                        ImagePartType eHeadPageType = MWordPicture.GetPictureType();
                         imagePart = mainDocumentPart.AddImagePart(eHeadPageType);
                         strImageID = mainDocumentPart.GetIdOfPart(imagePart);
                         paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eHeadPageDocType);
-                        MWordHeadPage.SetHeadPageDocTypeeStyleId(paragraphStyleId);
+                        MWordHeadPage.SetHeadPageDocTypeStyleId(paragraphStyleId);
                         paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eHeadPageTitle);
                         MWordHeadPage.SetHeadPageTitleStyleId(paragraphStyleId);
                         paragraphStyleId = MWordStyle.GetStyleId(MWordStyle.eStyle.eHeadPageContent);
@@ -293,7 +291,7 @@ namespace MicrosoftAPI
                         nContent++;
                         break;
                     case MWordDocType.eHeadLineItem:
-                        System.Collections.Generic.List<string> slIds = new System.Collections.Generic.List<string>();
+                        List<string> slIds;
                         // After the first appendix, headings use the style list created for the
                         // latest appendix (index nAppendix - 1) instead of the normal heading
                         // styles.
@@ -335,11 +333,10 @@ namespace MicrosoftAPI
                         nTable++;
                         break;
                     case MWordDocType.eGraphItem:
-                        DocumentFormat.OpenXml.Packaging.ChartPart chartPart =
-                                        mainDocumentPart.AddNewPart<ChartPart>();
+                        ChartPart chartPart = mainDocumentPart.AddNewPart<ChartPart>();
                         // The chart's data goes into an embedded workbook inside the chart part.
                         // The chart part keeps its own relationship id to that workbook.
-                        DocumentFormat.OpenXml.Packaging.EmbeddedPackagePart embeddedPackagePart =
+                        EmbeddedPackagePart embeddedPackagePart =
                             chartPart.AddEmbeddedPackagePart(
                             "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet");
                         string strChartRelID = mainDocumentPart.GetIdOfPart(chartPart);
@@ -351,8 +348,7 @@ namespace MicrosoftAPI
                         break;
                     case MWordDocType.ePictureItem:
                         MWordPicture.SetPicture(Doc.Pictures[nPicture]);
-                        DocumentFormat.OpenXml.Packaging.ImagePartType eType =
-                            MWordPicture.GetPictureType();
+                        ImagePartType eType = MWordPicture.GetPictureType();
                         imagePart = mainDocumentPart.AddImagePart(eType);
                         strImageID = mainDocumentPart.GetIdOfPart(imagePart);
                         // A TextID greater than 0 chooses the layout with text next to the
@@ -385,35 +381,31 @@ namespace MicrosoftAPI
                             // The abstract numbering id comes from MWordSection's running section
                             // number, which is reset at the start of each export.
                             AbstractNum abstractNum = new AbstractNum() { AbstractNumberId = MWordSection.GetSectionNr() };
-                            MWordSection.AddNewAbstarctNumbering(ref abstractNum, nAppendix);
+                            MWordSection.AddNewAbstractNumbering(ref abstractNum, nAppendix);
                             // Every abstractNum comes before the first num.
                             mainDocumentPart.NumberingDefinitionsPart.Numbering.InsertBefore(abstractNum,
                                 mainDocumentPart.NumberingDefinitionsPart.Numbering.GetFirstChild<NumberingInstance>());
                         }
                         bIsFirst = true;
                         //header and footer
-                        DocumentFormat.OpenXml.Packaging.ImagePartType Header_eType =
-                            DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
                         // nHeader - 1 is the header item seen most recently. With no header item
                         // before this point the section gets no header.
                         if (nHeader > 0 && Doc.Headers[nHeader - 1] != null)
                         {
-                            DocumentFormat.OpenXml.Packaging.HeaderPart headerPart =
-                                mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
-                            DocumentFormat.OpenXml.Packaging.HeaderPart headerPart1 =
-                                mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
+                            HeaderPart headerPart = mainDocumentPart.AddNewPart<HeaderPart>();
+                            HeaderPart headerPart1 = mainDocumentPart.AddNewPart<HeaderPart>();
                             // When a head page comes before this section, the first header reuses
                             // the logo image part and id of the head page instead of getting a new
                             // image.
                             if (!bIsHeadPage)
                             {
-                                imagePart = headerPart.AddImagePart(Header_eType);
+                                imagePart = headerPart.AddImagePart(eHeaderFooterImageType);
                                 strImageID = headerPart.GetIdOfPart(imagePart);
                             }
-                            MWordHeader.GenerateHeaderPartContent(ref headerPart, ref imagePart, bIsHeadPage, strImageID, Header_eType);
-                            imagePart = headerPart1.AddImagePart(Header_eType);
+                            MWordHeader.GenerateHeaderPartContent(ref headerPart, ref imagePart, bIsHeadPage, strImageID, eHeaderFooterImageType);
+                            imagePart = headerPart1.AddImagePart(eHeaderFooterImageType);
                             strImageID = headerPart1.GetIdOfPart(imagePart);
-                            MWordHeader.GenerateHeaderPartContent(ref headerPart1, ref imagePart, false, strImageID, Header_eType);
+                            MWordHeader.GenerateHeaderPartContent(ref headerPart1, ref imagePart, false, strImageID, eHeaderFooterImageType);
                             // headerPart is used as the default header and headerPart1 as the
                             // first-page header. The two footers below are used as even and odd.
                             defaultHeaderRef = mainDocumentPart.GetIdOfPart(headerPart);
@@ -422,19 +414,17 @@ namespace MicrosoftAPI
                         }
                         if (nFooter > 0 && Doc.Footers[nFooter - 1] != null)
                         {
-                            DocumentFormat.OpenXml.Packaging.FooterPart footerPart =
-                                mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
-                            DocumentFormat.OpenXml.Packaging.FooterPart footerPart1 =
-                                mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
+                            FooterPart footerPart = mainDocumentPart.AddNewPart<FooterPart>();
+                            FooterPart footerPart1 = mainDocumentPart.AddNewPart<FooterPart>();
                             if (!bIsHeadPage)
                             {
-                                imagePart = footerPart.AddImagePart(Header_eType);
+                                imagePart = footerPart.AddImagePart(eHeaderFooterImageType);
                                 strImageID = footerPart.GetIdOfPart(imagePart);
                             }
-                            MWordFooter.GenerateFooterPartContent(ref footerPart, ref imagePart, bIsHeadPage, strImageID, Header_eType);
-                            imagePart = footerPart1.AddImagePart(Header_eType);
+                            MWordFooter.GenerateFooterPartContent(ref footerPart, ref imagePart, bIsHeadPage, strImageID, eHeaderFooterImageType);
+                            imagePart = footerPart1.AddImagePart(eHeaderFooterImageType);
                             strImageID = footerPart1.GetIdOfPart(imagePart);
-                            MWordFooter.GenerateFooterPartContent(ref footerPart1, ref imagePart, false, strImageID, Header_eType);
+                            MWordFooter.GenerateFooterPartContent(ref footerPart1, ref imagePart, false, strImageID, eHeaderFooterImageType);
                             evenFooterRef = mainDocumentPart.GetIdOfPart(footerPart);
                             oddFooterRef = mainDocumentPart.GetIdOfPart(footerPart1);
                             MWordSection.SetFooterRef(oddFooterRef, evenFooterRef);
@@ -467,45 +457,38 @@ namespace MicrosoftAPI
             }
 
             //footer and header part
-            DocumentFormat.OpenXml.Packaging.ImagePartType Footer_eType =
-                DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
             // The same header and footer setup as at an appendix break, used here for the final
             // section that the body's own section properties describe.
             if (nHeader > 0 && Doc.Headers[nHeader - 1] != null)
             {
-                DocumentFormat.OpenXml.Packaging.HeaderPart headerPart =
-                    mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
-                DocumentFormat.OpenXml.Packaging.HeaderPart headerPart1 =
-                    mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.HeaderPart>();
+                HeaderPart headerPart = mainDocumentPart.AddNewPart<HeaderPart>();
+                HeaderPart headerPart1 = mainDocumentPart.AddNewPart<HeaderPart>();
                 if (!bIsHeadPage)
                 {
-                    imagePart = headerPart.AddImagePart(Footer_eType);
+                    imagePart = headerPart.AddImagePart(eHeaderFooterImageType);
                     strImageID = headerPart.GetIdOfPart(imagePart);
                 }
-                MWordHeader.GenerateHeaderPartContent(ref headerPart, ref imagePart, bIsHeadPage, strImageID, Footer_eType);
-                imagePart = headerPart1.AddImagePart(Footer_eType);
+                MWordHeader.GenerateHeaderPartContent(ref headerPart, ref imagePart, bIsHeadPage, strImageID, eHeaderFooterImageType);
+                imagePart = headerPart1.AddImagePart(eHeaderFooterImageType);
                 strImageID = headerPart1.GetIdOfPart(imagePart);
-                MWordHeader.GenerateHeaderPartContent(ref headerPart1, ref imagePart, false, strImageID, Footer_eType);
+                MWordHeader.GenerateHeaderPartContent(ref headerPart1, ref imagePart, false, strImageID, eHeaderFooterImageType);
                 defaultHeaderRef = mainDocumentPart.GetIdOfPart(headerPart);
                 firstHeaderRef = mainDocumentPart.GetIdOfPart(headerPart1);
                 MWordSection.SetHeaderRef(firstHeaderRef, defaultHeaderRef);
             }
             if (nFooter > 0 && Doc.Footers[nFooter - 1] != null)
             {
-                Footer_eType = DocumentFormat.OpenXml.Packaging.ImagePartType.Png;
-                DocumentFormat.OpenXml.Packaging.FooterPart footerPart =
-                    mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
-                DocumentFormat.OpenXml.Packaging.FooterPart footerPart1 =
-                    mainDocumentPart.AddNewPart<DocumentFormat.OpenXml.Packaging.FooterPart>();
+                FooterPart footerPart = mainDocumentPart.AddNewPart<FooterPart>();
+                FooterPart footerPart1 = mainDocumentPart.AddNewPart<FooterPart>();
                 if (!bIsHeadPage)
                 {
-                    imagePart = footerPart.AddImagePart(Footer_eType);
+                    imagePart = footerPart.AddImagePart(eHeaderFooterImageType);
                     strImageID = footerPart.GetIdOfPart(imagePart);
                 }
-                MWordFooter.GenerateFooterPartContent(ref footerPart, ref imagePart, bIsHeadPage, strImageID, Footer_eType);
-                imagePart = footerPart1.AddImagePart(Footer_eType);
+                MWordFooter.GenerateFooterPartContent(ref footerPart, ref imagePart, bIsHeadPage, strImageID, eHeaderFooterImageType);
+                imagePart = footerPart1.AddImagePart(eHeaderFooterImageType);
                 strImageID = footerPart1.GetIdOfPart(imagePart);
-                MWordFooter.GenerateFooterPartContent(ref footerPart1, ref imagePart, false, strImageID, Footer_eType);
+                MWordFooter.GenerateFooterPartContent(ref footerPart1, ref imagePart, false, strImageID, eHeaderFooterImageType);
                 evenFooterRef = mainDocumentPart.GetIdOfPart(footerPart);
                 oddFooterRef = mainDocumentPart.GetIdOfPart(footerPart1);
                 MWordSection.SetFooterRef(oddFooterRef, evenFooterRef);
@@ -516,8 +499,6 @@ namespace MicrosoftAPI
             mainDocumentPart.Document.Append(body);
             mainDocumentPart.Document.Save();
         }
-        #region public
-        #endregion
         #region protected
         protected static bool CheckTemplatePath(string path)
         {

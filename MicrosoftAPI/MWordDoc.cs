@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace MicrosoftAPI
@@ -48,85 +47,62 @@ namespace MicrosoftAPI
         /// </summary>
         public void Serialize(ref System.IO.BinaryWriter file)
         {
-            int i = 0;
             file.Write(Contents.Count);
-            i = 0;
-            while (i < Contents.Count)
+            for (int i = 0; i < Contents.Count; i++)
             {
                 Contents[i].Serialize(ref file);
-                i++;
             }
             file.Write(Headers.Count);
-            i = 0;
-            while (i < Headers.Count)
+            for (int i = 0; i < Headers.Count; i++)
             {
                 Headers[i].Serialize(ref file);
-                i++;
             }
             file.Write(Footers.Count);
-            i = 0;
-            while (i < Footers.Count)
+            for (int i = 0; i < Footers.Count; i++)
             {
                 Footers[i].Serialize(ref file);
-                i++;
             }
             file.Write(HeadLines.Count);
-            i = 0;
-            while (i < HeadLines.Count)
+            for (int i = 0; i < HeadLines.Count; i++)
             {
                 HeadLines[i].Serialize(ref file);
-                i++;
             }
             file.Write(Texts.Count);
-            i = 0;
-            while (i < Texts.Count)
+            for (int i = 0; i < Texts.Count; i++)
             {
                 Texts[i].Serialize(ref file);
-                i++;
             }
             file.Write(PageBreaks.Count);
-            i = 0;
-            while (i < PageBreaks.Count)
+            for (int i = 0; i < PageBreaks.Count; i++)
             {
                 PageBreaks[i].Serialize(ref file);
-                i++;
             }
             file.Write(HeadPages.Count);
-            i = 0;
-            while (i < HeadPages.Count)
+            for (int i = 0; i < HeadPages.Count; i++)
             {
                 HeadPages[i].Serialize(ref file);
-                i++;
             }
             file.Write(Tables.Count);
-            i = 0;
-            while (i < Tables.Count)
+            for (int i = 0; i < Tables.Count; i++)
             {
                 Tables[i].Serialize(ref file);
-                i++;
             }
             file.Write(Graphs.Count);
-            i = 0;
-            while (i < Graphs.Count)
+            for (int i = 0; i < Graphs.Count; i++)
             {
                 Graphs[i].Serialize(ref file);
-                i++;
             }
             file.Write(Pictures.Count);
-            i = 0;
-            while (i < Pictures.Count)
+            for (int i = 0; i < Pictures.Count; i++)
             {
                 Pictures[i].Serialize(ref file);
-                i++;
             }
             file.Write(DocItemSequence.Count);
-            i = 0;
-            while (i < DocItemSequence.Count)
+            for (int i = 0; i < DocItemSequence.Count; i++)
             {
                 // Enum values are stored as their integer value, so renumbering MWordDocType
                 // changes the meaning of saved sequences.
                 file.Write((int)DocItemSequence[i]);
-                i++;
             }
         }
         /// <summary>

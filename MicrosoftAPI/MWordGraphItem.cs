@@ -39,24 +39,19 @@ namespace MicrosoftAPI
 
         public void Serialize(ref System.IO.BinaryWriter file)
         {
-            int i = 0;
             file.Write(Name);
 
             file.Write(ValuesX.Count);
-            i = 0;
-            while (i < ValuesX.Count)
+            for (int i = 0; i < ValuesX.Count; i++)
             {
                 // Written as 4-byte floats and read back with ReadSingle; changing the element
                 // type breaks older files.
                 file.Write(ValuesX[i]);
-                i++;
             }
             file.Write(ValuesY.Count);
-            i = 0;
-            while (i < ValuesY.Count)
+            for (int i = 0; i < ValuesY.Count; i++)
             {
                 file.Write(ValuesY[i]);
-                i++;
             }
         }
         public void DeSerialize(ref System.IO.BinaryReader file)
@@ -127,7 +122,6 @@ namespace MicrosoftAPI
 
         public void Serialize(ref System.IO.BinaryWriter file)
         {
-            int i = 0;
             file.Write(Name);
             file.Write(Width);
             file.Write(Height);
@@ -140,19 +134,15 @@ namespace MicrosoftAPI
             file.Write(AxisXDivision);
             //Series
             file.Write(Series.Count);
-            i = 0;
-            while (i < Series.Count)
+            for (int i = 0; i < Series.Count; i++)
             {
                 Series[i].Serialize(ref file);
-                i++;
             }
             //marks
             file.Write(Marks.Count);
-            i = 0;
-            while (i < Marks.Count)
+            for (int i = 0; i < Marks.Count; i++)
             {
                 file.Write(Marks[i]);
-                i++;
             }
         }
         public void DeSerialize(ref System.IO.BinaryReader file)

@@ -63,7 +63,6 @@ namespace MicrosoftAPI
         /// </summary>
         public void Serialize(ref System.IO.BinaryWriter file)
         {
-            int i = 0;
             file.Write(Name);
             file.Write(HeaderRowCount);
             file.Write(RowCount);
@@ -71,35 +70,27 @@ namespace MicrosoftAPI
             file.Write(TableWidth);
             //column widths
             file.Write(ColWidths.Count);
-            i = 0;
-            while (i < ColWidths.Count)
+            for (int i = 0; i < ColWidths.Count; i++)
             {
                 file.Write(ColWidths[i]);
-                i++;
             }
             //merged cells
             file.Write(MergedCells.Count);
-            i = 0;
-            while (i < MergedCells.Count)
+            for (int i = 0; i < MergedCells.Count; i++)
             {
                 MergedCells[i].Serialize(ref file);
-                i++;
             }
             //deleted columns
             file.Write(DeletedCols.Count);
-            i = 0;
-            while (i < DeletedCols.Count)
+            for (int i = 0; i < DeletedCols.Count; i++)
             {
                 file.Write(DeletedCols[i]);
-                i++;
             }
             //Text
             file.Write(CellTexts.Count);
-            i = 0;
-            while (i < CellTexts.Count)
+            for (int i = 0; i < CellTexts.Count; i++)
             {
                 CellTexts[i].Serialize(ref file);
-                i++;
             }
         }
         /// <summary>
