@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Drawing.Charts;
@@ -52,8 +51,8 @@ namespace MicrosoftAPI
         static A.EffectList effectList;
         static A.BodyProperties bodyProperties;
         static A.ListStyle listStyle;
-        static DocumentFormat.OpenXml.Drawing.Paragraph paragraphDraw;
-        static DocumentFormat.OpenXml.Drawing.ParagraphProperties paragraphPropertiesDraw;
+        static A.Paragraph paragraphDraw;
+        static A.ParagraphProperties paragraphPropertiesDraw;
         static A.DefaultRunProperties defaultRunProperties;
         static A.SchemeColor schemeColor;
         static A.LuminanceModulation luminanceModulation;
@@ -79,7 +78,7 @@ namespace MicrosoftAPI
         /// this method only fills them. strChartID must be the relationship id of chartPart as seen
         /// from the part that will hold the paragraph.
         /// </summary>
-        public static DocumentFormat.OpenXml.Wordprocessing.Paragraph GenerateGraph(ref DocumentFormat.OpenXml.Packaging.EmbeddedPackagePart embeddedPackagePart, ref DocumentFormat.OpenXml.Packaging.ChartPart chartPart, int nGraph, string strEmbeddedPackagePartID, string strChartID)
+        public static WP.Paragraph GenerateGraph(ref EmbeddedPackagePart embeddedPackagePart, ref ChartPart chartPart, int nGraph, string strEmbeddedPackagePartID, string strChartID)
         {
             if (graph != null)
             {
@@ -96,8 +95,8 @@ namespace MicrosoftAPI
                 GenerateChartPartContent(ref chartPart, strEmbeddedPackagePartID, nGraph);
 
                 //Generate the graphframe
-                DocumentFormat.OpenXml.Wordprocessing.Paragraph retval = new DocumentFormat.OpenXml.Wordprocessing.Paragraph();
-                DocumentFormat.OpenXml.Wordprocessing.Run run = new DocumentFormat.OpenXml.Wordprocessing.Run();
+                WP.Paragraph retval = new WP.Paragraph();
+                WP.Run run = new WP.Run();
 
                 WP.RunProperties runProperties = new WP.RunProperties();
                 // NoProof keeps Word's spelling and grammar check off the run that holds the
@@ -108,7 +107,7 @@ namespace MicrosoftAPI
                 runProperties.Append(noProof);
                 runProperties.Append(languages2);
 
-                DocumentFormat.OpenXml.Wordprocessing.Drawing drawing = new DocumentFormat.OpenXml.Wordprocessing.Drawing();
+                WP.Drawing drawing = new WP.Drawing();
 
 
                 int emu = 36000; //1 mm in EMU
@@ -119,7 +118,7 @@ namespace MicrosoftAPI
                 long width = (long)(graph.Width - 2 * border) * emu;
                 long height = (long)graph.Height* emu;
 
-                DW.Inline inline1 = new DW.Inline() { DistanceFromTop = (UInt32Value)0U, DistanceFromBottom = (UInt32Value)0U, DistanceFromLeft = (UInt32Value)0U, DistanceFromRight = (UInt32Value)0U };
+                DW.Inline inline1 = new DW.Inline() { DistanceFromTop = 0U, DistanceFromBottom = 0U, DistanceFromLeft = 0U, DistanceFromRight = 0U };
                 DW.Extent extent1 = new DW.Extent() { Cx = width, Cy = height };
                 DW.EffectExtent effectExtent1 = new DW.EffectExtent() { LeftEdge = 0L, TopEdge = 0L, RightEdge = 0L, BottomEdge = 0L };
                 DW.DocProperties docProperties1 = new DW.DocProperties() { Id = MWordBase.GetNextId(), Name = graph.Name };
@@ -275,7 +274,7 @@ namespace MicrosoftAPI
             return strPath;
         }
 
-        public static void GenerateChartPartContent(ref DocumentFormat.OpenXml.Packaging.ChartPart chartPart, string strEmbeddedID, int nGraph)
+        public static void GenerateChartPartContent(ref ChartPart chartPart, string strEmbeddedID, int nGraph)
         {
             ChartSpace chartSpace = new ChartSpace();
             chartSpace.AddNamespaceDeclaration("c", "http://schemas.openxmlformats.org/drawingml/2006/chart");
@@ -295,12 +294,12 @@ namespace MicrosoftAPI
             AlternateContentChoice alternateContentChoice = new AlternateContentChoice() { Requires = "c14" };
             alternateContentChoice.AddNamespaceDeclaration("c14", "http://schemas.microsoft.com/office/drawing/2007/8/2/chart");
 
-            DocumentFormat.OpenXml.Office2010.Drawing.Charts.Style style = new DocumentFormat.OpenXml.Office2010.Drawing.Charts.Style() { Val = (byte)102 };
+            DocumentFormat.OpenXml.Office2010.Drawing.Charts.Style style = new DocumentFormat.OpenXml.Office2010.Drawing.Charts.Style() { Val = 102 };
 
             alternateContentChoice.Append(style);
 
             AlternateContentFallback alternateContentFallback = new AlternateContentFallback();
-            DocumentFormat.OpenXml.Drawing.Charts.Style style2 = new DocumentFormat.OpenXml.Drawing.Charts.Style() { Val = (byte)2 };
+            Style style2 = new Style() { Val = 2 };
 
             alternateContentFallback.Append(style2);
 
@@ -366,7 +365,7 @@ namespace MicrosoftAPI
             Symbol symbol = new Symbol() { Val = MarkerStyleValues.Picture };
             marker.Append(symbol);
 
-            DocumentFormat.OpenXml.Drawing.Charts.XValues xValues = new DocumentFormat.OpenXml.Drawing.Charts.XValues();
+            XValues xValues = new XValues();
 
             NumberReference numberReference1 = new NumberReference();
 
@@ -377,7 +376,7 @@ namespace MicrosoftAPI
 
             xValues.Append(numberReference1);
 
-            DocumentFormat.OpenXml.Drawing.Charts.YValues yValues = new DocumentFormat.OpenXml.Drawing.Charts.YValues();
+            YValues yValues = new YValues();
             
             NumberReference numberReference2 = new NumberReference();
 
@@ -483,8 +482,8 @@ namespace MicrosoftAPI
 
             bodyProperties = new A.BodyProperties();
             listStyle = new A.ListStyle();
-            paragraphDraw = new DocumentFormat.OpenXml.Drawing.Paragraph();
-            paragraphPropertiesDraw = new DocumentFormat.OpenXml.Drawing.ParagraphProperties();
+            paragraphDraw = new A.Paragraph();
+            paragraphPropertiesDraw = new A.ParagraphProperties();
             defaultRunProperties = new A.DefaultRunProperties();
 
             paragraphPropertiesDraw.Append(defaultRunProperties);
@@ -518,7 +517,7 @@ namespace MicrosoftAPI
             chartPart.ChartSpace = chartSpace;
         }
 
-        static void FillGraphData(ref DocumentFormat.OpenXml.Drawing.Charts.NumberReference numberReference, MWordGraphSeriesItem GraphSeries, GraphDataType eDataType)
+        static void FillGraphData(ref NumberReference numberReference, MWordGraphSeriesItem GraphSeries, GraphDataType eDataType)
         {
             string strRef = "";
             List<float> values = new List<float>();
@@ -530,13 +529,12 @@ namespace MicrosoftAPI
                     // The count is read from graph.Series[0] while the values come from
                     // GraphSeries. The only caller passes Series[0], so the point count matches
                     // the cached points.
-                    int n = graph.Series[0].ValuesX.Count;
-                    nValuesCount = UInt32.Parse(n.ToString());
+                    nValuesCount = (uint)graph.Series[0].ValuesX.Count;
                     values = GraphSeries.ValuesX;
                     strRef = "Sheet1!$A$2:$A$";
                     break;
                 case GraphDataType.YValues:
-                    nValuesCount = UInt32.Parse(graph.Series[0].ValuesY.Count.ToString());
+                    nValuesCount = (uint)graph.Series[0].ValuesY.Count;
                     values = GraphSeries.ValuesY;
                     strRef = "Sheet1!$B$2:$B$";
                     break;
@@ -562,9 +560,8 @@ namespace MicrosoftAPI
             // The maximum starts at zero, so an empty or all-negative list yields 0. The axis
             // maximum is then never below zero, and SetYDivision never receives a negative value.
             float fMaxValue = 0f;
-            foreach(float nn in values)
+            foreach (float n in values)
             {
-                float n = (float)nn;
                 if (n > fMaxValue)
                     fMaxValue = n;
 
@@ -593,9 +590,9 @@ namespace MicrosoftAPI
             string strColor = "000000";
             string axisText = "";
             uint axisID1 = 0, axisID2 = 0;
-            DocumentFormat.OpenXml.Drawing.Charts.AxisPositionValues axisPosVal = AxisPositionValues.Bottom; //alapból alul jelenik meg
-            DocumentFormat.OpenXml.Drawing.Charts.MaxAxisValue maxAxisVal = new DocumentFormat.OpenXml.Drawing.Charts.MaxAxisValue();
-            DocumentFormat.OpenXml.Drawing.Charts.MajorUnit majorUnitVal = new DocumentFormat.OpenXml.Drawing.Charts.MajorUnit();
+            AxisPositionValues axisPosVal = AxisPositionValues.Bottom; //alapból alul jelenik meg
+            MaxAxisValue maxAxisVal = new MaxAxisValue();
+            MajorUnit majorUnitVal = new MajorUnit();
 
             int y = 0;
 
@@ -621,7 +618,7 @@ namespace MicrosoftAPI
                     y = Math.Max(1, (int)Math.Ceiling(m_fMaxValueY));
                     maxAxisVal.Val = y;
                     SetYDivision();
-                    majorUnitVal.Val = (double)y / m_nAxisYDivision; ;
+                    majorUnitVal.Val = (double)y / m_nAxisYDivision;
                     strColor = "00FF00";
                     axisPosVal = AxisPositionValues.Left;
                     axisText = graph.AxisYText;
@@ -668,9 +665,9 @@ namespace MicrosoftAPI
             bodyProperties = new A.BodyProperties() { Rotation = 0, UseParagraphSpacing = true, Vertical = A.TextVerticalValues.Horizontal, VerticalOverflow = A.TextVerticalOverflowValues.Ellipsis, Wrap = A.TextWrappingValues.Square, Anchor = A.TextAnchoringTypeValues.Center, AnchorCenter = true };
             listStyle = new A.ListStyle();
 
-            DocumentFormat.OpenXml.Drawing.Paragraph paragraph1 = new DocumentFormat.OpenXml.Drawing.Paragraph();
+            A.Paragraph paragraph1 = new A.Paragraph();
 
-            DocumentFormat.OpenXml.Drawing.ParagraphProperties paragraphProperties1 = new DocumentFormat.OpenXml.Drawing.ParagraphProperties();
+            A.ParagraphProperties paragraphProperties1 = new A.ParagraphProperties();
 
             // Font size is in hundredths of a point, so 1000 is 10 pt.
             A.DefaultRunProperties defaultRunProperties1 = new A.DefaultRunProperties() { FontSize = 1000, Bold = false, Italic = false, Underline = A.TextUnderlineValues.None, Strike = A.TextStrikeValues.NoStrike, Kerning = 1200, Baseline = 0 };
@@ -696,9 +693,9 @@ namespace MicrosoftAPI
             defaultRunProperties1.Append(complexScriptFont1);
 
             paragraphProperties1.Append(defaultRunProperties1);
-            DocumentFormat.OpenXml.Drawing.Run run1 = new DocumentFormat.OpenXml.Drawing.Run();
+            A.Run run1 = new A.Run();
             A.RunProperties runProperties1 = new A.RunProperties() { Language = "hu-HU" };
-            DocumentFormat.OpenXml.Drawing.Text text1 = new DocumentFormat.OpenXml.Drawing.Text();
+            A.Text text1 = new A.Text();
             text1.Text = axisText;
             
             run1.Append(runProperties1);
@@ -732,9 +729,9 @@ namespace MicrosoftAPI
             A.BodyProperties bodyProperties1 = new A.BodyProperties() { Rotation = 0, UseParagraphSpacing = true, Vertical = A.TextVerticalValues.Horizontal, VerticalOverflow = A.TextVerticalOverflowValues.Ellipsis, Wrap = A.TextWrappingValues.Square, Anchor = A.TextAnchoringTypeValues.Center, AnchorCenter = true }; ;
             A.ListStyle listStyle1 = new A.ListStyle();
 
-            DocumentFormat.OpenXml.Drawing.Paragraph paragraph2 = new DocumentFormat.OpenXml.Drawing.Paragraph();
+            A.Paragraph paragraph2 = new A.Paragraph();
 
-            DocumentFormat.OpenXml.Drawing.ParagraphProperties paragraphProperties2 = new DocumentFormat.OpenXml.Drawing.ParagraphProperties();
+            A.ParagraphProperties paragraphProperties2 = new A.ParagraphProperties();
 
             A.DefaultRunProperties defaultRunProperties2 = new A.DefaultRunProperties() { FontSize = 1000, Bold = false, Italic = false, Underline = A.TextUnderlineValues.None, Strike = A.TextStrikeValues.NoStrike, Kerning = 1200, Baseline = 0 };
 
@@ -803,9 +800,9 @@ namespace MicrosoftAPI
 
             A.BodyProperties bodyProperties2 = new A.BodyProperties() { Rotation = -60000000, UseParagraphSpacing = true, Vertical = A.TextVerticalValues.Horizontal, VerticalOverflow = A.TextVerticalOverflowValues.Ellipsis, Wrap = A.TextWrappingValues.Square, Anchor = A.TextAnchoringTypeValues.Center, AnchorCenter = true }; ;
             A.ListStyle listStyle2 = new A.ListStyle();
-            DocumentFormat.OpenXml.Drawing.Paragraph paragraph3 = new DocumentFormat.OpenXml.Drawing.Paragraph();
+            A.Paragraph paragraph3 = new A.Paragraph();
 
-            DocumentFormat.OpenXml.Drawing.ParagraphProperties paragraphProperties3 = new DocumentFormat.OpenXml.Drawing.ParagraphProperties();
+            A.ParagraphProperties paragraphProperties3 = new A.ParagraphProperties();
 
             // 900 makes the tick labels 9 pt, a little smaller than the 10 pt axis title.
             A.DefaultRunProperties defaultRunProperties3 = new A.DefaultRunProperties() { FontSize = 900, Bold = false, Italic = false, Underline = A.TextUnderlineValues.None, Strike = A.TextStrikeValues.NoStrike, Kerning = 1200, Baseline = 0 };
@@ -872,31 +869,31 @@ namespace MicrosoftAPI
         /// </summary>
         static void SetYDivision()
         {
-            int i_Tmp = m_fMaxValueY > 0 ? (int)Math.Floor((float)Math.Log10(m_fMaxValueY)) : 0;
-            double d_Y = m_fMaxValueY / Math.Pow(10.0, i_Tmp);
-            double d_YAxisDivision = 1.0;
+            int nExponent = m_fMaxValueY > 0 ? (int)Math.Floor((float)Math.Log10(m_fMaxValueY)) : 0;
+            double dMantissa = m_fMaxValueY / Math.Pow(10.0, nExponent);
+            double dStep = 1.0;
 
             // A mantissa of exactly 1.0 matches no branch and keeps step 1. For a maximum of 100
             // that gives step 100, 2 intervals and a major unit of 50. A maximum of 0 gives
             // exponent 0, step 1 and one interval.
-            if (d_Y > 1.0 && d_Y <= 2.5 )
+            if (dMantissa > 1.0 && dMantissa <= 2.5 )
             { 
-                d_YAxisDivision = 0.5;
+                dStep = 0.5;
             }
-            else if (d_Y > 2.5 && d_Y <= 5.0 )
+            else if (dMantissa > 2.5 && dMantissa <= 5.0 )
             {
-                d_YAxisDivision = 1;
+                dStep = 1;
             }
-            else if (d_Y > 5.0 && d_Y <= 10.0)
+            else if (dMantissa > 5.0 && dMantissa <= 10.0)
             {
-                d_YAxisDivision = 2;
+                dStep = 2;
             }
 
-            d_YAxisDivision *= (float)Math.Pow(10.0, i_Tmp);
+            dStep *= (float)Math.Pow(10.0, nExponent);
         
             // Counts whole steps below the maximum and adds one, truncating. A maximum of 37 with
             // step 10 gives 1 + 3 = 4.
-            m_nAxisYDivision =  1 + (int)(m_fMaxValueY / d_YAxisDivision);
+            m_nAxisYDivision =  1 + (int)(m_fMaxValueY / dStep);
         }
 
 
@@ -906,7 +903,7 @@ namespace MicrosoftAPI
         /// </summary>
         /// <param name="embeddedPackagePart"></param>
         /// <param name="strPath"></param>
-        public static void GenerateEmbeddedPackagePartContent(ref DocumentFormat.OpenXml.Packaging.EmbeddedPackagePart embeddedPackagePart, string strPath)
+        public static void GenerateEmbeddedPackagePartContent(ref EmbeddedPackagePart embeddedPackagePart, string strPath)
         {
             // FeedData copies the stream into the part. GenerateSpreadSheet's using block has
             // already closed the file.

@@ -1,8 +1,6 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using System;
-using System.Linq;
 
 namespace MicrosoftAPI
 {
@@ -10,7 +8,7 @@ namespace MicrosoftAPI
     {
         #region static parameters
         private static MWordHeadPageItem m_headpage;
-           private static string m_strDocTypeTitleStyleId;  // E.g. Title-DocType
+        private static string m_strDocTypeTitleStyleId;  // E.g. Title-DocType
         private static string m_strTitleStyleId;  // E.g. Title
         private static string m_strContentStyleId;  // E.g. NoSpacing
 
@@ -54,7 +52,7 @@ namespace MicrosoftAPI
             m_headpage = hp;
         }
 
-        public static void SetHeadPageDocTypeeStyleId(string str)
+        public static void SetHeadPageDocTypeStyleId(string str)
         {
             m_strDocTypeTitleStyleId = str;
         }
@@ -79,7 +77,7 @@ namespace MicrosoftAPI
         /// block-level content control that holds the whole cover page: the logo, the title table,
         /// the content table and a closing page break.
         /// </summary>
-        public static SdtBlock GenerateHeadPage(ref ImagePart imagePart, string strImageId = "", DocumentFormat.OpenXml.Packaging.ImagePartType eImageType = DocumentFormat.OpenXml.Packaging.ImagePartType.Bmp)
+        public static SdtBlock GenerateHeadPage(ref ImagePart imagePart, string strImageId = "", ImagePartType eImageType = ImagePartType.Bmp)
         {
             
             // Every later step reads m_headpage, so without this guard the first access to it
@@ -157,15 +155,15 @@ namespace MicrosoftAPI
 
             // The vertical position of 6000 is in twentieths of a point. 6000 / 20 = 300 pt, which
             // puts the floating table about 4.2 inches below its anchor.
-            TablePositionProperties tablePositionProperties1 = new TablePositionProperties() { LeftFromText = (Int16Value)187, RightFromText = (Int16Value)187, HorizontalAnchor = HorizontalAnchorValues.Margin, TablePositionXAlignment = HorizontalAlignmentValues.Center, TablePositionY = 6000 };
+            TablePositionProperties tablePositionProperties1 = new TablePositionProperties() { LeftFromText = 187, RightFromText = 187, HorizontalAnchor = HorizontalAnchorValues.Margin, TablePositionXAlignment = HorizontalAlignmentValues.Center, TablePositionY = 6000 };
 
             // For Pct, Width is in fiftieths of a percent, so 4000 / 50 = 80 % of the available
             // width.
             TableWidth tableWidth1 = new TableWidth() { Width = "4000", Type = TableWidthUnitValues.Pct };
 
             TableCellMarginDefault tableCellMarginDefault1 = new TableCellMarginDefault();
-            TableCellLeftMargin tableCellLeftMargin1 = new TableCellLeftMargin() { Width = (Int16Value)144, Type = TableWidthValues.Dxa };
-            TableCellRightMargin tableCellRightMargin1 = new TableCellRightMargin() { Width = (Int16Value)115, Type = TableWidthValues.Dxa };
+            TableCellLeftMargin tableCellLeftMargin1 = new TableCellLeftMargin() { Width = 144, Type = TableWidthValues.Dxa };
+            TableCellRightMargin tableCellRightMargin1 = new TableCellRightMargin() { Width = 115, Type = TableWidthValues.Dxa };
 
             tableCellMarginDefault1.Append(tableCellLeftMargin1);
             tableCellMarginDefault1.Append(tableCellRightMargin1);

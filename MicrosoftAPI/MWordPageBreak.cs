@@ -1,6 +1,4 @@
 using DocumentFormat.OpenXml.Wordprocessing;
-using System;
-using System.Linq;
 
 namespace MicrosoftAPI
 {

@@ -1,15 +1,10 @@
-using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;
-using DocumentFormat.OpenXml.Drawing.Pictures;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using System;
 using System.IO;
-using System.Linq;
-using D = DocumentFormat.OpenXml.Drawing;
+using System.Drawing.Imaging;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
-using OPXML = DocumentFormat.OpenXml;
-using PIC = DocumentFormat.OpenXml.Drawing.Pictures;
 using Paragraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 using Run = DocumentFormat.OpenXml.Wordprocessing.Run;
 using Table = DocumentFormat.OpenXml.Wordprocessing.Table;
@@ -105,7 +100,7 @@ namespace MicrosoftAPI
                 {
                     GenerateImagePartFromData(part);
                 }
-                else if( bFromFile && System.IO.File.Exists(m_picture.Path) )
+                else if( bFromFile && File.Exists(m_picture.Path) )
                 {
                     GenerateImagePartFromFile(part);
                 }
@@ -209,11 +204,10 @@ namespace MicrosoftAPI
 
         public static void GenerateImagePartFromFile(OpenXmlPart part)
         {
-            using (System.IO.StreamReader streamReader = new System.IO.StreamReader(m_picture.Path))
+            using (StreamReader streamReader = new StreamReader(m_picture.Path))
             {
                 // FeedData replaces any data already in the part with the file contents.
                 part.FeedData(streamReader.BaseStream);
-                streamReader.Close();
             }
         }
 
@@ -255,21 +249,21 @@ namespace MicrosoftAPI
                 try
                 {
                     System.Drawing.Image image = LoadImage();
-                    if (System.Drawing.Imaging.ImageFormat.Bmp.Equals(image.RawFormat))
+                    if (ImageFormat.Bmp.Equals(image.RawFormat))
                         imgType = ImagePartType.Bmp;
-                    else if (System.Drawing.Imaging.ImageFormat.Gif.Equals(image.RawFormat))
+                    else if (ImageFormat.Gif.Equals(image.RawFormat))
                         imgType = ImagePartType.Gif;
-                    else if (System.Drawing.Imaging.ImageFormat.Png.Equals(image.RawFormat))
+                    else if (ImageFormat.Png.Equals(image.RawFormat))
                         imgType = ImagePartType.Png;
-                    else if (System.Drawing.Imaging.ImageFormat.Tiff.Equals(image.RawFormat))
+                    else if (ImageFormat.Tiff.Equals(image.RawFormat))
                         imgType = ImagePartType.Tiff;
-                    else if (System.Drawing.Imaging.ImageFormat.Icon.Equals(image.RawFormat))
+                    else if (ImageFormat.Icon.Equals(image.RawFormat))
                         imgType = ImagePartType.Icon;
-                    else if (System.Drawing.Imaging.ImageFormat.Jpeg.Equals(image.RawFormat))
+                    else if (ImageFormat.Jpeg.Equals(image.RawFormat))
                         imgType = ImagePartType.Jpeg;
-                    else if (System.Drawing.Imaging.ImageFormat.Emf.Equals(image.RawFormat))
+                    else if (ImageFormat.Emf.Equals(image.RawFormat))
                         imgType = ImagePartType.Emf;
-                    else if (System.Drawing.Imaging.ImageFormat.Wmf.Equals(image.RawFormat))
+                    else if (ImageFormat.Wmf.Equals(image.RawFormat))
                         imgType = ImagePartType.Wmf;
                     image.Dispose();
                     return imgType;

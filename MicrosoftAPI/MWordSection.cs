@@ -1,7 +1,5 @@
 using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using System.Collections.Generic;
 
 namespace MicrosoftAPI
 {
@@ -29,28 +27,18 @@ namespace MicrosoftAPI
         /// headerPartID, so even and odd pages show the same header.
         /// </summary>
         public static void SetHeaderRef(string headerPartID, string headerPartFirstID) {
-            HeaderReference h1 = new HeaderReference() { Type = HeaderFooterValues.First, Id = headerPartFirstID };
-            headerReferenceFirst = h1;
-
-            HeaderReference h2 = new HeaderReference() { Type = HeaderFooterValues.Default, Id = headerPartID };
-            headerReferenceDefault = h2;
-
-            HeaderReference h3 = new HeaderReference() { Type = HeaderFooterValues.Even, Id = headerPartID };
-            headerReferenceEven = h3;
+            headerReferenceFirst = new HeaderReference() { Type = HeaderFooterValues.First, Id = headerPartFirstID };
+            headerReferenceDefault = new HeaderReference() { Type = HeaderFooterValues.Default, Id = headerPartID };
+            headerReferenceEven = new HeaderReference() { Type = HeaderFooterValues.Even, Id = headerPartID };
         }
         /// <summary>
         /// Same layout as SetHeaderRef: only the first page gets a separate footer part, and even
         /// and default pages share footerPartID.
         /// </summary>
         public static void SetFooterRef(string footerPartID, string footerPartFirstID) {
-            FooterReference f1 = new FooterReference() { Type = HeaderFooterValues.First, Id = footerPartFirstID };
-            footerReferenceFirst = f1;
-
-            FooterReference f2 = new FooterReference() { Type = HeaderFooterValues.Default, Id = footerPartID };
-            footerReferenceDefault = f2;
-
-            FooterReference f3 = new FooterReference() { Type = HeaderFooterValues.Even, Id = footerPartID };
-            footerReferenceEven = f3;
+            footerReferenceFirst = new FooterReference() { Type = HeaderFooterValues.First, Id = footerPartFirstID };
+            footerReferenceDefault = new FooterReference() { Type = HeaderFooterValues.Default, Id = footerPartID };
+            footerReferenceEven = new FooterReference() { Type = HeaderFooterValues.Even, Id = footerPartID };
         }
 
         public static void SetPageStartNumber(int nStartNum) { nPageStartNumber = nStartNum; }
@@ -123,12 +111,12 @@ namespace MicrosoftAPI
             PageSize pageSize = new PageSize() { Width = 11906, Height = 16838 };
             PageMargin pageMargin = new PageMargin() {
                 Top = 1417,
-                Right = (UInt32Value)850U,
+                Right = 850U,
                 Bottom = 1247,
-                Left = (UInt32Value)850U,
-                Header = (UInt32Value)454U,
-                Footer = (UInt32Value)340U,
-                Gutter = (UInt32Value)0U
+                Left = 850U,
+                Header = 454U,
+                Footer = 340U,
+                Gutter = 0U
             };
             // TitlePage tells Word to use the First header and footer references on a section's
             // first page. Without it those references are ignored.
@@ -148,7 +136,7 @@ namespace MicrosoftAPI
         /// current section number. With nAppendix of 0 or more, the numbers get an appendix prefix
         /// "M" plus nAppendix + 1.
         /// </summary>
-        public static void AddNewAbstarctNumbering(ref AbstractNum abstractNum, int nAppendix = -1) {
+        public static void AddNewAbstractNumbering(ref AbstractNum abstractNum, int nAppendix = -1) {
             abstractNum = new AbstractNum() { AbstractNumberId = GetSectionNr() };
             abstractNum.SetAttribute(new OpenXmlAttribute("w15", "restartNumberingAfterBreak", "http://schemas.microsoft.com/office/word/2012/wordml", "0"));
 
@@ -159,12 +147,7 @@ namespace MicrosoftAPI
             StyleLink styleLink = new StyleLink() { Val = sStyleId };
             abstractNum.Append(styleLink);
 
-            List<string> list = new List<string>();
-            List<string> list2 = MWordStyle.GetStyleIdList(MWordStyle.eStyle.eHeadLine);
-
-
-
-            for (int i = 0; i < 8 + 1; i++) {
+            for (int i = 0; i < 9; i++) {
                 Level level = new Level() { LevelIndex = i };
                 StartNumberingValue startNumberingValue = new StartNumberingValue() { Val = 1 };
                 NumberingFormat numberingFormat = new NumberingFormat() { Val = NumberFormatValues.Decimal };
@@ -178,7 +161,7 @@ namespace MicrosoftAPI
 
                 LevelSuffix levelSuffix = new LevelSuffix() { Val = LevelSuffixValues.Space };
 
-                string sTest = "";
+                string sLevelText = "";
                 int k = 0;
                 // Builds level text "%1.%2.…%n" up to the current level, with no dot after the
                 // last placeholder. Example with nAppendix = 1 and i = 2: "M2.%1.%2.%3". With
@@ -186,23 +169,23 @@ namespace MicrosoftAPI
                 do {
                     // In an appendix, level 0 takes the "M" prefix and a trailing dot.
                     if (i == 0 && nAppendix >= 0) {
-                        sTest += $"M{nAppendix + 1}.%{k + 1}.";
+                        sLevelText += $"M{nAppendix + 1}.%{k + 1}.";
                     }
                     else {
                         if (k == i) {
-                            sTest += $"%{k + 1}";
+                            sLevelText += $"%{k + 1}";
                         }
                         else {
                             if (k == 0 && nAppendix >= 0)
-                                sTest += $"M{nAppendix + 1}.%{k + 1}.";
+                                sLevelText += $"M{nAppendix + 1}.%{k + 1}.";
                             else
-                                sTest += $"%{k + 1}.";
+                                sLevelText += $"%{k + 1}.";
                         }
                     }
                     k++;
                 } while (k <= i);
 
-                LevelText levelText = new LevelText() { Val = sTest };
+                LevelText levelText = new LevelText() { Val = sLevelText };
                 LevelJustification levelJustification = new LevelJustification() { Val = LevelJustificationValues.Left };
 
                 PreviousParagraphProperties previousParagraphProperties = new PreviousParagraphProperties();
@@ -211,9 +194,9 @@ namespace MicrosoftAPI
                 Indentation indentation = new Indentation() { Left = "0", FirstLine = "0" };
 
                 NumberingSymbolRunProperties numberingSymbolRunProperties = new NumberingSymbolRunProperties();
-                RunFonts ranFonts = new RunFonts() { Hint = FontTypeHintValues.Default };
+                RunFonts runFonts = new RunFonts() { Hint = FontTypeHintValues.Default };
 
-                numberingSymbolRunProperties.Append(ranFonts);
+                numberingSymbolRunProperties.Append(runFonts);
                 previousParagraphProperties.Append(indentation);
 
                 level.Append(startNumberingValue);

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -36,7 +35,7 @@ namespace MicrosoftAPI
         {
             var query = lstExistingStyle.ToLookup(v => v.Key, v => v.Value);
 
-            if(query.Contains((int)enumStyle) == true)
+            if (query.Contains((int)enumStyle))
             {
                 // When several styles share a role, the first one in document order wins. An
                 // unknown role gives an empty string rather than throwing.
@@ -96,12 +95,9 @@ namespace MicrosoftAPI
                 lstExistingStyle.Clear();
             }
 
-            IEnumerator<OpenXmlElement> enumerator = mainDocumentPart.StyleDefinitionsPart.Styles.GetEnumerator();
-            while (enumerator.MoveNext())
+            foreach (OpenXmlElement element in mainDocumentPart.StyleDefinitionsPart.Styles)
             {
-                Style style = new Style();
-
-                style = enumerator.Current as Style;
+                Style style = element as Style;
                 if (style != null)
                 {
                     if(style.Type == StyleValues.Paragraph)
@@ -141,7 +137,7 @@ namespace MicrosoftAPI
                                 // Only the paragraph style named "CS Table Grid" is kept as the
                                 // grid table.
                                 case 39:
-                                    if (style.StyleName.Val.ToString().Equals("CS Table Grid") == true)
+                                    if (style.StyleName.Val.ToString().Equals("CS Table Grid"))
                                     {
                                         lstExistingStyle.Add(new KeyValuePair<int, string>((int)eStyle.eGridTable, style.StyleId));
                                     }
@@ -149,11 +145,11 @@ namespace MicrosoftAPI
                                 // Header and footer have no priority of their own, so they are
                                 // found by their built-in style names.
                                 default:
-                                    if(style.StyleName.Val.ToString().Equals("footer") == true)
+                                    if(style.StyleName.Val.ToString().Equals("footer"))
                                     {
                                         lstExistingStyle.Add(new KeyValuePair<int, string>((int)eStyle.eFooter, style.StyleId));
                                     }
-                                    else if (style.StyleName.Val.ToString().Equals("header") == true)
+                                    else if (style.StyleName.Val.ToString().Equals("header"))
                                     {
                                         lstExistingStyle.Add(new KeyValuePair<int, string>((int)eStyle.eHeader, style.StyleId));
                                     }
@@ -167,7 +163,7 @@ namespace MicrosoftAPI
                         // The table style "Table Grid" is filed under the same role as "CS Table
                         // Grid", so GetStyleId returns whichever of the two comes first in the
                         // style sheet.
-                        if (nPriority == 39 && style.StyleName.Val.ToString().Equals("Table Grid") == true)
+                        if (nPriority == 39 && style.StyleName.Val.ToString().Equals("Table Grid"))
                         {
                             lstExistingStyle.Add(new KeyValuePair<int, string>((int)eStyle.eGridTable, style.StyleId));
                         }

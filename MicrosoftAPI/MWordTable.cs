@@ -1,10 +1,5 @@
 using System;
 using System.Linq;
-using DocumentFormat.OpenXml.Packaging;
-using A = DocumentFormat.OpenXml.Drawing;
-using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
-using V = DocumentFormat.OpenXml.Vml;
-using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 
 namespace MicrosoftAPI
@@ -27,8 +22,8 @@ namespace MicrosoftAPI
 
             TableCellMarginDefault cellMargin = new TableCellMarginDefault();
             // Cell side padding is zero so text uses the full column width.
-            TableCellLeftMargin marginLeft = new TableCellLeftMargin() { Width = (Int16Value)(short)0, Type = TableWidthValues.Dxa };
-            TableCellRightMargin marginRight = new TableCellRightMargin() { Width = (Int16Value)(short)0, Type = TableWidthValues.Dxa };
+            TableCellLeftMargin marginLeft = new TableCellLeftMargin() { Width = 0, Type = TableWidthValues.Dxa };
+            TableCellRightMargin marginRight = new TableCellRightMargin() { Width = 0, Type = TableWidthValues.Dxa };
 
             cellMargin.Append(marginLeft);
             cellMargin.Append(marginRight);
@@ -203,8 +198,8 @@ namespace MicrosoftAPI
                 // overflow.
                 TablePositionProperties tblPosition = new TablePositionProperties()
                 {
-                    LeftFromText = (Int16Value)(short)p_nLeftFromText,
-                    RightFromText = (Int16Value)(short)p_nRightFromText,
+                    LeftFromText = (short)p_nLeftFromText,
+                    RightFromText = (short)p_nRightFromText,
                     HorizontalAnchor = p_eHorizontalAnchor,
                     TablePositionXAlignment = p_eTablePositionXAlignment,
                     TablePositionY = p_nTablePositionY
@@ -218,8 +213,8 @@ namespace MicrosoftAPI
 
             TableCellMarginDefault tblCellMarginDefault = new TableCellMarginDefault();
             // Cell margins are cast to short and are in twentieths of a point.
-            TableCellLeftMargin tblCellLeftMargin = new TableCellLeftMargin() { Width = (Int16Value)(short)p_nWidthLeft, Type = TableWidthValues.Dxa };
-            TableCellRightMargin tblCellRightMargin = new TableCellRightMargin() { Width = (Int16Value)(short)p_nWidthRight, Type = TableWidthValues.Dxa };
+            TableCellLeftMargin tblCellLeftMargin = new TableCellLeftMargin() { Width = (short)p_nWidthLeft, Type = TableWidthValues.Dxa };
+            TableCellRightMargin tblCellRightMargin = new TableCellRightMargin() { Width = (short)p_nWidthRight, Type = TableWidthValues.Dxa };
             
             tblCellMarginDefault.Append(tblCellLeftMargin);
             tblCellMarginDefault.Append(tblCellRightMargin);

@@ -15,7 +15,7 @@ namespace MicrosoftAPI
             // Create the paragraph.
             Paragraph para = new Paragraph();
 
-            // Configure paragraph proterties.
+            // Configure paragraph properties.
             ParagraphProperties paragraphProp = new ParagraphProperties();
             ParagraphStyleId paraStyle = new ParagraphStyleId() {Val = strParagraphStyleID};
             JustificationValues jvAlign;
@@ -39,51 +39,47 @@ namespace MicrosoftAPI
             paragraphProp.Append(paraStyle);
             // Left (0) writes no Justification element, so the paragraph keeps the alignment from
             // its style.
-            if (txt.Align > 0)
+            if (txt.Align > (int)eHorizontalAlignType.eAlignLeft)
             {
                 Justification justification = new Justification() { Val = jvAlign };
                 paragraphProp.Append(justification);
             }
 
             // Configure paragraph run.
+            Run run = new Run();
+            // Level 0 marks a top-level heading, which starts on a new page through a page
+            // break at the front of its run.
+            if (nNumberingLvl == 0)
             {
-                Run run = new Run();
-                {
-                    // Level 0 marks a top-level heading, which starts on a new page through a page
-                    // break at the front of its run.
-                    if (nNumberingLvl == 0)
-                    {
-                        Break break1 = new Break() { Type = BreakValues.Page };
-                        run.Append(break1);
-                    }
-
-                    // Properties come first in the paragraph; GenerateRun still adds the tab stops
-                    // found in the text to them.
-                    para.Append(paragraphProp);
-
-                    // The bookmark is named and numbered from nNumberingId, so two sections with
-                    // the same id produce duplicate bookmarks.
-                    if (bRestartNumbering || bFirstHeadLine)
-                    {
-                        // Insert the bookmark start into the paragraph.
-                        string strBookmarkName = "Section" + nNumberingId.ToString();
-                        BookmarkStart bookmarkStart = new BookmarkStart()
-                        {
-                            Name = strBookmarkName,
-                            Id = nNumberingId.ToString()
-                        };
-                        // The bookmark start is placed before the run so it precedes the heading
-                        // text.
-                        para.Append(bookmarkStart);
-                    }
-
-                    para.Append(run);
-                    // Run the text
-                    GenerateRun(ref run, txt.Text, ref paragraphProp);
-
-                    return para;
-                }
+                Break break1 = new Break() { Type = BreakValues.Page };
+                run.Append(break1);
             }
+
+            // Properties come first in the paragraph; GenerateRun still adds the tab stops
+            // found in the text to them.
+            para.Append(paragraphProp);
+
+            // The bookmark is named and numbered from nNumberingId, so two sections with
+            // the same id produce duplicate bookmarks.
+            if (bRestartNumbering || bFirstHeadLine)
+            {
+                // Insert the bookmark start into the paragraph.
+                string strBookmarkName = "Section" + nNumberingId.ToString();
+                BookmarkStart bookmarkStart = new BookmarkStart()
+                {
+                    Name = strBookmarkName,
+                    Id = nNumberingId.ToString()
+                };
+                // The bookmark start is placed before the run so it precedes the heading
+                // text.
+                para.Append(bookmarkStart);
+            }
+
+            para.Append(run);
+            // Run the text
+            GenerateRun(ref run, txt.Text, ref paragraphProp);
+
+            return para;
         }
 
         public static void GenerateRun(ref Run run, string txt, ref ParagraphProperties paragraphProp)
@@ -289,7 +285,7 @@ namespace MicrosoftAPI
         /// </summary>
         public static string FormatDate(string strDate, string strDateFormat)
         {
-            string strDatum = "";
+            string strDatum;
             // Check is it a valid date.
             if (strDate.Length != 8)
             {
@@ -301,8 +297,6 @@ namespace MicrosoftAPI
             int nDay = int.Parse(strDate.Substring(6, 2));
 
             DateTime date = new DateTime(nYear, nMonth, nDay);
-            // This value is always overwritten by the switch below.
-            strDatum = String.Format("{0:yyyy.MM.dd.}", date);
 
             switch (strDateFormat)
             {
