@@ -12,7 +12,7 @@ using System.Collections;
 namespace TeklaAPI
 {
     /// <summary>
-    /// The older form of Add, kept beside the version in 009: it returns the model ID instead of
+    /// The older form of Add, kept beside the one in Beam.cs: it returns the model ID instead of
     /// a report.
     /// </summary>
     public partial class Beam
@@ -33,7 +33,7 @@ namespace TeklaAPI
             ArrayList ArrExport = new ArrayList();
 
             // External coordinates are moved into the model frame by removing the reference point
-            // and adding the model origin when one was picked, as in the 009 Add. Example: x 5000,
+            // and adding the model origin when one was picked, as in the other Add. Example: x 5000,
             // csRefPoint.X 1000 and TeklaOrigo.X 200 give 4200.
             Tekla.Structures.Geometry3d.Point origo = TModel.GetPickedOrigo();
             double dStartPointX = vStartVector.x - TModel.csRefPoint.X + origo.X;
