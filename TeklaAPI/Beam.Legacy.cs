@@ -1,12 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
-using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
-using System.Drawing;
-using Tekla.Structures;
-using Tekla.Structures.Catalogs;
 using System.Collections;
 
 namespace TeklaAPI
@@ -30,7 +24,6 @@ namespace TeklaAPI
                 return 0;
 
             TModel.TeklaModel = TModel.GetTeklaModel();
-            ArrayList ArrExport = new ArrayList();
 
             // External coordinates are moved into the model frame by removing the reference point
             // and adding the model origin when one was picked, as in the other Add. Example: x 5000,
@@ -48,7 +41,6 @@ namespace TeklaAPI
                 Tekla.Structures.Model.Beam Beam = new Tekla.Structures.Model.Beam(
                     new Tekla.Structures.Geometry3d.Point(dStartPointX, dStartPointY, dStartPointZ),
                     new Tekla.Structures.Geometry3d.Point(dEndPointX, dEndPointY, dEndPointZ));
-                Tekla.Structures.Model.UI.ModelObjectSelector MOselect = new Tekla.Structures.Model.UI.ModelObjectSelector();
 
                 Beam.Profile.ProfileString = strSecName.ToString();
                 Beam.Name = strBeamName.ToString();
@@ -63,7 +55,7 @@ namespace TeklaAPI
                         Beam.Position.Rotation = Position.RotationEnum.TOP;
                         // Example: fBeamSecH 400, fBeamSecSz 150 and fEccentricityZ 0 give a depth
                         // offset of 50.
-                        Beam.Position.DepthOffset = fBeamSecH / 2 - fBeamSecSz + fEccentricityZ; ;
+                        Beam.Position.DepthOffset = fBeamSecH / 2 - fBeamSecSz + fEccentricityZ;
                         // The start is raised by half the height difference. Example: fTaperedHS
                         // 300 and fTaperedHE 500 give Dz 100.
                         Beam.StartPointOffset.Dz = (fTaperedHE - fTaperedHS) / 2;
@@ -95,7 +87,7 @@ namespace TeklaAPI
                 Beam.Position.Depth = Position.DepthEnum.MIDDLE;
                 Beam.Position.PlaneOffset = fEccentricityY;
 
-                // The class holds the layer number, and GetBeams parses it back with int.Parse.
+                // The class holds the layer number, and GetBeams parses it back with Int32.TryParse.
                 Beam.Class = VersionDefs.GetTeklaClass(nLayer).ToString();
 
                 try

@@ -1,12 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
 using Tekla.Structures;
 using Tekla.Structures.Geometry3d;
-using TeklaAPI;
 using Tekla.Structures.Catalogs;
 
 namespace TeklaAPI {
@@ -86,9 +83,6 @@ namespace TeklaAPI {
       double dEndPointX;
       double dEndPointY;
       double dEndPointZ;
-      double dOrigoX = 0;
-      double dOrigoY = 0;
-      double dOrigoZ = 0;
 
       // With bUpdate the vectors are taken as local to the transformation and only its translation
       // is added, so rotation terms of the matrix are ignored. Otherwise the CAD reference point
@@ -102,20 +96,14 @@ namespace TeklaAPI {
         dEndPointY = vEndVector.y + mtxTransformation.PosY;
         dEndPointZ = vEndVector.z + mtxTransformation.PosZ;
       } else {
-        // The origin shift is applied only when the flag is on and an origin object exists.
-        // Otherwise it stays at zero.
-        if (TModel.m_bTeklaOrigo == true && TModel.TeklaOrigo != null) {
-          dOrigoX = TModel.TeklaOrigo.X;
-          dOrigoY = TModel.TeklaOrigo.Y;
-          dOrigoZ = TModel.TeklaOrigo.Z;
-        }
-
-        dStartPointX = vStartVector.x - TModel.csRefPoint.X + dOrigoX;
-        dStartPointY = vStartVector.y - TModel.csRefPoint.Y + dOrigoY;
-        dStartPointZ = vStartVector.z - TModel.csRefPoint.Z + dOrigoZ;
-        dEndPointX = vEndVector.x - TModel.csRefPoint.X + dOrigoX;
-        dEndPointY = vEndVector.y - TModel.csRefPoint.Y + dOrigoY;
-        dEndPointZ = vEndVector.z - TModel.csRefPoint.Z + dOrigoZ;
+        // The origin shift is applied only when an origin was picked. Otherwise it is zero.
+        Point origo = TModel.GetPickedOrigo();
+        dStartPointX = vStartVector.x - TModel.csRefPoint.X + origo.X;
+        dStartPointY = vStartVector.y - TModel.csRefPoint.Y + origo.Y;
+        dStartPointZ = vStartVector.z - TModel.csRefPoint.Z + origo.Z;
+        dEndPointX = vEndVector.x - TModel.csRefPoint.X + origo.X;
+        dEndPointY = vEndVector.y - TModel.csRefPoint.Y + origo.Y;
+        dEndPointZ = vEndVector.z - TModel.csRefPoint.Z + origo.Z;
       }
       if (TModel.TeklaModel.GetConnectionStatus()) {
         Tekla.Structures.Model.Beam NewBeam = new Tekla.Structures.Model.Beam(new Point(dStartPointX, dStartPointY, dStartPointZ), new Point(dEndPointX, dEndPointY, dEndPointZ));
@@ -215,9 +203,8 @@ namespace TeklaAPI {
         ObjEnum = ObjSel.GetSelectedObjects();
       }
 
-      Tekla.Structures.Model.Beam TBeam = new Tekla.Structures.Model.Beam();
       while (ObjEnum.MoveNext()) {
-        TBeam = ObjEnum.Current as Tekla.Structures.Model.Beam;
+        Tekla.Structures.Model.Beam TBeam = ObjEnum.Current as Tekla.Structures.Model.Beam;
         if (TBeam != null) {
           BS.Reset();
           BS.strGUID = TBeam.Identifier.GUID.ToString();
@@ -695,8 +682,7 @@ namespace TeklaAPI {
             nSecDataLength = 4;
           } else if (strProfType == "RU") {
             BS.nMacroCode = 114;
-            string str = strProfSubType;
-            switch (str) {
+            switch (strProfSubType) {
               case "Circular":
                 B.GetReportProperty("PROFILE.DIAMETER", ref BS.dHeight1);
                 B.GetReportProperty("PROFILE.DIAMETER", ref dDiameter);
@@ -894,11 +880,10 @@ namespace TeklaAPI {
     public static Tekla.Structures.Model.Beam GetTeklaBeamObj(string GUID) {
       TModel.TeklaModel = TModel.GetTeklaModel();
       Tekla.Structures.Identifier TeklaID = TModel.TeklaModel.GetIdentifierByGUID(GUID);
-      Tekla.Structures.Model.Beam TBeam = new Tekla.Structures.Model.Beam();
-      if (TeklaID.ID >= 0) {
-        TBeam = TModel.TeklaModel.SelectModelObject(TeklaID) as Tekla.Structures.Model.Beam;
-      } else { return null; }
-      return TBeam;
+      if (TeklaID.ID < 0) {
+        return null;
+      }
+      return TModel.TeklaModel.SelectModelObject(TeklaID) as Tekla.Structures.Model.Beam;
     }
     /// <summary>
     /// When update any modify to the Tekla Model this method have to be called then to change take effect
@@ -952,7 +937,7 @@ namespace TeklaAPI {
     /// Set layer number to tekla parameter class
     /// </summary>
     public static void SetClass(ref Tekla.Structures.Model.Beam Beam, int nLayer) {
-      // The layer number is converted to a Tekla class. GetBeams reverses this with Int32.Parse.
+      // The layer number is converted to a Tekla class. GetBeams reverses this with Int32.TryParse.
       Beam.Class = VersionDefs.GetTeklaClass(nLayer).ToString();
     }
     /// <summary>

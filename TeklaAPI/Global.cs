@@ -112,10 +112,7 @@ namespace TeklaAPI {
         public static bool GetEqualEndOrStartPoint(ModelObject mo1, ModelObject mo2) {
             // Coordinates are held as float, so values that differ only beyond float precision
             // count as equal, but the test is still exact equality with no tolerance.
-            float SX1 = 0, SY1 = SX1, SZ1 = SX1,
-                SX2 = 0, SY2 = SX2, SZ2 = SX2,
-                EX1 = 0, EY1 = EX1, EZ1 = EX1,
-                EX2 = 0, EY2 = EX2, EZ2 = EX2;
+            float SX1, SY1, SZ1, SX2, SY2, SZ2, EX1, EY1, EZ1, EX2, EY2, EZ2;
             // One buffer is reused for every read. If a property cannot be read, the previous
             // value stays in it and is taken as that coordinate.
             double tmpVal = 0;
@@ -149,8 +146,6 @@ namespace TeklaAPI {
             if(SX1.Equals(EX2) && SY1.Equals(EY2) && SZ1.Equals(EZ2)) { return true; }
             if(EX1.Equals(SX2) && EY1.Equals(SY2) && EZ1.Equals(SZ2)) { return true; }
             if(EX1.Equals(EX2) && EY1.Equals(EY2) && EZ1.Equals(EZ2)) { return true; }
-            // This repeats the end-to-end test above and never changes the result.
-            if(EX1.Equals(EX2) && EY1.Equals(EY2) && EZ1.Equals(EZ2)) { return true; }
             return false;
         }
         #endregion
@@ -161,8 +156,7 @@ namespace TeklaAPI {
         /// its start point.
         /// </summary>
         public static void GetOp(ModelObject mo, ref double OpX, ref double OpY, ref double OpZ) {
-            float SX = 0, SY = SX, SZ = SX;
-            float EX = 0, EY = EX, EZ = EX;
+            float SX, SY, SZ, EX, EY, EZ;
             double tmpVal = 0;
             mo.GetReportProperty("START_X", ref tmpVal);
             SX = (float)tmpVal;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
 using System.Windows.Forms;
 
 namespace TeklaAPI {
@@ -36,20 +35,13 @@ namespace TeklaAPI {
         public static int GetGrid() {
             TeklaModel = TModel.GetTeklaModel();
             Grids = new List<Defs.GridPar>();
-            GridPlane GridPlaneObj = new GridPlane();
-            Tekla.Structures.Model.Grid GridObj = new Tekla.Structures.Model.Grid();
-            Tekla.Structures.Geometry3d.CoordinateSystem GridCoordSys =
-                new Tekla.Structures.Geometry3d.CoordinateSystem();
-            Tekla.Structures.Geometry3d.CoordinateSystem ViewCoordSys =
-                new Tekla.Structures.Geometry3d.CoordinateSystem();
-            Plane GridPlaneGeom = new Plane();
             // A new View object is used for the reference axes, so its coordinate system is the
             // one it starts with, not that of any open view.
             Tekla.Structures.Model.UI.View mView = new Tekla.Structures.Model.UI.View();
             ModelObjectEnumerator modo = TeklaModel.GetModelObjectSelector().GetAllObjects();
-            ViewCoordSys = mView.ViewCoordinateSystem;
+            CoordinateSystem ViewCoordSys = mView.ViewCoordinateSystem;
             while (modo.MoveNext()) {
-                GridObj = modo.Current as Tekla.Structures.Model.Grid;
+                Tekla.Structures.Model.Grid GridObj = modo.Current as Tekla.Structures.Model.Grid;
                 GridItem = new Defs.GridPar();
                 GridItem.lGridPlane = new List<Defs.GridPlanePar>();
                 GridItem.arrCoordSysAxisX = new double[3];
@@ -66,7 +58,7 @@ namespace TeklaAPI {
                     GridItem.strLabelX = GridObj.LabelX;
                     GridItem.strLabelY = GridObj.LabelY;
                     GridItem.strLabelZ = GridObj.LabelZ;
-                    GridCoordSys = GridObj.GetCoordinateSystem();
+                    CoordinateSystem GridCoordSys = GridObj.GetCoordinateSystem();
 
                     GridItem.dCoordSysOrigX = GridCoordSys.Origin.X;
                     GridItem.dCoordSysOrigY = GridCoordSys.Origin.Y;
@@ -88,13 +80,13 @@ namespace TeklaAPI {
                     int i = 0;
                     while (moe.MoveNext()) {
                         try {
-                            GridPlaneObj = moe.Current as GridPlane;
+                            GridPlane GridPlaneObj = moe.Current as GridPlane;
                             GridPlaneItem = new Defs.GridPlanePar();
                             GridPlaneItem.arrPlaneAxisX = new double[3];
                             GridPlaneItem.arrPlaneAxisY = new double[3];
                             GridPlaneItem.arrPlaneOrig = new double[3];
                             if (GridPlaneObj != null) {
-                                GridPlaneGeom = GridPlaneObj.Plane;
+                                Plane GridPlaneGeom = GridPlaneObj.Plane;
                                 // Extensions and the angle are taken only from the first grid
                                 // plane child, and the angle is converted from radians to degrees.
                                 if (i == 0) {
@@ -138,10 +130,8 @@ namespace TeklaAPI {
             string strLabelX, string strLabelY, bool bUpdate, float fExtension) {
             TeklaModel = TModel.GetTeklaModel();
             Tekla.Structures.Model.Grid GridObj = new Tekla.Structures.Model.Grid();
-            TransformationPlane t_Plane = null;
-            TransformationPlane t_new = null;
             // Keeps the current work plane so it can be put back after the insert.
-            t_Plane = TeklaModel.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+            TransformationPlane t_Plane = TeklaModel.GetWorkPlaneHandler().GetCurrentTransformationPlane();
 
             GridObj.Name = strName;
             GridObj.CoordinateX = strCoordX;
@@ -172,18 +162,16 @@ namespace TeklaAPI {
             // The work plane is changed only when there is a shift or a rotation, so a grid at the
             // origin with zero angle is inserted in the current plane.
             if (dOrigDelta != new Vector(0, 0, 0) || fAlpha != 0) {
-                Tekla.Structures.Geometry3d.CoordinateSystem arrcNewGlobalCoord = new Tekla.Structures.Geometry3d.CoordinateSystem();
+                CoordinateSystem arrcNewGlobalCoord = new CoordinateSystem();
                 arrcNewGlobalCoord.AxisX = new Vector(1, 0, 0);
                 arrcNewGlobalCoord.AxisY = new Vector(0, 1, 0);
                 arrcNewGlobalCoord.Origin = new Point(0, 0, 0);
-                Vector dNewAxisX = new Vector();
-                Vector dNewAxisY = new Vector();
-                dNewAxisX = arrcNewGlobalCoord.AxisX;
-                dNewAxisY = arrcNewGlobalCoord.AxisY;
+                Vector dNewAxisX = arrcNewGlobalCoord.AxisX;
+                Vector dNewAxisY = arrcNewGlobalCoord.AxisY;
                 RotateVectorXY(ref dNewAxisX, fAlpha);
                 RotateVectorXY(ref dNewAxisY, fAlpha);
                 // The origin is a point of the model, so the grid turns about it.
-                t_new = new TransformationPlane(dOrigDelta, dNewAxisX, dNewAxisY);
+                TransformationPlane t_new = new TransformationPlane(dOrigDelta, dNewAxisX, dNewAxisY);
                 TeklaModel.GetWorkPlaneHandler().SetCurrentTransformationPlane(t_new);
             }
             GridObj.Insert();
@@ -203,12 +191,9 @@ namespace TeklaAPI {
         /// </summary>
         public static bool IsVectorsPerpendicular(Vector TSGVector1, Vector TSGVector2) {
             if (TSGVector1 != null && TSGVector2 != null) {
-                double d1 = 0,
-                    d2 = 0,
-                    rad = 0;
-                d1 = TSGVector1.GetLength();
-                d2 = TSGVector2.GetLength();
-                rad = TSGVector1.GetAngleBetween(TSGVector2);
+                double d1 = TSGVector1.GetLength();
+                double d2 = TSGVector2.GetLength();
+                double rad = TSGVector1.GetAngleBetween(TSGVector2);
                 if (Math.Floor(Math.Abs(Math.Abs(d1) * Math.Abs(d2) * Math.Cos(rad))) == 0) {
                     return true;
                 } else {

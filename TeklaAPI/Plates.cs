@@ -1,15 +1,10 @@
 using System;
-using System.Windows.Forms;
-using System.Drawing;
 using System.Collections.Generic;
-using System.Linq;
 
 using System.Text.RegularExpressions;
 
 using Tekla.Structures;
-using Tekla.Structures.Catalogs;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Solid;
 
@@ -160,9 +155,7 @@ namespace TeklaAPI
             cPlate.Material.MaterialString = strMaterial;
             cPlate.Position.Depth = Tekla.Structures.Model.Position.DepthEnum.MIDDLE;
             cPlate.Position.Plane = Tekla.Structures.Model.Position.PlaneEnum.MIDDLE;
-            string pl_string;
-            pl_string = "BL";
-            pl_string = pl_string + strThickness;
+            string pl_string = "BL" + strThickness;
             cPlate.Profile.ProfileString = pl_string;
             // Changes are committed either way; a failed or throwing insert returns false.
             bool bRes = false;
