@@ -1,6 +1,5 @@
 using System;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
 using Tekla.Structures.Geometry3d;
 
 namespace TeklaAPI

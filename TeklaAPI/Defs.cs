@@ -1,12 +1,5 @@
-using System;
-using Tekla.Structures.Geometry3d;
 using System.Collections.Generic;
-using Tekla.Structures.Model;
-using Tekla.Structures.Solid;
-using System.Windows.Forms;
 using System.Drawing;
-using Tekla.Structures.Catalogs;
-using Tekla.Structures;
 
 namespace TeklaAPI
 {
@@ -789,97 +782,96 @@ namespace TeklaAPI
         /// </summary>
         public static int GetTeklaClassOld(int color)
         {
-            Color Renamedcolor;
             int nClass = 0;
 
-            // The low byte is passed to FromArgb as red and the high byte as blue, so the packed
-            // value is read as 0x00BBGGRR. For example, 0x0000FF gives R=255, G=0, B=0.
-            int b = (color & 255);
-            int g = (color & 65280) >> 8;
-            int r = (color & 16711680) >> 16;
+            // The low byte is red and the high byte blue, so the packed value is read as
+            // 0x00BBGGRR. For example, 0x0000FF gives R=255, G=0, B=0.
+            int r = color & 0xFF;
+            int g = (color & 0xFF00) >> 8;
+            int b = (color & 0xFF0000) >> 16;
 
-            Renamedcolor = Color.FromArgb(b, g, r);
+            Color cClassColor = Color.FromArgb(r, g, b);
 
             // Pure red matches here first and returns class 0. The later class 2 test uses the
             // same RGB and can never be reached, so red never maps back to class 2.
-            if (Renamedcolor.R.Equals(255) && Renamedcolor.G.Equals(0) && Renamedcolor.B.Equals(0))
+            if (cClassColor.R.Equals(255) && cClassColor.G.Equals(0) && cClassColor.B.Equals(0))
             {
                 nClass = 0;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(128) && Renamedcolor.G.Equals(128) && Renamedcolor.B.Equals(128))
+            if (cClassColor.R.Equals(128) && cClassColor.G.Equals(128) && cClassColor.B.Equals(128))
             {
                 nClass = 1;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(255) && Renamedcolor.G.Equals(0) && Renamedcolor.B.Equals(0))
+            if (cClassColor.R.Equals(255) && cClassColor.G.Equals(0) && cClassColor.B.Equals(0))
             {
                 nClass = 2;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(0) && Renamedcolor.G.Equals(255) && Renamedcolor.B.Equals(33))
+            if (cClassColor.R.Equals(0) && cClassColor.G.Equals(255) && cClassColor.B.Equals(33))
             {
                 nClass = 3;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(0) && Renamedcolor.G.Equals(38) && Renamedcolor.B.Equals(255))
+            if (cClassColor.R.Equals(0) && cClassColor.G.Equals(38) && cClassColor.B.Equals(255))
             {
                 nClass = 4;
                 goto EndFinding;
             }
-            if (Renamedcolor.R.Equals(0) && Renamedcolor.G.Equals(255) && Renamedcolor.B.Equals(255))
+            if (cClassColor.R.Equals(0) && cClassColor.G.Equals(255) && cClassColor.B.Equals(255))
             {
                 nClass = 5;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(255) && Renamedcolor.G.Equals(216) && Renamedcolor.B.Equals(0))
+            if (cClassColor.R.Equals(255) && cClassColor.G.Equals(216) && cClassColor.B.Equals(0))
             {
                 nClass = 6;
                 goto EndFinding;
             }
-            if (Renamedcolor.R.Equals(255) && Renamedcolor.G.Equals(0) && Renamedcolor.B.Equals(110))
+            if (cClassColor.R.Equals(255) && cClassColor.G.Equals(0) && cClassColor.B.Equals(110))
             {
                 nClass = 7;
                 goto EndFinding;
             }
 
 
-            if (Renamedcolor.R.Equals(64) && Renamedcolor.G.Equals(64) && Renamedcolor.B.Equals(64))
+            if (cClassColor.R.Equals(64) && cClassColor.G.Equals(64) && cClassColor.B.Equals(64))
             {
                 nClass = 8;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(165) && Renamedcolor.G.Equals(0) && Renamedcolor.B.Equals(0))
+            if (cClassColor.R.Equals(165) && cClassColor.G.Equals(0) && cClassColor.B.Equals(0))
             {
                 nClass = 9;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(0) && Renamedcolor.G.Equals(127) && Renamedcolor.B.Equals(14))
+            if (cClassColor.R.Equals(0) && cClassColor.G.Equals(127) && cClassColor.B.Equals(14))
             {
                 nClass = 10;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(0) && Renamedcolor.G.Equals(127) && Renamedcolor.B.Equals(127))
+            if (cClassColor.R.Equals(0) && cClassColor.G.Equals(127) && cClassColor.B.Equals(127))
             {
                 nClass = 11;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(178) && Renamedcolor.G.Equals(0) && Renamedcolor.B.Equals(255))
+            if (cClassColor.R.Equals(178) && cClassColor.G.Equals(0) && cClassColor.B.Equals(255))
             {
                 nClass = 12;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(255) && Renamedcolor.G.Equals(106) && Renamedcolor.B.Equals(0))
+            if (cClassColor.R.Equals(255) && cClassColor.G.Equals(106) && cClassColor.B.Equals(0))
             {
                 nClass = 13;
                 goto EndFinding;
@@ -898,95 +890,94 @@ namespace TeklaAPI
         /// </summary>
         public static int GetTeklaClassAct(int color)
         {
-            Color Renamedcolor;
             int nClass = 0;
 
             // The same byte order applies as in GetTeklaClassOld: the low byte is red and bits
             // 16-23 are blue. For example, 0x5C53E7 gives (231, 83, 92), which is class 2.
-            int b = (color & 255);
-            int g = (color & 65280) >> 8;
-            int r = (color & 16711680) >> 16;
+            int r = color & 0xFF;
+            int g = (color & 0xFF00) >> 8;
+            int b = (color & 0xFF0000) >> 16;
 
-            Renamedcolor = Color.FromArgb(b, g, r);
+            Color cClassColor = Color.FromArgb(r, g, b);
 
-            if (Renamedcolor.R.Equals(0) && Renamedcolor.G.Equals(0) && Renamedcolor.B.Equals(0))
+            if (cClassColor.R.Equals(0) && cClassColor.G.Equals(0) && cClassColor.B.Equals(0))
             {
                 nClass = 0;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(157) && Renamedcolor.G.Equals(157) && Renamedcolor.B.Equals(169))
+            if (cClassColor.R.Equals(157) && cClassColor.G.Equals(157) && cClassColor.B.Equals(169))
             {
                 nClass = 1;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(231) && Renamedcolor.G.Equals(83) && Renamedcolor.B.Equals(92))
+            if (cClassColor.R.Equals(231) && cClassColor.G.Equals(83) && cClassColor.B.Equals(92))
             {
                 nClass = 2;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(91) && Renamedcolor.G.Equals(151) && Renamedcolor.B.Equals(35))
+            if (cClassColor.R.Equals(91) && cClassColor.G.Equals(151) && cClassColor.B.Equals(35))
             {
                 nClass = 3;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(30) && Renamedcolor.G.Equals(67) && Renamedcolor.B.Equals(131))
+            if (cClassColor.R.Equals(30) && cClassColor.G.Equals(67) && cClassColor.B.Equals(131))
             {
                 nClass = 4;
                 goto EndFinding;
             }
-            if (Renamedcolor.R.Equals(33) && Renamedcolor.G.Equals(202) && Renamedcolor.B.Equals(156))
+            if (cClassColor.R.Equals(33) && cClassColor.G.Equals(202) && cClassColor.B.Equals(156))
             {
                 nClass = 5;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(255) && Renamedcolor.G.Equals(229) && Renamedcolor.B.Equals(0))
+            if (cClassColor.R.Equals(255) && cClassColor.G.Equals(229) && cClassColor.B.Equals(0))
             {
                 nClass = 6;
                 goto EndFinding;
             }
-            if (Renamedcolor.R.Equals(146) && Renamedcolor.G.Equals(56) && Renamedcolor.B.Equals(177))
+            if (cClassColor.R.Equals(146) && cClassColor.G.Equals(56) && cClassColor.B.Equals(177))
             {
                 nClass = 7;
                 goto EndFinding;
             }
 
 
-            if (Renamedcolor.R.Equals(181) && Renamedcolor.G.Equals(103) && Renamedcolor.B.Equals(51))
+            if (cClassColor.R.Equals(181) && cClassColor.G.Equals(103) && cClassColor.B.Equals(51))
             {
                 nClass = 8;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(192) && Renamedcolor.G.Equals(41) && Renamedcolor.B.Equals(141))
+            if (cClassColor.R.Equals(192) && cClassColor.G.Equals(41) && cClassColor.B.Equals(141))
             {
                 nClass = 9;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(174) && Renamedcolor.G.Equals(199) && Renamedcolor.B.Equals(102))
+            if (cClassColor.R.Equals(174) && cClassColor.G.Equals(199) && cClassColor.B.Equals(102))
             {
                 nClass = 10;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(12) && Renamedcolor.G.Equals(138) && Renamedcolor.B.Equals(207))
+            if (cClassColor.R.Equals(12) && cClassColor.G.Equals(138) && cClassColor.B.Equals(207))
             {
                 nClass = 11;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(175) && Renamedcolor.G.Equals(129) && Renamedcolor.B.Equals(192))
+            if (cClassColor.R.Equals(175) && cClassColor.G.Equals(129) && cClassColor.B.Equals(192))
             {
                 nClass = 12;
                 goto EndFinding;
             }
 
-            if (Renamedcolor.R.Equals(244) && Renamedcolor.G.Equals(177) && Renamedcolor.B.Equals(0))
+            if (cClassColor.R.Equals(244) && cClassColor.G.Equals(177) && cClassColor.B.Equals(0))
             {
                 nClass = 13;
                 goto EndFinding;

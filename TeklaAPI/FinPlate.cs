@@ -1,8 +1,6 @@
 using Tekla.Structures;
 using Tekla.Structures.Geometry3d;
-using Tekla.Structures.Model.UI;
 using Tekla.Structures.Model;
-using Tekla.Structures.Solid;
 
 namespace TeklaAPI
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using System.Linq;
 using Tekla.Structures;
 using Tekla.Structures.Model;
-using Tekla.Structures.Geometry3d;
 
 namespace TeklaAPI
 {
@@ -75,7 +73,7 @@ namespace TeklaAPI
 
                 if (objUpper != null)
                 {
-                    obj_SecondaryList.Add(objUpper as ModelObject);
+                    obj_SecondaryList.Add(objUpper);
                     Conn_SP = UP;
                     Global.ConvertMaterial(ref strSP_MatUpper);
                     strMatSP = strSP_MatUpper;
@@ -94,7 +92,7 @@ namespace TeklaAPI
 
                 if (objMiddle != null)
                 {
-                    obj_SecondaryList.Add(objMiddle as ModelObject);
+                    obj_SecondaryList.Add(objMiddle);
 
                     // The middle member supplies the splice data only when the upper member did
                     // not.
@@ -117,7 +115,7 @@ namespace TeklaAPI
 
                 if (objLower != null)
                 {
-                    obj_SecondaryList.Add(objLower as ModelObject);
+                    obj_SecondaryList.Add(objLower);
 
                     // The lower member supplies the splice data only when neither earlier member
                     // did.
@@ -205,7 +203,7 @@ namespace TeklaAPI
                 // plate. With a double plate, 4/2 rows gives 400-80-70-10=240. The division is
                 // done in float, so an odd row count with a double plate gives a fractional pitch
                 // count.
-                float fBrowser = Conn_SP.fSP_Platehp - 2.0f * Conn_SP.fE1 - (((float)Conn_SP.nBoltRowNumber / fPlateThickness) - 1) * Conn_SP.fP1 - Conn_SP.fGap;
+                float fBrowser = Conn_SP.fSP_Platehp - 2.0f * Conn_SP.fE1 - ((Conn_SP.nBoltRowNumber / fPlateThickness) - 1) * Conn_SP.fP1 - Conn_SP.fGap;
                 connSplicePlate.SetAttribute("in", fBrowser);
 
                 // shear I-beam
@@ -235,7 +233,7 @@ namespace TeklaAPI
 
                 // WELDS
                 connSplicePlate.SetAttribute("adist2", Conn_SP.fGap); // distance between the splice plates
-                connSplicePlate.SetAttribute("w1_size", (float)GP.fGPlateAw); // gusset plate weld
+                connSplicePlate.SetAttribute("w1_size", GP.fGPlateAw); // gusset plate weld
                 connSplicePlate.SetAttribute("w1_around", 1);
                 connSplicePlate.SetAttribute("w1_type", 10);
                 connSplicePlate.SetAttribute("w2_size", Conn_SP.fWeldAww); // connection weld, splice plate
@@ -376,7 +374,7 @@ namespace TeklaAPI
                 connSplicePlate.SetAttribute("lbd", Conn_SP.fP1); // Bolt row distance
 
                 // Welds
-                connSplicePlate.SetAttribute("w1_size", (float)GP.fGPlateAw);
+                connSplicePlate.SetAttribute("w1_size", GP.fGPlateAw);
                 connSplicePlate.SetAttribute("w1_around", 1);
                 connSplicePlate.SetAttribute("w1_type", 10);
 

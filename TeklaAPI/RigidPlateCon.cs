@@ -1,10 +1,7 @@
 using System;
 using Tekla.Structures;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
 using Tekla.Structures.Geometry3d;
-using Tekla.Structures.Catalogs;
-using System.Windows.Forms;
 
 namespace TeklaAPI
 {
@@ -87,7 +84,7 @@ namespace TeklaAPI
                 // This local hides the static conn field, so the static field is never assigned
                 // here.
                 Connection conn = new Connection();
-                conn.Number = Convert.ToInt32(40);
+                conn.Number = 40;
                 if (bUnlimitedHaunch == true)
                 {
                     conn.Name = "End plate";
@@ -376,7 +373,7 @@ namespace TeklaAPI
             conn = new Connection();
 
             // Get input from form (Body, Haunch)
-            conn.Number = Convert.ToInt32(144);          // 1XX            
+            conn.Number = 144;          // 1XX            
             conn.Name = "End plate";
 
             // Get input from dialog          

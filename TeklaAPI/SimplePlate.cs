@@ -1,9 +1,7 @@
 using System;
 using Tekla.Structures;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
 using Tekla.Structures.Geometry3d;
-using Tekla.Structures.Catalogs;
 
 
 namespace TeklaAPI
@@ -29,7 +27,7 @@ namespace TeklaAPI
             switch (eJointType)
             {
                 case Defs.e_JointType.eJBeamToColumn:
-                    conn.Number = Convert.ToInt32(144);          // 1XX
+                    conn.Number = 144;          // 1XX
                     conn.Name = "SimplePlate";
                     conn.PositionType = PositionTypeEnum.GUSSET_PLANE;
                     break;
@@ -39,7 +37,7 @@ namespace TeklaAPI
                     conn.PositionType = PositionTypeEnum.MIDDLE_PLANE;
                     break;
                 case Defs.e_JointType.eJBeamToBeam:
-                    conn.Number = Convert.ToInt32(144);          // 1XX
+                    conn.Number = 144;          // 1XX
                     conn.Name = "SimplePlate";
                     conn.PositionType = PositionTypeEnum.GUSSET_PLANE;
                     break;

@@ -1,9 +1,6 @@
 using System;
 using Tekla.Structures;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
-using Tekla.Structures.Geometry3d;
-using Tekla.Structures.Catalogs;
 
 namespace TeklaAPI
 {
@@ -74,7 +71,7 @@ namespace TeklaAPI
             Connection conn = new Connection();
             conn.SetPrimaryObject(THECHORD);        // Set Primary Object (Parent)
             conn.SetSecondaryObject(THEBRACE);      // Set Second Object (Child)
-            conn.Number = Convert.ToInt32(13);
+            conn.Number = 13;
             // The attribute file is loaded before the weld attributes, so the sizes below override
             // it.
             conn.LoadAttributesFromFile("standard");		                //load attribute for make connection 

@@ -1,9 +1,5 @@
-using Tekla;
 using Tekla.Structures;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
-using Tekla.Structures.Geometry3d;
-using System.Windows.Forms;
 
 namespace TeklaAPI
 {
