@@ -2,8 +2,52 @@ using System;
 
 public partial class ExpressionEvaluator
 {
-	private sealed partial class Int32Value : ObjectValue
+	private sealed class Int32Value : ObjectValue
 	{
+		public Int32Value(int value)
+		{
+			this.intValue = value;
+		}
+		public override Type GetValueType()
+		{
+			return typeof(int);
+		}
+		public override TypeCode GetTypeCode()
+		{
+			return TypeCode.Int32;
+		}
+		public override StackValue Unwrap()
+		{
+			return new UInt32Value((uint)this.intValue);
+		}
+		public override StackValue Clone()
+		{
+			return new Int32Value(this.intValue);
+		}
+		public override object GetValue()
+		{
+			return this.intValue;
+		}
+		public override void SetValue(object value)
+		{
+			this.intValue = Convert.ToInt32(value);
+		}
+		public override bool ToBoolean() { return this.intValue != 0; }
+		public override char ToChar() { return (char)this.intValue; }
+		public override byte ToByte() { return (byte)this.intValue; }
+		public override sbyte ToSByte() { return (sbyte)this.intValue; }
+		public override short ToInt16() { return (short)this.intValue; }
+		public override int ToInt322() { return this.intValue; }
+		public override long ToInt642() { return this.intValue; }
+		public override ushort ToUInt16() { return (ushort)this.intValue; }
+		public override uint ToUInt32() { return (uint)this.intValue; }
+		public override ulong ToUInt64() { return (ulong)this.intValue; }
+		public override float ToSingle() { return this.intValue; }
+		public override double ToDouble() { return this.intValue; }
+		public override IntPtr ToIntPtr() { return new IntPtr(this.intValue); }
+		public override UIntPtr ToUIntPtr() { return new UIntPtr((uint)this.intValue); }
+		private int intValue;
+
 		public override object ChangeType(Type type, bool fromUnsigned)
 		{
 			if (type == typeof(IntPtr))
@@ -58,8 +102,13 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class Int64Value : ObjectValue
+	private sealed class Int64Value : ObjectValue
 	{
+		public Int64Value(long value)
+		{
+			this.longValue = value;
+		}
+
 		public override Type GetValueType()
 		{
 			return typeof(long);
@@ -188,8 +237,13 @@ public partial class ExpressionEvaluator
 		private long longValue;
 	}
 
-	private sealed partial class SingleValue : ObjectValue
+	private sealed class SingleValue : ObjectValue
 	{
+		public SingleValue(float value)
+		{
+			this.singleValue = value;
+		}
+
 		public override Type GetValueType()
 		{
 			return typeof(float);
@@ -309,8 +363,13 @@ public partial class ExpressionEvaluator
 		private float singleValue;
 	}
 
-	private sealed partial class DoubleValue : ObjectValue
+	private sealed class DoubleValue : ObjectValue
 	{
+		public DoubleValue(double value)
+		{
+			this.doubleValue = value;
+		}
+
 		public override Type GetValueType()
 		{
 			return typeof(double);
@@ -412,5 +471,76 @@ public partial class ExpressionEvaluator
 			return new UIntPtr(value);
 		}
 		private double doubleValue;
+
+		/// <summary>
+		/// Converts the stored double to the requested primitive. Every integer cast is checked, so
+		/// NaN, infinity or a value outside the target range throws OverflowException instead of
+		/// wrapping. Types with no case here throw ArgumentException.
+		/// </summary>
+		public override object ChangeType(Type type, bool isUnsigned)
+		{
+			// Pointer-sized targets are matched before the TypeCode switch because IntPtr and
+			// UIntPtr report TypeCode.Object.
+			if (type == typeof(IntPtr))
+			{
+				return new IntPtr(checked((long)doubleValue));
+			}
+			if (type == typeof(UIntPtr))
+			{
+				return new UIntPtr(checked((ulong)doubleValue));
+			}
+			switch (Type.GetTypeCode(type))
+			{
+			case TypeCode.SByte:
+			{
+				sbyte result;
+				// When the caller treats the source as unsigned, the double is first converted to
+				// uint, so a negative double such as -1.0 overflows instead of becoming (sbyte)-1.
+				if (isUnsigned)
+				{
+					// Going through uint means 200.0 fits the uint step but then overflows sbyte,
+					// and 100.0 gives 100.
+					result = checked((sbyte)(uint)doubleValue);
+				}
+				else
+				{
+					result = checked((sbyte)doubleValue);
+				}
+				return result;
+			}
+			case TypeCode.Byte:
+				return checked((byte)doubleValue);
+			case TypeCode.Int16:
+			{
+				short result;
+				if (isUnsigned)
+				{
+					// Same unsigned route as SByte: 40000.0 passes the uint step, then overflows
+					// short.
+					result = checked((short)(uint)doubleValue);
+				}
+				else
+				{
+					result = checked((short)doubleValue);
+				}
+				return result;
+			}
+			case TypeCode.UInt16:
+				return checked((ushort)doubleValue);
+			case TypeCode.Int32:
+				return checked((int)doubleValue);
+			case TypeCode.UInt32:
+				return checked((uint)doubleValue);
+			case TypeCode.Int64:
+				return checked((long)doubleValue);
+			case TypeCode.UInt64:
+				return checked((ulong)doubleValue);
+			// Only Double returns the value unchanged. Single and Decimal are not handled and fall
+			// through to the ArgumentException.
+			case TypeCode.Double:
+				return doubleValue;
+			}
+			throw new ArgumentException();
+		}
 	}
 }

@@ -1,43 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 
 public partial class ExpressionEvaluator
 {
-	private sealed partial class ArrayElementAccessor : ObjectValueBase
+	private sealed class MethodValue : ObjectValue
 	{
-		public override nuint ToUIntPtr()
+		public MethodValue(System.Reflection.MethodBase value)
 		{
-			string name = "";
-			// The method takes the concrete array type and an int index, so it is built per call
-			// for whatever array this accessor holds; skipVisibility lets the IL touch non-public
-			// element types.
-			DynamicMethod dynamicMethod = new DynamicMethod(name, typeof(nuint), new Type[]
-			{
-				array.GetType(),
-				typeof(int)
-			}, typeof(ExpressionEvaluator).Module, true);
-			ILGenerator ilgenerator = dynamicMethod.GetILGenerator();
-			ilgenerator.Emit(OpCodes.Ldarg, 0);
-			ilgenerator.Emit(OpCodes.Ldarg, 1);
-			// Ldelema yields a managed reference to the element; Conv_U turns it into an unmanaged
-			// native uint. The address is not pinned, so a garbage collection can move the array
-			// and leave the returned value stale.
-			ilgenerator.Emit(OpCodes.Ldelema, array.GetType().GetElementType());
-			ilgenerator.Emit(OpCodes.Conv_U);
-			ilgenerator.Emit(OpCodes.Ret);
-			object[] parameters = new object[]
-			{
-				array,
-				index
-			};
-			return (nuint)dynamicMethod.Invoke(null, parameters);
+			this.method = value;
 		}
-	}
 
-	private sealed partial class MethodValue : ObjectValue
-	{
 		public override Type GetValueType()
 		{
 			return typeof(System.Reflection.MethodBase);
@@ -71,8 +44,13 @@ public partial class ExpressionEvaluator
 		private System.Reflection.MethodBase method;
 	}
 
-	private sealed partial class IntPtrArgument : ObjectValue
+	private sealed class IntPtrArgument : ObjectValue
 	{
+		public IntPtrArgument(IntPtr value)
+		{
+			SetValue(value);
+		}
+
 		private static StackValue WrapIntPtr(IntPtr lhs)
 		{
 			// The inner value matches the process pointer width: 4 bytes gives an Int32Value,
@@ -328,8 +306,13 @@ public partial class ExpressionEvaluator
 		private StackValue inner;
 	}
 
-	private sealed partial class EnumArgument : ObjectValue
+	private sealed class EnumArgument : ObjectValue
 	{
+		public EnumArgument(Enum value)
+		{
+			SetValue(value);
+		}
+
 		private static StackValue WrapEnum(Enum lhs)
 		{
 			// Enums are folded onto the stack widths: 8-, 16- and 32-bit underlying types become
@@ -496,8 +479,14 @@ public partial class ExpressionEvaluator
 		private StackValue inner;
 	}
 
-	private sealed partial class PointerValue : ObjectValueBase
+	private sealed class PointerValue : ObjectValueBase
 	{
+		public PointerValue(IntPtr address, Type targetType)
+		{
+			this.address = address;
+			this.targetType = targetType;
+		}
+
 		public override Type GetValueType()
 		{
 			return typeof(System.Reflection.Pointer);
@@ -726,8 +715,28 @@ public partial class ExpressionEvaluator
 		private int offset;
 	}
 
-	private sealed partial class Scope
+	private sealed class Scope
 	{
+		public Scope(int frameSize, int localCount)
+		{
+			this.Key = frameSize;
+			this.Level = localCount;
+			this.Entries = new List<Block>();
+		}
+
+		/// <summary>
+		/// Orders scopes by their key, the frame size.
+		/// </summary>
+		public int CompareKey(Scope other)
+		{
+			return this.Key.CompareTo(other.Key);
+		}
+
+		public void AddEntry(byte kind, int start, int end)
+		{
+			this.Entries.Add(new Block(kind, start, end));
+		}
+
 		/// <summary>
 		/// The frame size is held in the field named Key.
 		/// </summary>

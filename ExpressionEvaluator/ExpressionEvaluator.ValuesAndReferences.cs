@@ -1,84 +1,16 @@
 using System;
 using System.Reflection;
+using System.Reflection.Emit;
 
 public partial class ExpressionEvaluator
 {
-	private sealed partial class DoubleValue : ObjectValue
+	private sealed class StringValue : ObjectValue
 	{
-		/// <summary>
-		/// Converts the stored double to the requested primitive. Every integer cast is checked, so
-		/// NaN, infinity or a value outside the target range throws OverflowException instead of
-		/// wrapping. Types with no case here throw ArgumentException.
-		/// </summary>
-		public override object ChangeType(Type type, bool isUnsigned)
+		public StringValue(string value)
 		{
-			// Pointer-sized targets are matched before the TypeCode switch because IntPtr and
-			// UIntPtr report TypeCode.Object.
-			if (type == typeof(IntPtr))
-			{
-				return new IntPtr(checked((long)doubleValue));
-			}
-			if (type == typeof(UIntPtr))
-			{
-				return new UIntPtr(checked((ulong)doubleValue));
-			}
-			switch (Type.GetTypeCode(type))
-			{
-			case TypeCode.SByte:
-			{
-				sbyte result;
-				// When the caller treats the source as unsigned, the double is first converted to
-				// uint, so a negative double such as -1.0 overflows instead of becoming (sbyte)-1.
-				if (isUnsigned)
-				{
-					// Going through uint means 200.0 fits the uint step but then overflows sbyte,
-					// and 100.0 gives 100.
-					result = checked((sbyte)(uint)doubleValue);
-				}
-				else
-				{
-					result = checked((sbyte)doubleValue);
-				}
-				return result;
-			}
-			case TypeCode.Byte:
-				return checked((byte)doubleValue);
-			case TypeCode.Int16:
-			{
-				short result;
-				if (isUnsigned)
-				{
-					// Same unsigned route as SByte: 40000.0 passes the uint step, then overflows
-					// short.
-					result = checked((short)(uint)doubleValue);
-				}
-				else
-				{
-					result = checked((short)doubleValue);
-				}
-				return result;
-			}
-			case TypeCode.UInt16:
-				return checked((ushort)doubleValue);
-			case TypeCode.Int32:
-				return checked((int)doubleValue);
-			case TypeCode.UInt32:
-				return checked((uint)doubleValue);
-			case TypeCode.Int64:
-				return checked((long)doubleValue);
-			case TypeCode.UInt64:
-				return checked((ulong)doubleValue);
-			// Only Double returns the value unchanged. Single and Decimal are not handled and fall
-			// through to the ArgumentException.
-			case TypeCode.Double:
-				return doubleValue;
-			}
-			throw new ArgumentException();
+			this.stringValue = value;
 		}
-	}
 
-	private sealed partial class StringValue : ObjectValue
-	{
 		private string stringValue;
 
 		public override Type GetValueType()
@@ -124,8 +56,13 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class Int16Value : StackValue
+	private sealed class Int16Value : StackValue
 	{
+		public Int16Value(short value)
+		{
+			this.int16Value = value;
+		}
+
 		private short int16Value;
 
 		public override Type GetValueType()
@@ -188,8 +125,13 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class UInt16Value : StackValue
+	private sealed class UInt16Value : StackValue
 	{
+		public UInt16Value(ushort value)
+		{
+			this.uint16Value = value;
+		}
+
 		private ushort uint16Value;
 
 		public override Type GetValueType()
@@ -294,8 +236,13 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class CharValue : StackValue
+	private sealed class CharValue : StackValue
 	{
+		public CharValue(char value)
+		{
+			this.charValue = value;
+		}
+
 		private char charValue;
 
 		public override Type GetValueType()
@@ -358,8 +305,13 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class ByteValue : StackValue
+	private sealed class ByteValue : StackValue
 	{
+		public ByteValue(byte value)
+		{
+			this.byteValue = value;
+		}
+
 		private byte byteValue;
 
 		public override Type GetValueType()
@@ -489,8 +441,13 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class UInt32Value : StackValue
+	private sealed class UInt32Value : StackValue
 	{
+		public UInt32Value(uint value)
+		{
+			this.uint32Value = value;
+		}
+
 		private uint uint32Value;
 
 		public override Type GetValueType()
@@ -552,8 +509,13 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class UInt64Value : StackValue
+	private sealed class UInt64Value : StackValue
 	{
+		public UInt64Value(ulong value)
+		{
+			this.uint64Value = value;
+		}
+
 		private ulong uint64Value;
 
 		public override Type GetValueType()
@@ -625,8 +587,13 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class ExceptionValue : ObjectValue
+	private sealed class ExceptionValue : ObjectValue
 	{
+		public ExceptionValue(object value)
+		{
+			this.objectValue = value;
+		}
+
 		/// <summary>
 		/// Holds any reference, not only Exception instances. SetValue does no type check.
 		/// </summary>
@@ -663,8 +630,15 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class BoxedValue : ObjectValue
+	private sealed class BoxedValue : ObjectValue
 	{
+		public BoxedValue(object value, Type type)
+		{
+			this.boxedType = type;
+			// SetValue keeps the box and its integer form together.
+			SetValue(value);
+		}
+
 		private object boxedValue;
 
 		private Type boxedType;
@@ -950,8 +924,14 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class ChainedValue : ObjectValueBase
+	private sealed class ChainedValue : ObjectValueBase
 	{
+		public ChainedValue(StackValue first, StackValue second)
+		{
+			this.firstValue = first;
+			this.secondValue = second;
+		}
+
 		private StackValue firstValue;
 
 		private StackValue secondValue;
@@ -989,8 +969,14 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class FieldAccessor : ObjectValueBase
+	private sealed class FieldAccessor : ObjectValueBase
 	{
+		public FieldAccessor(System.Reflection.FieldInfo field, object target)
+		{
+			this.fieldInfo = field;
+			this.target = target;
+		}
+
 		private FieldInfo fieldInfo;
 
 		private object target;
@@ -1020,8 +1006,14 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed partial class ArrayElementAccessor : ObjectValueBase
+	private sealed class ArrayElementAccessor : ObjectValueBase
 	{
+		public ArrayElementAccessor(Array array, int index)
+		{
+			this.array = array;
+			this.index = index;
+		}
+
 		private Array array;
 
 		private int index;
@@ -1052,6 +1044,34 @@ public partial class ExpressionEvaluator
 		public override void SetValue(object value)
 		{
 			array.SetValue(value, index);
+		}
+
+		public override nuint ToUIntPtr()
+		{
+			string name = "";
+			// The method takes the concrete array type and an int index, so it is built per call
+			// for whatever array this accessor holds; skipVisibility lets the IL touch non-public
+			// element types.
+			DynamicMethod dynamicMethod = new DynamicMethod(name, typeof(nuint), new Type[]
+			{
+				array.GetType(),
+				typeof(int)
+			}, typeof(ExpressionEvaluator).Module, true);
+			ILGenerator ilgenerator = dynamicMethod.GetILGenerator();
+			ilgenerator.Emit(OpCodes.Ldarg, 0);
+			ilgenerator.Emit(OpCodes.Ldarg, 1);
+			// Ldelema yields a managed reference to the element; Conv_U turns it into an unmanaged
+			// native uint. The address is not pinned, so a garbage collection can move the array
+			// and leave the returned value stale.
+			ilgenerator.Emit(OpCodes.Ldelema, array.GetType().GetElementType());
+			ilgenerator.Emit(OpCodes.Conv_U);
+			ilgenerator.Emit(OpCodes.Ret);
+			object[] parameters = new object[]
+			{
+				array,
+				index
+			};
+			return (nuint)dynamicMethod.Invoke(null, parameters);
 		}
 	}
 }
