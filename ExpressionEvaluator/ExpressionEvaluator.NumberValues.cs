@@ -37,8 +37,8 @@ public partial class ExpressionEvaluator
 		public override byte ToByte() { return (byte)this.intValue; }
 		public override sbyte ToSByte() { return (sbyte)this.intValue; }
 		public override short ToInt16() { return (short)this.intValue; }
-		public override int ToInt322() { return this.intValue; }
-		public override long ToInt642() { return this.intValue; }
+		public override int ToInt32() { return this.intValue; }
+		public override long ToInt64() { return this.intValue; }
 		public override ushort ToUInt16() { return (ushort)this.intValue; }
 		public override uint ToUInt32() { return (uint)this.intValue; }
 		public override ulong ToUInt64() { return (ulong)this.intValue; }
@@ -159,11 +159,11 @@ public partial class ExpressionEvaluator
 		{
 			return (short)this.longValue;
 		}
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return (int)this.longValue;
 		}
-		public override long ToInt642()
+		public override long ToInt64()
 		{
 			return this.longValue;
 		}
@@ -279,11 +279,11 @@ public partial class ExpressionEvaluator
 		{
 			return (short)this.singleValue;
 		}
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return (int)this.singleValue;
 		}
-		public override long ToInt642()
+		public override long ToInt64()
 		{
 			return (long)this.singleValue;
 		}
@@ -404,11 +404,11 @@ public partial class ExpressionEvaluator
 		{
 			return (short)this.doubleValue;
 		}
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return (int)this.doubleValue;
 		}
-		public override long ToInt642()
+		public override long ToInt64()
 		{
 			return (long)this.doubleValue;
 		}

@@ -7,14 +7,14 @@ public partial class ExpressionEvaluator
       var tc=GetCommonTypeCode(v0,v1);
       if(tc==TypeCode.Int32)
       {
-         var x=v0.ToInt322();
-         var y=v1.ToInt322();
+         var x=v0.ToInt32();
+         var y=v1.ToInt32();
          return new Int32Value(x|y);
       }
       if(tc==TypeCode.Int64)
       {
-         var x=v0.ToInt642();
-         var y=v1.ToInt642();
+         var x=v0.ToInt64();
+         var y=v1.ToInt64();
          return new Int64Value(x|y);
       }
       // For floating operands the result depends only on the process bitness: 0 in a 64-bit
@@ -41,14 +41,14 @@ public partial class ExpressionEvaluator
       var tc=GetCommonTypeCode(v0,v1);
       if (tc==TypeCode.Int32)
       {
-         var x=v0.ToInt322();
-         var y=v1.ToInt322();
+         var x=v0.ToInt32();
+         var y=v1.ToInt32();
          return new Int32Value(x & y);
       }
       if(tc==TypeCode.Int64)
       {
-         var x=v0.ToInt642();
-         var y=v1.ToInt642();
+         var x=v0.ToInt64();
+         var y=v1.ToInt64();
          return new Int64Value(x & y);
       }
       // Same bitness rule as in BitwiseOr: 0 in a 64-bit process, NaN otherwise.
@@ -70,10 +70,10 @@ public partial class ExpressionEvaluator
    }
 
    /// <summary>
-   /// The i64 flag selects an unsigned comparison, not the width. The incoming n is returned,
+   /// isUnsigned selects an unsigned comparison. The incoming n is returned,
    /// clamped to -1, 0 or 1, when neither value is Int32, Int64, Single or Double.
    /// </summary>
-   private int Compare(StackValue v0,StackValue v1,bool i64,int n)
+   private int Compare(StackValue v0,StackValue v1,bool isUnsigned,int n)
    {
       var tc0=v0.GetTypeCode();
       var tc1=v1.GetTypeCode();
@@ -102,17 +102,17 @@ public partial class ExpressionEvaluator
       }
       else if(tc0==TypeCode.Int64 || tc1==TypeCode.Int64)
       {
-         if(!i64)
-            n=v0.ToInt642().CompareTo(v1.ToInt642());
+         if(!isUnsigned)
+            n=v0.ToInt64().CompareTo(v1.ToInt64());
          else
             n=v0.ToUInt64().CompareTo(v1.ToUInt64());
       }
       else if(tc0==TypeCode.Int32 || tc1==TypeCode.Int32)
       {
-         if(!i64)
+         if(!isUnsigned)
          {
-            var x=v0.ToInt322();
-            var y=v1.ToInt322();
+            var x=v0.ToInt32();
+            var y=v1.ToInt32();
             n=x.CompareTo(y);
          }
          else
@@ -133,21 +133,11 @@ public partial class ExpressionEvaluator
 
    private StackValue BitwiseNot(StackValue v0)
    {
-      while(true)
-      {
-         var tc0=v0.GetTypeCode();
-         if(tc0==TypeCode.Int32)
-         {
-            var x=~v0.ToInt322();
-            return new Int32Value(x);
-         }
-         else if(tc0==TypeCode.Int64)
-         {
-            return new Int64Value(~v0.ToInt642());
-         }
-         else
-            break;
-      }
+      var tc0=v0.GetTypeCode();
+      if(tc0==TypeCode.Int32)
+         return new Int32Value(~v0.ToInt32());
+      if(tc0==TypeCode.Int64)
+         return new Int64Value(~v0.ToInt64());
       throw new InvalidOperationException();
    }
 
@@ -158,10 +148,10 @@ public partial class ExpressionEvaluator
       {
          // In an unchecked context, negating int.MinValue gives int.MinValue back.
          case TypeCode.Int32:
-            var x=-v0.ToInt322();
+            var x=-v0.ToInt32();
             return new Int32Value(x);
          case TypeCode.Int64:
-            var y=-v0.ToInt642();
+            var y=-v0.ToInt64();
             return new Int64Value(y);
          case TypeCode.Single:
             var z=-v0.ToSingle();
@@ -172,78 +162,68 @@ public partial class ExpressionEvaluator
       }
       throw new InvalidOperationException();
    }
-   private StackValue ShiftRight(StackValue v0,StackValue v1,bool ss)
+   private StackValue ShiftRight(StackValue v0,StackValue v1,bool isUnsigned)
    {
-      while(true)
+      // The result type follows the first operand only. The count is always read as Int32.
+      var tc0=v0.GetTypeCode();
+      if(tc0==TypeCode.Int32)
       {
-         // The result type follows the first operand only. The count is always read as Int32.
-         var tc0=v0.GetTypeCode();
-         if(tc0==TypeCode.Int32)
+         // With isUnsigned, the value is read as unsigned, so zeros are shifted in. For example,
+         // -8 shifted right by 1 gives 0x7FFFFFFC, not -4.
+         if(isUnsigned)
          {
-            // When ss is set, the value is read as unsigned, so zeros are shifted in. For example,
-            // -8 shifted right by 1 gives 0x7FFFFFFC, not -4.
-            if(ss)
-            {
-               var x=v0.ToUInt32();
-               int n=v1.ToInt322();
-               // Only the low five bits of the count are used, so a count of 33 shifts by 1, as in
-               // C#.
-               int m=n&0x1f;
-               return new Int32Value((int)(x >>(int)m));
-            }
-            else
-            {
-               var x=v0.ToInt322();
-               int n=v1.ToInt322();
-               int m=n&0x1F;
-               return new Int32Value(x>>m);
-            }
-         }
-         else if(tc0==TypeCode.Int64)
-         {
-            if(ss)
-            {
-               var x=v0.ToUInt64();
-               int n=v1.ToInt322();
-               // A 64-bit value uses the low six bits of the count, so a count of 65 shifts by 1.
-               int m=n&0x3f;
-               return new Int64Value((long)(x>>m));
-            }
-            else
-            {
-               var x=v0.ToInt642();
-               int n=v1.ToInt322();
-               int m=n&0x3f;
-               return new Int64Value((long)(x>>m));
-            }
+            var x=v0.ToUInt32();
+            int n=v1.ToInt32();
+            // Only the low five bits of the count are used, so a count of 33 shifts by 1, as in
+            // C#.
+            int m=n&0x1f;
+            return new Int32Value((int)(x>>m));
          }
          else
-            break;
+         {
+            var x=v0.ToInt32();
+            int n=v1.ToInt32();
+            int m=n&0x1F;
+            return new Int32Value(x>>m);
+         }
+      }
+      if(tc0==TypeCode.Int64)
+      {
+         if(isUnsigned)
+         {
+            var x=v0.ToUInt64();
+            int n=v1.ToInt32();
+            // A 64-bit value uses the low six bits of the count, so a count of 65 shifts by 1.
+            int m=n&0x3f;
+            return new Int64Value((long)(x>>m));
+         }
+         else
+         {
+            var x=v0.ToInt64();
+            int n=v1.ToInt32();
+            int m=n&0x3f;
+            return new Int64Value(x>>m);
+         }
       }
       throw new InvalidOperationException();
    }
 
    private StackValue ShiftLeft(StackValue v0,StackValue v1)
    {
-      while(true)
+      var tc0=v0.GetTypeCode();
+      if(tc0==TypeCode.Int32)
       {
-         var tc0=v0.GetTypeCode();
-         if(tc0==TypeCode.Int32)
-         {
-            var x=v0.ToInt322();
-            var n=v1.ToInt322();
-            var m=n&0x1f;
-            return new Int32Value(x<<m);
-         }
-         if(tc0==TypeCode.Int64)
-         {
-            var x=v0.ToInt642();
-            int n=v1.ToInt322();
-            int m=n&0x3f;
-            return new Int64Value((long)(x<<m));
-         }
-         else
-            break;
+         var x=v0.ToInt32();
+         var n=v1.ToInt32();
+         var m=n&0x1f;
+         return new Int32Value(x<<m);
+      }
+      if(tc0==TypeCode.Int64)
+      {
+         var x=v0.ToInt64();
+         int n=v1.ToInt32();
+         int m=n&0x3f;
+         return new Int64Value(x<<m);
       }
       throw new InvalidOperationException();
    }

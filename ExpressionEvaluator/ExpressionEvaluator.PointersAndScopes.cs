@@ -44,9 +44,9 @@ public partial class ExpressionEvaluator
 		private System.Reflection.MethodBase method;
 	}
 
-	private sealed class IntPtrArgument : ObjectValue
+	private sealed class IntPtrValue : ObjectValue
 	{
-		public IntPtrArgument(IntPtr value)
+		public IntPtrValue(IntPtr value)
 		{
 			SetValue(value);
 		}
@@ -78,7 +78,7 @@ public partial class ExpressionEvaluator
 
 		public override StackValue Clone()
 		{
-			return new IntPtrArgument(value);
+			return new IntPtrValue(value);
 		}
 
 		public override object GetValue()
@@ -111,14 +111,14 @@ public partial class ExpressionEvaluator
 			return inner.ToInt16();
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
-			return inner.ToInt322();
+			return inner.ToInt32();
 		}
 
-		public override long ToInt642()
+		public override long ToInt64()
 		{
-			return inner.ToInt642();
+			return inner.ToInt64();
 		}
 
 		public override byte ToByte()
@@ -161,7 +161,7 @@ public partial class ExpressionEvaluator
 			return inner.ToUIntPtr();
 		}
 
-		public override unsafe void* ToPointer2()
+		public override unsafe void* ToPointer()
 		{
 			return value.ToPointer();
 		}
@@ -176,9 +176,9 @@ public partial class ExpressionEvaluator
 		private StackValue inner;
 	}
 
-	private sealed class UIntPtrArgument : ObjectValue
+	private sealed class UIntPtrValue : ObjectValue
 	{
-		public UIntPtrArgument(nuint pointer)
+		public UIntPtrValue(nuint pointer)
 		{
 			value = pointer;
 			inner = WrapUIntPtr(value);
@@ -210,7 +210,7 @@ public partial class ExpressionEvaluator
 
 		public override StackValue Clone()
 		{
-			return new UIntPtrArgument(value);
+			return new UIntPtrValue(value);
 		}
 
 		public override object GetValue()
@@ -239,14 +239,14 @@ public partial class ExpressionEvaluator
 			return inner.ToInt16();
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
-			return inner.ToInt322();
+			return inner.ToInt32();
 		}
 
-		public override long ToInt642()
+		public override long ToInt64()
 		{
-			return inner.ToInt642();
+			return inner.ToInt64();
 		}
 
 		public override byte ToByte()
@@ -291,7 +291,7 @@ public partial class ExpressionEvaluator
 			return value;
 		}
 
-		public override unsafe void* ToPointer2()
+		public override unsafe void* ToPointer()
 		{
 			return ((UIntPtr)value).ToPointer();
 		}
@@ -306,9 +306,9 @@ public partial class ExpressionEvaluator
 		private StackValue inner;
 	}
 
-	private sealed class EnumArgument : ObjectValue
+	private sealed class EnumValue : ObjectValue
 	{
-		public EnumArgument(Enum value)
+		public EnumValue(Enum value)
 		{
 			SetValue(value);
 		}
@@ -366,7 +366,7 @@ public partial class ExpressionEvaluator
 
 		public override StackValue Clone()
 		{
-			return new EnumArgument(enumValue);
+			return new EnumValue(enumValue);
 		}
 
 		public override object GetValue()
@@ -405,9 +405,9 @@ public partial class ExpressionEvaluator
 			return inner.ToUInt16();
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
-			return inner.ToInt322();
+			return inner.ToInt32();
 		}
 
 		public override uint ToUInt32()
@@ -415,9 +415,9 @@ public partial class ExpressionEvaluator
 			return inner.ToUInt32();
 		}
 
-		public override long ToInt642()
+		public override long ToInt64()
 		{
-			return inner.ToInt642();
+			return inner.ToInt64();
 		}
 
 		public override ulong ToUInt64()
@@ -443,11 +443,11 @@ public partial class ExpressionEvaluator
 				// On 64-bit the full value is used; on 32-bit only the low 32 bits, read as
 				// signed, so an Int64 enum above int range is truncated before the IntPtr is
 				// built.
-				value = ToInt642();
+				value = ToInt64();
 			}
 			else
 			{
-				int num = ToInt322();
+				int num = ToInt32();
 				value = num;
 			}
 			return new IntPtr(value);
@@ -593,12 +593,12 @@ public partial class ExpressionEvaluator
 			return Marshal.ReadInt16(address);
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return Marshal.ReadInt32(address);
 		}
 
-		public override long ToInt642()
+		public override long ToInt64()
 		{
 			return Marshal.ReadInt64(address);
 		}
@@ -719,17 +719,17 @@ public partial class ExpressionEvaluator
 	{
 		public Scope(int frameSize, int localCount)
 		{
-			this.Key = frameSize;
-			this.Level = localCount;
+			this.frameSize = frameSize;
+			this.localCount = localCount;
 			this.Entries = new List<Block>();
 		}
 
 		/// <summary>
-		/// Orders scopes by their key, the frame size.
+		/// Orders scopes by their frame size.
 		/// </summary>
 		public int CompareKey(Scope other)
 		{
-			return this.Key.CompareTo(other.Key);
+			return this.frameSize.CompareTo(other.frameSize);
 		}
 
 		public void AddEntry(byte kind, int start, int end)
@@ -737,25 +737,19 @@ public partial class ExpressionEvaluator
 			this.Entries.Add(new Block(kind, start, end));
 		}
 
-		/// <summary>
-		/// The frame size is held in the field named Key.
-		/// </summary>
 		public int GetFrameSize()
 		{
-			return Key;
+			return frameSize;
 		}
 
-		/// <summary>
-		/// The local count is held in the field named Level.
-		/// </summary>
 		public int GetLocalCount()
 		{
-			return Level;
+			return localCount;
 		}
 
-		private int Key;
+		private int frameSize;
 
-		private int Level;
+		private int localCount;
 
 		private List<Block> Entries;
 	}

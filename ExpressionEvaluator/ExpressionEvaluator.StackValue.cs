@@ -53,15 +53,15 @@ public partial class ExpressionEvaluator
 		public virtual sbyte ToSByte() { return Convert.ToSByte(GetValue()); }
 		public virtual short ToInt16() { return Convert.ToInt16(GetValue()); }
 		public virtual ushort ToUInt16() { return Convert.ToUInt16(GetValue()); }
-		public virtual int ToInt322() { return Convert.ToInt32(GetValue()); }
+		public virtual int ToInt32() { return Convert.ToInt32(GetValue()); }
 		public virtual uint ToUInt32() { return Convert.ToUInt32(GetValue()); }
-		public virtual long ToInt642() { return Convert.ToInt64(GetValue()); }
+		public virtual long ToInt64() { return Convert.ToInt64(GetValue()); }
 		public virtual ulong ToUInt64() { return Convert.ToUInt64(GetValue()); }
 		public virtual float ToSingle() { return Convert.ToSingle(GetValue()); }
 		public virtual double ToDouble() { return Convert.ToDouble(GetValue()); }
-		public virtual IntPtr ToIntPtr() { return new IntPtr(ToInt642()); }
+		public virtual IntPtr ToIntPtr() { return new IntPtr(ToInt64()); }
 		public virtual UIntPtr ToUIntPtr() { return new UIntPtr(ToUInt64()); }
-		public virtual unsafe void* ToPointer2() { return ToIntPtr().ToPointer(); }
+		public virtual unsafe void* ToPointer() { return ToIntPtr().ToPointer(); }
 	}
 
 	/// <summary>

@@ -91,7 +91,7 @@ public partial class ExpressionEvaluator
 		/// </summary>
 		public override ObjectValue AsObjectValue()
 		{
-			return new Int32Value(ToInt322());
+			return new Int32Value(ToInt32());
 		}
 
 		public override sbyte ToSByte()
@@ -114,7 +114,7 @@ public partial class ExpressionEvaluator
 			return (ushort)int16Value;
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return int16Value;
 		}
@@ -159,7 +159,7 @@ public partial class ExpressionEvaluator
 		/// </summary>
 		public override ObjectValue AsObjectValue()
 		{
-			return new Int32Value(ToInt322());
+			return new Int32Value(ToInt32());
 		}
 
 		public override sbyte ToSByte()
@@ -182,7 +182,7 @@ public partial class ExpressionEvaluator
 			return uint16Value;
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return uint16Value;
 		}
@@ -193,11 +193,11 @@ public partial class ExpressionEvaluator
 		}
 	}
 
-	private sealed class BoolArgument : StackValue
+	private sealed class BoolValue : StackValue
 	{
 		private bool boolValue;
 
-		public BoolArgument(bool value)
+		public BoolValue(bool value)
 		{
 			boolValue = value;
 		}
@@ -209,7 +209,7 @@ public partial class ExpressionEvaluator
 
 		public override StackValue Clone()
 		{
-			return new BoolArgument(boolValue);
+			return new BoolValue(boolValue);
 		}
 
 		public override object GetValue()
@@ -227,10 +227,10 @@ public partial class ExpressionEvaluator
 		/// </summary>
 		public override ObjectValue AsObjectValue()
 		{
-			return new Int32Value(ToInt322());
+			return new Int32Value(ToInt32());
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return boolValue ? 1 : 0;
 		}
@@ -267,7 +267,7 @@ public partial class ExpressionEvaluator
 
 		public override ObjectValue AsObjectValue()
 		{
-			return new Int32Value(ToInt322());
+			return new Int32Value(ToInt32());
 		}
 
 		/// <summary>
@@ -294,7 +294,7 @@ public partial class ExpressionEvaluator
 			return charValue;
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return charValue;
 		}
@@ -336,7 +336,7 @@ public partial class ExpressionEvaluator
 
 		public override ObjectValue AsObjectValue()
 		{
-			return new Int32Value(ToInt322());
+			return new Int32Value(ToInt32());
 		}
 
 		/// <summary>
@@ -362,7 +362,7 @@ public partial class ExpressionEvaluator
 			return byteValue;
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return byteValue;
 		}
@@ -404,7 +404,7 @@ public partial class ExpressionEvaluator
 
 		public override ObjectValue AsObjectValue()
 		{
-			return new Int32Value(ToInt322());
+			return new Int32Value(ToInt32());
 		}
 
 		public override sbyte ToSByte()
@@ -430,7 +430,7 @@ public partial class ExpressionEvaluator
 			return (ushort)sbyteValue;
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return sbyteValue;
 		}
@@ -475,7 +475,7 @@ public partial class ExpressionEvaluator
 		/// </summary>
 		public override ObjectValue AsObjectValue()
 		{
-			return new Int32Value(ToInt322());
+			return new Int32Value(ToInt32());
 		}
 
 		public override sbyte ToSByte()
@@ -498,7 +498,7 @@ public partial class ExpressionEvaluator
 			return (ushort)uint32Value;
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return (int)uint32Value;
 		}
@@ -543,7 +543,7 @@ public partial class ExpressionEvaluator
 		/// </summary>
 		public override ObjectValue AsObjectValue()
 		{
-			return new Int64Value(ToInt642());
+			return new Int64Value(ToInt64());
 		}
 
 		public override sbyte ToSByte()
@@ -566,7 +566,7 @@ public partial class ExpressionEvaluator
 			return (ushort)uint64Value;
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
 			return (int)uint64Value;
 		}
@@ -576,7 +576,7 @@ public partial class ExpressionEvaluator
 			return (uint)uint64Value;
 		}
 
-		public override long ToInt642()
+		public override long ToInt64()
 		{
 			return (long)uint64Value;
 		}
@@ -722,14 +722,14 @@ public partial class ExpressionEvaluator
 			return innerValue.ToInt16();
 		}
 
-		public override int ToInt322()
+		public override int ToInt32()
 		{
-			return innerValue.ToInt322();
+			return innerValue.ToInt32();
 		}
 
-		public override long ToInt642()
+		public override long ToInt64()
 		{
-			return innerValue.ToInt642();
+			return innerValue.ToInt64();
 		}
 
 		public override byte ToByte()
@@ -775,7 +775,7 @@ public partial class ExpressionEvaluator
 		/// <summary>
 		/// Unboxes from boxedValue directly, not from innerValue, so the full pointer is returned.
 		/// </summary>
-		public override unsafe void* ToPointer2()
+		public override unsafe void* ToPointer()
 		{
 			return Pointer.Unbox(boxedValue);
 		}

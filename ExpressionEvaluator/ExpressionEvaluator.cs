@@ -34,7 +34,7 @@ public partial class ExpressionEvaluator {
     /// <summary>
     /// Operation result stack.
     /// </summary>
-    private Stack<ObjectValue> ExceptionStack;
+    private Stack<ObjectValue> OperandStack;
 
     private static readonly Dictionary<int, object> constantPool;
 
@@ -67,7 +67,7 @@ public partial class ExpressionEvaluator {
     private void PushOperand(StackValue value) {
         // The value is stored in its ObjectValue form, so PopOperand and PeekOperand return it in
         // that form.
-        this.ExceptionStack.Push(value.AsObjectValue());
+        this.OperandStack.Push(value.AsObjectValue());
     }
 
     /// <summary>
@@ -77,7 +77,7 @@ public partial class ExpressionEvaluator {
     private StackValue PopOperand() {
         // Stack<T>.Pop throws InvalidOperationException when the stack is empty, so an unbalanced
         // sequence of operations fails here.
-        return this.ExceptionStack.Pop();
+        return this.OperandStack.Pop();
     }
 
     /// <summary>
@@ -87,7 +87,7 @@ public partial class ExpressionEvaluator {
     private StackValue PeekOperand() {
         // Peek also throws InvalidOperationException on an empty stack, and it leaves the stack
         // unchanged.
-        return this.ExceptionStack.Peek();
+        return this.OperandStack.Peek();
     }
 
     /// <summary>
@@ -154,9 +154,9 @@ public partial class ExpressionEvaluator {
     }
 
     /// <summary>
-    /// Retrieves the exception handling regions for the current method.
+    /// Reads one exception handling region of the current method and files it under its scope.
     /// </summary>
-    private void ExecuteInstructions() {
+    private void ReadExceptionRegion() {
         byte kind = ReadByte();
         // Reads a fixed 17-byte record (one kind byte, then four 32-bit fields), so Offset ends 17
         // bytes past where it started. The field order here must match the layout of the code
@@ -270,7 +270,7 @@ public partial class ExpressionEvaluator {
     /// <param name="checkOverflow">Flag that determines whether arithmetic checks are performed.</param>
     /// <param name="isUnsigned">Flag that determines whether the inputs are treated as unsigned.</param>
     /// <returns>The result of the operation.</returns>
-    private unsafe StackValue BinaryOperation(StackValue left, StackValue right, bool checkOverflow, bool isUnsigned) {
+    private unsafe StackValue Add(StackValue left, StackValue right, bool checkOverflow, bool isUnsigned) {
         TypeCode type = this.GetCommonTypeCode(left, right);
         switch (type) {
         case TypeCode.Int32: {
@@ -289,8 +289,8 @@ public partial class ExpressionEvaluator {
                 result = (int)sum;
             }
             else {
-                int a = left.ToInt322();
-                int b = right.ToInt322();
+                int a = left.ToInt32();
+                int b = right.ToInt32();
                 if (checkOverflow)
                     result = checked(a + b);
                 else
@@ -314,8 +314,8 @@ public partial class ExpressionEvaluator {
                 result = (int)sum;
             }
             else {
-                int a = left.ToInt322();
-                int b = right.ToInt322();
+                int a = left.ToInt32();
+                int b = right.ToInt32();
                 if (checkOverflow)
                     result = checked(a + b);
                 else
@@ -353,8 +353,8 @@ public partial class ExpressionEvaluator {
                 result = (long)sum;
             }
             else {
-                long a = left.ToInt642();
-                long b = right.ToInt642();
+                long a = left.ToInt64();
+                long b = right.ToInt64();
                 if (checkOverflow)
                     result = checked(a + b);
                 else
@@ -379,8 +379,8 @@ public partial class ExpressionEvaluator {
                 result = (long)sum;
             }
             else {
-                long a = left.ToInt642();
-                long b = right.ToInt642();
+                long a = left.ToInt64();
+                long b = right.ToInt64();
                 if (checkOverflow)
                     result = checked(a + b);
                 else
