@@ -442,9 +442,8 @@ public partial class ExpressionEvaluator
 		}
 		public override IntPtr ToIntPtr()
 		{
-			bool flag = IntPtr.Size == 4;
 			long value;
-			if (flag)
+			if (IntPtr.Size == 4)
 			{
 				// On a 32-bit process the value is narrowed to int first so that it fits the
 				// pointer width.
@@ -458,9 +457,8 @@ public partial class ExpressionEvaluator
 		}
 		public override UIntPtr ToUIntPtr()
 		{
-			bool flag = IntPtr.Size == 4;
 			ulong value;
-			if (flag)
+			if (IntPtr.Size == 4)
 			{
 				value = (ulong)((uint)this.doubleValue);
 			}

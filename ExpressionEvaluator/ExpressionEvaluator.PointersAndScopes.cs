@@ -26,9 +26,9 @@ public partial class ExpressionEvaluator
 			return method;
 		}
 
-		public override void SetValue(object rhs)
+		public override void SetValue(object newValue)
 		{
-			method = (System.Reflection.MethodBase)rhs;
+			method = (System.Reflection.MethodBase)newValue;
 		}
 
 		public override bool ToBoolean()
@@ -51,17 +51,15 @@ public partial class ExpressionEvaluator
 			SetValue(value);
 		}
 
-		private static StackValue WrapIntPtr(IntPtr lhs)
+		private static StackValue WrapIntPtr(IntPtr value)
 		{
 			// The inner value matches the process pointer width: 4 bytes gives an Int32Value,
 			// otherwise an Int64Value, so every numeric conversion follows the native size.
 			if (IntPtr.Size == 4)
 			{
-				int num = lhs.ToInt32();
-				return new Int32Value(num);
+				return new Int32Value(value.ToInt32());
 			}
-			long num2 = lhs.ToInt64();
-			return new Int64Value(num2);
+			return new Int64Value(value.ToInt64());
 		}
 
 		public override Type GetValueType()
@@ -90,9 +88,9 @@ public partial class ExpressionEvaluator
 		/// Value and inner must be replaced together; any other write path that changes only value
 		/// would leave the conversions reading the old number.
 		/// </summary>
-		public override void SetValue(object rhs)
+		public override void SetValue(object newValue)
 		{
-			value = (IntPtr)rhs;
+			value = (IntPtr)newValue;
 			inner = WrapIntPtr(value);
 		}
 
@@ -166,9 +164,9 @@ public partial class ExpressionEvaluator
 			return value.ToPointer();
 		}
 
-		public override object ChangeType(Type rhs, bool lhs)
+		public override object ChangeType(Type type, bool fromUnsigned)
 		{
-			return inner.ChangeType(rhs, lhs);
+			return inner.ChangeType(type, fromUnsigned);
 		}
 
 		private IntPtr value;
@@ -184,18 +182,16 @@ public partial class ExpressionEvaluator
 			inner = WrapUIntPtr(value);
 		}
 
-		private static StackValue WrapUIntPtr(UIntPtr lhs)
+		private static StackValue WrapUIntPtr(UIntPtr value)
 		{
 			// On 32-bit the unsigned value is reinterpreted as signed, so 0xFFFFFFFF is stored as
 			// Int32Value(-1); conversions through inner see the signed form, while ToUIntPtr
 			// returns the original unsigned value.
 			if (IntPtr.Size == 4)
 			{
-				uint num = lhs.ToUInt32();
-				return new Int32Value((int)num);
+				return new Int32Value((int)value.ToUInt32());
 			}
-			ulong num2 = lhs.ToUInt64();
-			return new Int64Value((long)num2);
+			return new Int64Value((long)value.ToUInt64());
 		}
 
 		public override Type GetValueType()
@@ -218,9 +214,9 @@ public partial class ExpressionEvaluator
 			return value;
 		}
 
-		public override void SetValue(object rhs)
+		public override void SetValue(object newValue)
 		{
-			value = (nuint)rhs;
+			value = (nuint)newValue;
 			inner = WrapUIntPtr(value);
 		}
 
@@ -296,9 +292,9 @@ public partial class ExpressionEvaluator
 			return ((UIntPtr)value).ToPointer();
 		}
 
-		public override object ChangeType(Type rhs, bool lhs)
+		public override object ChangeType(Type type, bool fromUnsigned)
 		{
-			return inner.ChangeType(rhs, lhs);
+			return inner.ChangeType(type, fromUnsigned);
 		}
 
 		private nuint value;
@@ -313,34 +309,25 @@ public partial class ExpressionEvaluator
 			SetValue(value);
 		}
 
-		private static StackValue WrapEnum(Enum lhs)
+		private static StackValue WrapEnum(Enum value)
 		{
 			// Enums are folded onto the stack widths: 8-, 16- and 32-bit underlying types become
 			// Int32Value, 64-bit ones Int64Value. Unsigned values are bit-cast, so a UInt32 enum
 			// of 4000000000 is held as -294967296.
-			switch (lhs.GetTypeCode())
+			switch (value.GetTypeCode())
 			{
 			case TypeCode.Byte:
 			case TypeCode.UInt16:
 			case TypeCode.UInt32:
-			{
-				uint num = Convert.ToUInt32(lhs);
-				return new Int32Value((int)num);
-			}
+				return new Int32Value((int)Convert.ToUInt32(value));
 			case TypeCode.SByte:
 			case TypeCode.Int16:
 			case TypeCode.Int32:
-				return new Int32Value(Convert.ToInt32(lhs));
+				return new Int32Value(Convert.ToInt32(value));
 			case TypeCode.UInt64:
-			{
-				ulong num2 = Convert.ToUInt64(lhs);
-				return new Int64Value((long)num2);
-			}
+				return new Int64Value((long)Convert.ToUInt64(value));
 			case TypeCode.Int64:
-			{
-				long num3 = Convert.ToInt64(lhs);
-				return new Int64Value(num3);
-			}
+				return new Int64Value(Convert.ToInt64(value));
 			}
 			// Reached for a type code outside the integer ones listed, such as Char or Boolean.
 			throw new InvalidOperationException();
@@ -374,14 +361,14 @@ public partial class ExpressionEvaluator
 			return enumValue;
 		}
 
-		public override void SetValue(object rhs)
+		public override void SetValue(object newValue)
 		{
 			// Null is rejected up front because WrapEnum needs a boxed enum to read its type code.
-			if (rhs == null)
+			if (newValue == null)
 			{
 				throw new ArgumentException();
 			}
-			enumValue = (Enum)rhs;
+			enumValue = (Enum)newValue;
 			inner = WrapEnum(enumValue);
 		}
 
@@ -447,8 +434,7 @@ public partial class ExpressionEvaluator
 			}
 			else
 			{
-				int num = ToInt32();
-				value = num;
+				value = ToInt32();
 			}
 			return new IntPtr(value);
 		}
@@ -458,20 +444,18 @@ public partial class ExpressionEvaluator
 			ulong value;
 			if (IntPtr.Size == 4)
 			{
-				uint num = ToUInt32();
-				value = num;
+				value = ToUInt32();
 			}
 			else
 			{
-				ulong num2 = ToUInt64();
-				value = num2;
+				value = ToUInt64();
 			}
 			return new UIntPtr(value);
 		}
 
-		public override object ChangeType(Type rhs, bool lhs)
+		public override object ChangeType(Type type, bool fromUnsigned)
 		{
-			return inner.ChangeType(rhs, lhs);
+			return inner.ChangeType(type, fromUnsigned);
 		}
 
 		private Enum enumValue;
@@ -515,9 +499,9 @@ public partial class ExpressionEvaluator
 			throw new InvalidOperationException();
 		}
 
-		public override void SetValue(object rhs)
+		public override void SetValue(object newValue)
 		{
-			if (rhs == null)
+			if (newValue == null)
 			{
 				throw new ArgumentException();
 			}
@@ -526,56 +510,56 @@ public partial class ExpressionEvaluator
 			// freed.
 			if (targetType.IsValueType)
 			{
-				Marshal.StructureToPtr(rhs, address, false);
+				Marshal.StructureToPtr(newValue, address, false);
 				return;
 			}
-			// For reference targets the width written is picked from the runtime type of rhs, not
+			// For reference targets the width written is picked from the runtime type of newValue, not
 			// from targetType, so writing an Int64 writes 8 bytes whatever the slot holds.
-			TypeCode typeCode = Type.GetTypeCode(rhs.GetType());
+			TypeCode typeCode = Type.GetTypeCode(newValue.GetType());
 			switch (typeCode)
 			{
 			case TypeCode.SByte:
-				Marshal.WriteByte(address, (byte)Convert.ToSByte(rhs));
+				Marshal.WriteByte(address, (byte)Convert.ToSByte(newValue));
 				return;
 			case TypeCode.Char:
 				// Char is written as its 16-bit UTF-16 code unit.
-				Marshal.WriteInt16(address, Convert.ToChar(rhs));
+				Marshal.WriteInt16(address, Convert.ToChar(newValue));
 				return;
 			case TypeCode.Byte:
-				Marshal.WriteByte(address, Convert.ToByte(rhs));
+				Marshal.WriteByte(address, Convert.ToByte(newValue));
 				return;
 			case TypeCode.Int16:
-				Marshal.WriteInt16(address, Convert.ToInt16(rhs));
+				Marshal.WriteInt16(address, Convert.ToInt16(newValue));
 				return;
 			case TypeCode.UInt16:
 			{
-				short val = (short)Convert.ToUInt16(rhs);
+				short val = (short)Convert.ToUInt16(newValue);
 				Marshal.WriteInt16(address, val);
 				return;
 			}
 			case TypeCode.Int32:
-				Marshal.WriteInt32(address, Convert.ToInt32(rhs));
+				Marshal.WriteInt32(address, Convert.ToInt32(newValue));
 				return;
 			case TypeCode.UInt32:
-				Marshal.WriteInt32(address, (int)Convert.ToUInt32(rhs));
+				Marshal.WriteInt32(address, (int)Convert.ToUInt32(newValue));
 				return;
 			case TypeCode.Int64:
-				Marshal.WriteInt64(address, Convert.ToInt64(rhs));
+				Marshal.WriteInt64(address, Convert.ToInt64(newValue));
 				return;
 			case TypeCode.UInt64:
-				Marshal.WriteInt64(address, (long)Convert.ToUInt64(rhs));
+				Marshal.WriteInt64(address, (long)Convert.ToUInt64(newValue));
 				return;
 			case TypeCode.Single:
 			{
 				// Floats are copied bit for bit through a byte array, so 1.0f is written as the
 				// int 0x3F800000, not as the number 1.
-				byte[] bytes = BitConverter.GetBytes(Convert.ToSingle(rhs));
+				byte[] bytes = BitConverter.GetBytes(Convert.ToSingle(newValue));
 				Marshal.WriteInt32(address, BitConverter.ToInt32(bytes, 0));
 				return;
 			}
 			case TypeCode.Double:
 			{
-				byte[] bytes2 = BitConverter.GetBytes(Convert.ToDouble(rhs));
+				byte[] bytes2 = BitConverter.GetBytes(Convert.ToDouble(newValue));
 				Marshal.WriteInt64(address, BitConverter.ToInt64(bytes2, 0));
 				return;
 			}
