@@ -46,28 +46,28 @@ internal partial class Module1
     internal static unsafe ATTREXE* A_ENUMARR;
 
     [FixedAddressValueType]
-    internal static bool hqw;
+    internal static bool s_initializedFlag;
 
     [FixedAddressValueType]
     internal static bool hqy;
 
     [FixedAddressValueType]
-    internal static bool hrb;
+    internal static bool s_needsCexit;
 
     [FixedAddressValueType]
     internal static bool hre;
 
     [FixedAddressValueType]
-    internal static int hqz;
+    internal static int s_moduleReferenceCount;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* htb;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* htf;
+    internal static unsafe delegate*<void>* __onexitend_m;
 
     [FixedAddressValueType]
-    internal static ulong htc;
+    internal static ulong __exit_list_size_m;
 
     [FixedAddressValueType]
     internal static uint __scrt_native_dllmain_reason;
@@ -77,84 +77,84 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void hvj(
+    internal static extern unsafe void NativeStringAllocBuffer(
         csString* str,
         ulong length);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void hvn(
+    internal static extern unsafe void NativeStringCopyBeforeWrite(
         csString* str);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void hvp(
+    internal static extern unsafe void NativeStringDestroy(
         csString* str);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void hvr(
+    internal static extern unsafe void NativeStringAssign(
         csString* str,
         ulong length,
         char* source);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void hvv(
+    internal static extern unsafe void NativeStringAssignCopy(
         csString* str,
         ulong length,
         char* source);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe char* hvy(
+    internal static extern unsafe char* NativeStringGetBuffer(
         csString* str,
         ulong minLength);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void hvz(
+    internal static extern unsafe void NativeStringReleaseBuffer(
         csString* str,
         ulong newLength);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int hwe(
+    internal static extern unsafe int NativeStringFind(
         csString* str,
         char ch,
         ulong start);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int hwe(
+    internal static extern unsafe int NativeStringFind(
         csString* str,
         char* sub,
         ulong start);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int hxq(
+    internal static extern unsafe int NativeCompareNoCase(
         char* first,
         char* second);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* hyc(
+    internal static extern unsafe void* NativeNewFloatArray(
         ulong item);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* hyj(
+    internal static extern unsafe void* NativeNewDoubleArray(
         ulong item);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* hyo(
+    internal static extern unsafe void* NativeNewIntArray(
         ulong item);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* hyy(
+    internal static extern unsafe void* NativeNewEnumArray(
         ulong item);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -175,27 +175,27 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void iep();
+    internal static extern void InitializeDefaultDomainCore();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ifd(
-        b.LanguageSupport* module);
+    internal static extern unsafe void InitializeModuleCore(
+        CrtImplementationDetails.LanguageSupport* module);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void ifg();
+    internal static extern void UninitializePerProcess();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void ifs(
+    internal static extern void StoreUninitializedStateHandle(
         object handle);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern object ift();
+    internal static extern object GetUninitializedStateObject();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void ifu();
+    internal static extern void DestroyUninitializedState();
 }

@@ -12,10 +12,10 @@ internal partial class Module1
     internal static int s_processExitHandled;
 
     [FixedAddressValueType]
-    internal static b.Progress s_vtableProgress;
+    internal static CrtImplementationDetails.Progress s_vtableProgress;
 
     [FixedAddressValueType]
-    internal static b.Progress s_perProcessProgress;
+    internal static CrtImplementationDetails.Progress s_perProcessProgress;
 
     [FixedAddressValueType]
     internal static int s_processInitialized;
@@ -24,10 +24,10 @@ internal partial class Module1
     internal static bool s_isDefaultDomain;
 
     [FixedAddressValueType]
-    internal static b.Progress s_nativeProgress;
+    internal static CrtImplementationDetails.Progress s_nativeProgress;
 
     [FixedAddressValueType]
-    internal static b.Progress s_perAppDomainProgress;
+    internal static CrtImplementationDetails.Progress s_perAppDomainProgress;
 
     [FixedAddressValueType]
     internal static unsafe delegate*<void>* __onexitend_app_domain;
@@ -888,7 +888,7 @@ internal partial class Module1
         csString* self,
         ulong nLen)
     {
-        hvj(self, nLen);
+        NativeStringAllocBuffer(self, nLen);
     }
 
     internal static unsafe void FreeStringData(
@@ -913,7 +913,7 @@ internal partial class Module1
         {
             length = lstrlenW(lpsz);
         }
-        hvr(self, (ulong)length, lpsz);
+        NativeStringAssign(self, (ulong)length, lpsz);
         return self;
     }
 
@@ -933,7 +933,7 @@ internal partial class Module1
         {
             length = lstrlenW(lpsz);
         }
-        hvv(self, (ulong)length, lpsz);
+        NativeStringAssignCopy(self, (ulong)length, lpsz);
     }
 
     /// <summary>
@@ -952,7 +952,7 @@ internal partial class Module1
         {
             length = lstrlenW(lpsz);
         }
-        hvv(self, (ulong)length, lpsz);
+        NativeStringAssignCopy(self, (ulong)length, lpsz);
         return self;
     }
 
@@ -963,7 +963,7 @@ internal partial class Module1
     internal static unsafe char* StringLockBuffer(
         csString* self)
     {
-        char* buffer = hvy(self, 0ul);
+        char* buffer = NativeStringGetBuffer(self, 0ul);
         *(int*)GetStringData(self) = -1;
         return buffer;
     }
@@ -983,13 +983,13 @@ internal partial class Module1
         csString* self,
         [MarshalAs(UnmanagedType.U2)] char ch)
     {
-        return hwe(self, ch, 0ul);
+        return NativeStringFind(self, ch, 0ul);
     }
 
     internal static unsafe void StringMakeUpper(
         csString* self)
     {
-        hvn(self);
+        NativeStringCopyBeforeWrite(self);
         // The size passed includes the terminator, since the length alone would be one short for
         // the _s routine.
         ulong size = GetBufferLength(self) + 1ul;
@@ -999,7 +999,7 @@ internal partial class Module1
     internal static unsafe void StringMakeLower(
         csString* self)
     {
-        hvn(self);
+        NativeStringCopyBeforeWrite(self);
         // The size includes the terminator, as in StringMakeUpper.
         ulong size = GetBufferLength(self) + 1ul;
         _wcslwr_s(self->m_pchData, size);
@@ -1008,7 +1008,7 @@ internal partial class Module1
     internal static unsafe void StringReverse(
         csString* self)
     {
-        hvn(self);
+        NativeStringCopyBeforeWrite(self);
         _wcsrev(self->m_pchData);
     }
 
@@ -1025,7 +1025,7 @@ internal partial class Module1
         self->m_pchData = _csafxPchNil;
         if (nLength != 0)
         {
-            hvj(self, (ulong)nLength);
+            NativeStringAllocBuffer(self, (ulong)nLength);
             int converted = MultiByteToWideChar(0u, 0u, lpch, nLength, self->m_pchData,
                                                 nLength + 1);
             int newLength;
@@ -1039,7 +1039,7 @@ internal partial class Module1
                 newLength = converted;
             }
             int releaseLength = newLength;
-            hvz(self, (ulong)releaseLength);
+            NativeStringReleaseBuffer(self, (ulong)releaseLength);
         }
         return self;
     }
@@ -1048,7 +1048,7 @@ internal partial class Module1
         csString* self,
         char* lpszSub)
     {
-        return hwe(self, lpszSub, 0ul);
+        return NativeStringFind(self, lpszSub, 0ul);
     }
 
     internal static unsafe int StringCountChar(
@@ -1079,7 +1079,7 @@ internal partial class Module1
     {
         // Compares the stored characters with lpsz, ignoring case. Returns less than, equal to or
         // greater than 0.
-        return hxq(GetDataChars(GetStringData(self)), lpsz);
+        return NativeCompareNoCase(GetDataChars(GetStringData(self)), lpsz);
     }
 
     /// <summary>
@@ -1091,7 +1091,7 @@ internal partial class Module1
         void* second)
     {
         char* secondChars = GetDataChars(GetStringData((csString*)second));
-        return hxq(GetDataChars(GetStringData((csString*)first)), secondChars);
+        return NativeCompareNoCase(GetDataChars(GetStringData((csString*)first)), secondChars);
     }
 
     internal static unsafe char* wcsrchr(
@@ -1347,7 +1347,7 @@ internal partial class Module1
         FLOATARREXE* self,
         long nItem)
     {
-        return (void*)hyc((ulong)nItem);
+        return NativeNewFloatArray((ulong)nItem);
     }
 
     internal static unsafe void FloatArrExeDestruct(
@@ -1402,7 +1402,7 @@ internal partial class Module1
         DOUBLEARREXE* self,
         long nItem)
     {
-        return (void*)hyj((ulong)nItem);
+        return NativeNewDoubleArray((ulong)nItem);
     }
 
     internal static unsafe void DoubleArrExeDestruct(
@@ -1461,7 +1461,7 @@ internal partial class Module1
         INTARREXE* self,
         long nItem)
     {
-        return (void*)hyo((ulong)nItem);
+        return NativeNewIntArray((ulong)nItem);
     }
 
     internal static unsafe void IntArrExeDestruct(
@@ -1572,7 +1572,7 @@ internal partial class Module1
         ENUMARREXE* self,
         long nItem)
     {
-        return (void*)hyy((ulong)nItem);
+        return NativeNewEnumArray((ulong)nItem);
     }
 
     internal static unsafe void EnumArrExeDestruct(
@@ -1605,18 +1605,18 @@ internal partial class Module1
     internal static unsafe void DestroyDescriptorTable(
         cDescriptorTableInitializer* self)
     {
-        delete((void*)A_INT, 16ul);
-        delete((void*)A_FLOAT, 16ul);
-        delete((void*)A_DOUBLE, 16ul);
-        delete((void*)A_ENUM, 16ul);
-        delete((void*)A_BOOL, 16ul);
-        delete((void*)A_STRING, 16ul);
-        delete((void*)A_DWORD, 16ul);
-        delete((void*)A_FLOATARR, 16ul);
-        delete((void*)A_DOUBLEARR, 16ul);
-        delete((void*)A_INTARR, 16ul);
-        delete((void*)A_BYTEBLOCK, 16ul);
-        delete((void*)A_ENUMARR, 16ul);
+        delete(A_INT, 16ul);
+        delete(A_FLOAT, 16ul);
+        delete(A_DOUBLE, 16ul);
+        delete(A_ENUM, 16ul);
+        delete(A_BOOL, 16ul);
+        delete(A_STRING, 16ul);
+        delete(A_DWORD, 16ul);
+        delete(A_FLOATARR, 16ul);
+        delete(A_DOUBLEARR, 16ul);
+        delete(A_INTARR, 16ul);
+        delete(A_BYTEBLOCK, 16ul);
+        delete(A_ENUMARR, 16ul);
     }
 
     /// <summary>
@@ -1714,7 +1714,7 @@ internal partial class Module1
         float result;
         // The arithmetic is done in double and only the final value is narrowed back to float.
         double value = p_f;
-        result = (float)(value - (float)((int)(value / 360d) * 360));
+        result = (float)(value - (int)(value / 360d) * 360);
         if (result >= 0f)
         {
             return result;
@@ -1802,9 +1802,9 @@ internal partial class Module1
         DestroyFb((std.fb*)self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 64ul);
+            delete(self, 64ul);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void DestroyFa(
@@ -1844,7 +1844,7 @@ internal partial class Module1
     internal static unsafe void DestroyFileStr(
         CFileStr* self)
     {
-        hvp((csString*)self);
+        NativeStringDestroy((csString*)self);
     }
 
     /// <summary>
@@ -1852,7 +1852,7 @@ internal partial class Module1
     /// longer refers to it.
     /// </summary>
     internal static unsafe sbyte* DetachBuffer(
-        msclr.interop.details.gv* self)
+        msclr.interop.details.char_buffer* self)
     {
         long buffer = *(long*)self;
         *(long*)self = 0L;
@@ -1860,13 +1860,13 @@ internal partial class Module1
     }
 
     internal static unsafe sbyte* GetBuffer(
-        msclr.interop.details.gv* self)
+        msclr.interop.details.char_buffer* self)
     {
         return (sbyte*)*(long*)self;
     }
 
     internal static unsafe void FreeBuffer(
-        msclr.interop.details.gv* self)
+        msclr.interop.details.char_buffer* self)
     {
         FreeMemory((void*)*(long*)self);
     }
@@ -1874,8 +1874,8 @@ internal partial class Module1
     /// <summary>
     /// The previous pointer in the slot is overwritten without being freed.
     /// </summary>
-    internal static unsafe msclr.interop.details.gv* AllocateBuffer(
-        msclr.interop.details.gv* self,
+    internal static unsafe msclr.interop.details.char_buffer* AllocateBuffer(
+        msclr.interop.details.char_buffer* self,
         ulong _size)
     {
         *(long*)self = (long)AllocateMemory(_size);
@@ -1886,7 +1886,7 @@ internal partial class Module1
         Exception innerException,
         Exception nestedException)
     {
-        throw new b.ModuleLoadExceptionHandlerException(
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException(
             "A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n",
             innerException,
             nestedException);
@@ -1895,44 +1895,35 @@ internal partial class Module1
     internal static void ThrowModuleLoadException(
         string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadException(
         string errorMessage,
         Exception innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterModuleUninitializer(
         EventHandler handler)
     {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool __scrt_is_safe_for_managed_code()
     {
-        int result;
         // Managed code is allowed only once the native DllMain reason is above 1. Reasons 0 and 1
         // report false.
-        if (__scrt_native_dllmain_reason > 1u)
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return result != 0;
+        return __scrt_native_dllmain_reason > 1u;
     }
 
     [SecuritySafeCritical]
     internal static unsafe int LockForExit(
         void* cookie)
     {
-        GC.KeepAlive((object)int.MaxValue);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
@@ -1940,25 +1931,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ShouldRunNativeCleanup()
     {
-        int result;
         // Native cleanup runs either in the first case while the first flag is still clear, or in
         // the second case while the second flag is clear and native start-up has not begun.
-        if (iel() && !hqy
-            || iem() && !hre && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return iel() && !hqy
+            || iem() && !hre && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInitializedFlagSet()
     {
-        return hqw;
+        return s_initializedFlag;
     }
 
     internal static void ResetProcessInitialized()
@@ -1978,42 +1960,42 @@ internal partial class Module1
 
     internal static void ResetNativeProgress()
     {
-        s_nativeProgress = b.Progress.uninitialized;
+        s_nativeProgress = CrtImplementationDetails.Progress.uninitialized;
     }
 
     internal static void ResetVtableProgress()
     {
-        s_vtableProgress = b.Progress.uninitialized;
+        s_vtableProgress = CrtImplementationDetails.Progress.uninitialized;
     }
 
     internal static void ResetPerAppDomainProgress()
     {
-        s_perAppDomainProgress = b.Progress.uninitialized;
+        s_perAppDomainProgress = CrtImplementationDetails.Progress.uninitialized;
     }
 
     internal static void ResetPerProcessProgress()
     {
-        s_perProcessProgress = b.Progress.uninitialized;
+        s_perProcessProgress = CrtImplementationDetails.Progress.uninitialized;
     }
 
     [SecuritySafeCritical]
     internal static unsafe void InitializeDefaultDomain(
-        b.LanguageSupport* self)
+        CrtImplementationDetails.LanguageSupport* self)
     {
         // The message is set first so that a failure inside initialization reports which step was
         // running.
-        SetFailureMessage((iq*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        iep();
+        SetFailureMessage((gcroot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        InitializeDefaultDomainCore();
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe void InitializeUninitializer(
-        b.LanguageSupport* self)
+        CrtImplementationDetails.LanguageSupport* self)
     {
         // The message is set before registering, so a registration failure is reported as an
         // unload-event problem.
-        SetFailureMessage((iq*)self, "The C++ module failed to load during registration for the unload events.\n");
+        SetFailureMessage((gcroot*)self, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(OnProcessExit));
     }
 
@@ -2032,11 +2014,11 @@ internal partial class Module1
         // _cexit runs only when the flag was set, and then the native start-up state is reset to
         // uninitialized so that start-up can run again. The flag is cleared so a second call does
         // not repeat _cexit.
-        if (hrb)
+        if (s_needsCexit)
         {
             _cexit();
             __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-            hrb = false;
+            s_needsCexit = false;
         }
         hre = false;
         return 0;
@@ -2055,11 +2037,11 @@ internal partial class Module1
         {
             // The decrement happens before the app-domain callbacks run. Only the holder of the
             // last reference goes on to the per-process teardown.
-            bool wasLastRemainingReference = Interlocked.Decrement(ref hqz) == 0;
+            bool wasLastRemainingReference = Interlocked.Decrement(ref s_moduleReferenceCount) == 0;
             RunAppExitCallbacks();
             if (wasLastRemainingReference)
             {
-                ifg();
+                UninitializePerProcess();
             }
         }
     }
@@ -2068,18 +2050,18 @@ internal partial class Module1
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static unsafe void UninitializeModule(
-        b.LanguageSupport* self,
+        CrtImplementationDetails.LanguageSupport* self,
         Exception innerException)
     {
         // Any exception thrown during undo is wrapped together with the original one. Both are
         // then visible in the single module-load exception.
         try
         {
-            bool wasLastRemainingReference = Interlocked.Decrement(ref hqz) == 0;
+            bool wasLastRemainingReference = Interlocked.Decrement(ref s_moduleReferenceCount) == 0;
             RunAppExitCallbacks();
             if (wasLastRemainingReference)
             {
-                ifg();
+                UninitializePerProcess();
             }
         }
         catch (Exception nestedException)
@@ -2093,25 +2075,25 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe b.LanguageSupport* ConstructLanguageSupport(
-        b.LanguageSupport* self)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(
+        CrtImplementationDetails.LanguageSupport* self)
     {
-        AllocateFailureMessage((iq*)self);
+        AllocateFailureMessage((gcroot*)self);
         return self;
     }
 
     [SecurityCritical]
     internal static unsafe void DestroyLanguageSupport(
-        b.LanguageSupport* self)
+        CrtImplementationDetails.LanguageSupport* self)
     {
-        FreeFailureMessage((iq*)self);
+        FreeFailureMessage((gcroot*)self);
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe void InitializeModule(
-        b.LanguageSupport* self)
+        CrtImplementationDetails.LanguageSupport* self)
     {
         bool referenceAdded = false;
         // The increment sits in the finally of a constrained region, so an asynchronous abort
@@ -2122,17 +2104,17 @@ internal partial class Module1
         {
             // The message is set before any work starts, so a failure anywhere below reports at
             // least this generic text. The later steps overwrite it with more specific messages.
-            SetFailureMessage((iq*)self, "The C++ module failed to load.\n");
+            SetFailureMessage((gcroot*)self, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref hqz);
+                Interlocked.Increment(ref s_moduleReferenceCount);
                 referenceAdded = true;
             }
-            ifd(self);
+            InitializeModuleCore(self);
         }
         catch (Exception ex)
         {
@@ -2142,7 +2124,7 @@ internal partial class Module1
             {
                 UninitializeModule(self, ex);
             }
-            ThrowModuleLoadException(GetFailureMessage((iq*)self), ex);
+            ThrowModuleLoadException(GetFailureMessage((gcroot*)self), ex);
         }
         catch
         {
@@ -2150,13 +2132,13 @@ internal partial class Module1
             {
                 UninitializeModule(self, null);
             }
-            ThrowModuleLoadException(GetFailureMessage((iq*)self), (Exception)null);
+            ThrowModuleLoadException(GetFailureMessage((gcroot*)self), null);
         }
     }
 
     [SecuritySafeCritical]
     internal static unsafe string GetFailureMessage(
-        iq* self)
+        gcroot* self)
     {
         // The first 8 bytes of the object hold the GCHandle as an integer. AllocateFailureMessage
         // must have run first, and FreeFailureMessage must not have run yet.
@@ -2167,20 +2149,20 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe iq* SetFailureMessage(
-        iq* self,
+    internal static unsafe gcroot* SetFailureMessage(
+        gcroot* self,
         string message)
     {
         IntPtr handlePointer = new IntPtr(*(long*)self);
         GCHandle handle = (GCHandle)handlePointer;
-        handle.Target = (object)message;
+        handle.Target = message;
         return self;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static unsafe void FreeFailureMessage(
-        iq* self)
+        gcroot* self)
     {
         IntPtr handlePointer = new IntPtr(*(long*)self);
         GCHandle handle = (GCHandle)handlePointer;
@@ -2192,12 +2174,12 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe iq* AllocateFailureMessage(
-        iq* self)
+    internal static unsafe gcroot* AllocateFailureMessage(
+        gcroot* self)
     {
         // The handle starts with a null target. SetFailureMessage fills the target in later
         // without allocating a new handle.
-        IntPtr handlePointer = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handlePointer = (IntPtr)GCHandle.Alloc(null);
         *(long*)self = handlePointer.ToInt64();
         return self;
     }
@@ -2224,7 +2206,7 @@ internal partial class Module1
         // The stored pointer is cleared before the new handle is recorded, so no stale handle
         // survives a failed store.
         s_uninitializedStateHandle = null;
-        ifs(value);
+        StoreUninitializedStateHandle(value);
     }
 
     [DebuggerStepThrough]
@@ -2232,16 +2214,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsUninitializedStateCreated()
     {
-        int result;
-        if (ift() == null)
-        {
-            result = 0;
-        }
-        else
-        {
-            result = 1;
-        }
-        return (byte)result != 0;
+        return GetUninitializedStateObject() != null;
     }
 
     [DebuggerStepThrough]
@@ -2267,7 +2240,7 @@ internal partial class Module1
         s_uninitializedStateRefCount = s_uninitializedStateRefCount - 1;
         if (s_uninitializedStateRefCount == 0)
         {
-            ifu();
+            DestroyUninitializedState();
         }
     }
 
@@ -2275,14 +2248,14 @@ internal partial class Module1
     [SecurityCritical]
     internal static void EnterUninitializedStateLock()
     {
-        Monitor.Enter(ift());
+        Monitor.Enter(GetUninitializedStateObject());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitUninitializedStateLock()
     {
-        Monitor.Exit(ift());
+        Monitor.Exit(GetUninitializedStateObject());
     }
 
     [SecurityCritical]
@@ -2337,17 +2310,16 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe int _initatexit_m()
     {
-        bool expected = true;
         int result = 0;
-        if (InitializeHelper() == expected)
+        if (InitializeHelper())
         {
             // 256 bytes holds 32 eight-byte function pointers, which matches the capacity of 32
             // stored next to it. The begin pointer is stored encoded, and end equal to begin means
             // the list is empty.
             IntPtr memory = Marshal.AllocHGlobal(256);
-            htb = (delegate*<void>*)EncodePointer(memory.ToPointer());
-            htf = htb;
-            htc = 32ul;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(memory.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32ul;
             result = 1;
         }
         return result;
@@ -2357,8 +2329,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool expected = true;
-        if (InitializeHelper() == expected)
+        if (InitializeHelper())
         {
             // Same layout as the process list: 256 bytes for 32 entries, encoded begin pointer,
             // and end equal to begin when empty. Unlike _initatexit_m, this returns 1 even when
@@ -2374,7 +2345,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [SecurityCritical]

@@ -210,11 +210,11 @@ internal struct CFileStr
 }
 
 /// <summary>
-/// A gcroot: its first 8 bytes hold a GCHandle.
+/// Its first 8 bytes hold a GCHandle.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct iq
+internal struct gcroot
 {
     long data;
 }
@@ -319,13 +319,13 @@ namespace std
     }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     internal struct LanguageSupport
     {
-        iq gcroot;
+        gcroot failureMessage;
     }
 
     internal enum Progress
@@ -393,11 +393,11 @@ namespace b
 namespace msclr.interop.details
 {
     /// <summary>
-    /// A char buffer: its first 8 bytes hold the buffer's address.
+    /// Its first 8 bytes hold the buffer's address.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
-    internal struct gv
+    internal struct char_buffer
     {
         long data;
     }
