@@ -1,5 +1,5 @@
 // Replacement for the Xbim IFC library (Xbim.IO, Xbim.Ifc2x3): only the types and members that
-// 006_part calls or names. Instances are kept in the model; placements and the spatial structure
+// IfcExport calls or names. Instances are kept in the model; placements and the spatial structure
 // link what they are given.
 using System.Collections.Generic;
 using Xbim.Ifc2x3.ActorResource;
