@@ -93,14 +93,14 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void NativeStringAssign(
+    internal static extern unsafe void NativeStringAssignCopy(
         csString* str,
         ulong length,
         char* source);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void NativeStringAssignCopy(
+    internal static extern unsafe void NativeStringConcatInPlace(
         csString* str,
         ulong length,
         char* source);

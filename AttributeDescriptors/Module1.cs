@@ -913,14 +913,14 @@ internal partial class Module1
         {
             length = lstrlenW(lpsz);
         }
-        NativeStringAssign(self, (ulong)length, lpsz);
+        NativeStringAssignCopy(self, (ulong)length, lpsz);
         return self;
     }
 
     /// <summary>
-    /// A null source copies as empty, the same as in StringAssign.
+    /// Appends lpsz in place; a null source appends nothing.
     /// </summary>
-    internal static unsafe void StringCopyFrom(
+    internal static unsafe void StringConcatInPlace(
         csString* self,
         char* lpsz)
     {
@@ -933,13 +933,13 @@ internal partial class Module1
         {
             length = lstrlenW(lpsz);
         }
-        NativeStringAssignCopy(self, (ulong)length, lpsz);
+        NativeStringConcatInPlace(self, (ulong)length, lpsz);
     }
 
     /// <summary>
-    /// Same as StringCopyFrom, but returns self so calls can be chained.
+    /// Same as StringConcatInPlace, but returns self so calls can be chained.
     /// </summary>
-    internal static unsafe csString* StringAssignCopy(
+    internal static unsafe csString* StringAppend(
         csString* self,
         char* lpsz)
     {
@@ -952,7 +952,7 @@ internal partial class Module1
         {
             length = lstrlenW(lpsz);
         }
-        NativeStringAssignCopy(self, (ulong)length, lpsz);
+        NativeStringConcatInPlace(self, (ulong)length, lpsz);
         return self;
     }
 
@@ -1038,8 +1038,7 @@ internal partial class Module1
             {
                 newLength = converted;
             }
-            int releaseLength = newLength;
-            NativeStringReleaseBuffer(self, (ulong)releaseLength);
+            NativeStringReleaseBuffer(self, (ulong)newLength);
         }
         return self;
     }

@@ -11,31 +11,31 @@ internal unsafe partial class Module1
     internal static csStringData* _csafxDataNil;
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern void st(csString* p0, ulong p1);
+    internal static extern void NativeStringAllocBuffer(csString* p0, ulong p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern void sx(csString* p0);
+    internal static extern void NativeStringCopyBeforeWrite(csString* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern void tb(csString* p0, ulong p1, char* p2);
+    internal static extern void NativeStringAssignCopy(csString* p0, ulong p1, char* p2);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern void tf(csString* p0, ulong p1, char* p2);
+    internal static extern void NativeStringConcatInPlace(csString* p0, ulong p1, char* p2);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern char* ti(csString* p0, ulong p1);
+    internal static extern char* NativeStringGetBuffer(csString* p0, ulong p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern void tj(csString* p0, ulong p1);
+    internal static extern void NativeStringReleaseBuffer(csString* p0, ulong p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern int to(csString* p0, char p1, ulong p2);
+    internal static extern int NativeStringFind(csString* p0, char p1, ulong p2);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern int to(csString* p0, char* p1, ulong p2);
+    internal static extern int NativeStringFind(csString* p0, char* p1, ulong p2);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern int vc(char* p0, char* p1);
+    internal static extern int NativeStringCompare(char* p0, char* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]

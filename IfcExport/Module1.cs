@@ -211,109 +211,109 @@ internal unsafe partial class Module1
     internal static extern unsafe sbyte* NativeStrChr(sbyte* p0, int p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe av* FloatArrayInit(av* p0, av* p1);
+    internal static extern unsafe FloatArray* FloatArrayInit(FloatArray* p0, FloatArray* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe av* FloatArrayInit(av* p0);
+    internal static extern unsafe FloatArray* FloatArrayInit(FloatArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void FloatArrayDestroy(av* p0);
+    internal static extern unsafe void FloatArrayDestroy(FloatArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long FloatArrayAdd(av* p0, float p1);
+    internal static extern unsafe long FloatArrayAdd(FloatArray* p0, float p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe float* FloatArrayElementAt(av* p0, long p1);
+    internal static extern unsafe float* FloatArrayElementAt(FloatArray* p0, long p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void FloatArrayRemoveAll(av* p0);
+    internal static extern unsafe void FloatArrayRemoveAll(FloatArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe av* FloatArrayAssign(av* p0, av* p1);
+    internal static extern unsafe FloatArray* FloatArrayAssign(FloatArray* p0, FloatArray* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ar* CurveArrayInit(ar* p0, ar* p1);
+    internal static extern unsafe CurveArray* CurveArrayInit(CurveArray* p0, CurveArray* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ar* CurveArrayInit(ar* p0);
+    internal static extern unsafe CurveArray* CurveArrayInit(CurveArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long CurveArrayGetUpperBound(ar* p0);
+    internal static extern unsafe long CurveArrayGetUpperBound(CurveArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int CurveArrayGetSize(ar* p0);
+    internal static extern unsafe int CurveArrayGetSize(CurveArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void CurveArrayDestroy(ar* p0);
+    internal static extern unsafe void CurveArrayDestroy(CurveArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe cIfcCurve* CurveArrayGetAt(ar* p0, long p1);
+    internal static extern unsafe cIfcCurve* CurveArrayGetAt(CurveArray* p0, long p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long CurveArrayAdd(ar* p0, cIfcCurve* p1);
+    internal static extern unsafe long CurveArrayAdd(CurveArray* p0, cIfcCurve* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe cIfcCurve* CurveArrayElementAt(ar* p0, long p1);
+    internal static extern unsafe cIfcCurve* CurveArrayElementAt(CurveArray* p0, long p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void CurveArrayRemoveAll(ar* p0);
+    internal static extern unsafe void CurveArrayRemoveAll(CurveArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ar* CurveArrayAssign(ar* p0, ar* p1);
+    internal static extern unsafe CurveArray* CurveArrayAssign(CurveArray* p0, CurveArray* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe aw* PlateArrayInit(aw* p0, aw* p1);
+    internal static extern unsafe PlateArray* PlateArrayInit(PlateArray* p0, PlateArray* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe aw* PlateArrayInit(aw* p0);
+    internal static extern unsafe PlateArray* PlateArrayInit(PlateArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long PlateArrayGetUpperBound(aw* p0);
+    internal static extern unsafe long PlateArrayGetUpperBound(PlateArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int PlateArrayGetSize(aw* p0);
+    internal static extern unsafe int PlateArrayGetSize(PlateArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe cIfcPlate* PlateArrayGetAt(aw* p0, long p1);
+    internal static extern unsafe cIfcPlate* PlateArrayGetAt(PlateArray* p0, long p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long PlateArrayAdd(aw* p0, cIfcPlate* p1);
+    internal static extern unsafe long PlateArrayAdd(PlateArray* p0, cIfcPlate* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void PlateArrayRemoveAll(aw* p0);
+    internal static extern unsafe void PlateArrayRemoveAll(PlateArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe aw* PlateArrayAssign(aw* p0, aw* p1);
+    internal static extern unsafe PlateArray* PlateArrayAssign(PlateArray* p0, PlateArray* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int MaterialArrayGetSize(ax* p0);
+    internal static extern unsafe int MaterialArrayGetSize(MaterialArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe cIfcMaterial* MaterialArrayGetAt(ax* p0, long p1);
+    internal static extern unsafe cIfcMaterial* MaterialArrayGetAt(MaterialArray* p0, long p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long MaterialArrayAdd(ax* p0, cIfcMaterial* p1);
+    internal static extern unsafe long MaterialArrayAdd(MaterialArray* p0, cIfcMaterial* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int SectionArrayGetSize(ay* p0);
+    internal static extern unsafe int SectionArrayGetSize(SectionArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe cIfcSection* SectionArrayGetAt(ay* p0, long p1);
+    internal static extern unsafe cIfcSection* SectionArrayGetAt(SectionArray* p0, long p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long SectionArrayAdd(ay* p0, cIfcSection* p1);
+    internal static extern unsafe long SectionArrayAdd(SectionArray* p0, cIfcSection* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long BeamArrayGetUpperBound(az* p0);
+    internal static extern unsafe long BeamArrayGetUpperBound(BeamArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int BeamArrayGetSize(az* p0);
+    internal static extern unsafe int BeamArrayGetSize(BeamArray* p0);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe cIfcBeam* BeamArrayGetAt(az* p0, long p1);
+    internal static extern unsafe cIfcBeam* BeamArrayGetAt(BeamArray* p0, long p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long BeamArrayAdd(az* p0, cIfcBeam* p1);
+    internal static extern unsafe long BeamArrayAdd(BeamArray* p0, cIfcBeam* p1);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern unsafe csMatrix* MatrixInit(csMatrix* p0, csVector* p1, csVector* p2, csVector* p3, csVector* p4);
@@ -386,21 +386,21 @@ internal unsafe partial class Module1
     /// Frees a singly linked chain of blocks whose first pointer-sized field is the next link; a
     /// null head does nothing.
     /// </summary>
-    internal static unsafe void FreeDataChain(csPlex* l)
+    internal static unsafe void FreeDataChain(csPlex* first)
     {
-        csPlex* s = l;
-        if (l != null)
+        csPlex* block = first;
+        if (first != null)
         {
-            csPlex* t;
+            csPlex* next;
             do
             {
                 // Read the next link before freeing the current block, since its memory is gone
                 // after OperatorDelete.
-                t = *(csPlex**)s;
-                OperatorDelete(s);
-                s = t;
+                next = *(csPlex**)block;
+                OperatorDelete(block);
+                block = next;
             }
-            while (t != null);
+            while (next != null);
         }
     }
 
@@ -408,15 +408,15 @@ internal unsafe partial class Module1
     /// A new string points at the shared empty buffer instead of allocating, so every empty string
     /// shares _csafxPchNil.
     /// </summary>
-    internal static unsafe csString* StringInit(csString* l)
+    internal static unsafe csString* StringInit(csString* self)
     {
-        *(char**)l = _csafxPchNil;
-        return l;
+        *(char**)self = _csafxPchNil;
+        return self;
     }
 
-    internal static unsafe void StringInitNil(csString* l)
+    internal static unsafe void StringInitNil(csString* self)
     {
-        *(char**)l = _csafxPchNil;
+        *(char**)self = _csafxPchNil;
     }
 
     /// <summary>
@@ -424,202 +424,201 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe int SafeStrlen(char* lpsz)
     {
-        int l;
+        int length;
         if (lpsz == null)
         {
-            l = 0;
+            length = 0;
         }
         else
         {
-            l = lstrlenW(lpsz);
+            length = lstrlenW(lpsz);
         }
-        return l;
+        return length;
     }
 
-    internal static unsafe void StringAllocBeforeWrite(csString* l, ulong nLen)
+    internal static unsafe void StringAllocBeforeWrite(csString* self, ulong nLen)
     {
-        st(l, nLen);
+        NativeStringAllocBuffer(self, nLen);
     }
 
     internal static unsafe void FreeStringData(csStringData* pData)
     {
-        OperatorDelete((void*)pData);
+        OperatorDelete(pData);
     }
 
     /// <summary>
     /// A null source assigns zero characters, which leaves the string empty.
     /// </summary>
-    internal static unsafe csString* StringAssign(csString* l, char* lpsz)
+    internal static unsafe csString* StringAssign(csString* self, char* lpsz)
     {
-        int s;
+        int length;
         if (lpsz == null)
         {
-            s = 0;
+            length = 0;
         }
         else
         {
-            s = lstrlenW(lpsz);
+            length = lstrlenW(lpsz);
         }
-        tb(l, (ulong)s, lpsz);
-        return l;
+        NativeStringAssignCopy(self, (ulong)length, lpsz);
+        return self;
     }
 
     /// <summary>
     /// Appends lpsz in place; a null source appends nothing.
     /// </summary>
-    internal static unsafe void StringConcatInPlace(csString* l, char* lpsz)
+    internal static unsafe void StringConcatInPlace(csString* self, char* lpsz)
     {
-        int s;
+        int length;
         if (lpsz == null)
         {
-            s = 0;
+            length = 0;
         }
         else
         {
-            s = lstrlenW(lpsz);
+            length = lstrlenW(lpsz);
         }
-        tf(l, (ulong)s, lpsz);
+        NativeStringConcatInPlace(self, (ulong)length, lpsz);
     }
 
     /// <summary>
     /// Same as StringConcatInPlace but returns the string so calls can be chained.
     /// </summary>
-    internal static unsafe csString* StringAppend(csString* l, char* lpsz)
+    internal static unsafe csString* StringAppend(csString* self, char* lpsz)
     {
-        int s;
+        int length;
         if (lpsz == null)
         {
-            s = 0;
+            length = 0;
         }
         else
         {
-            s = lstrlenW(lpsz);
+            length = lstrlenW(lpsz);
         }
-        tf(l, (ulong)s, lpsz);
-        return l;
+        NativeStringConcatInPlace(self, (ulong)length, lpsz);
+        return self;
     }
 
     /// <summary>
     /// Marks the data block with -1 after taking the buffer, so it is treated as locked; pair every
     /// call with StringUnlockBuffer.
     /// </summary>
-    internal static unsafe char* StringLockBuffer(csString* l)
+    internal static unsafe char* StringLockBuffer(csString* self)
     {
-        char* s = ti(l, 0ul);
-        *(int*)StringGetData(l) = -1;
-        return s;
+        char* buffer = NativeStringGetBuffer(self, 0ul);
+        *(int*)StringGetData(self) = -1;
+        return buffer;
     }
 
-    internal static unsafe void StringUnlockBuffer(csString* l)
+    internal static unsafe void StringUnlockBuffer(csString* self)
     {
         // The shared empty data block is never written, so the count is restored only on a real
         // allocation.
-        if ((nint)StringGetData(l) != (nint)_csafxDataNil)
+        if (StringGetData(self) != _csafxDataNil)
         {
-            *(int*)StringGetData(l) = 1;
+            *(int*)StringGetData(self) = 1;
         }
     }
 
-    internal static unsafe int StringFind(csString* l, [MarshalAs(UnmanagedType.U2)] char ch)
+    internal static unsafe int StringFind(csString* self, [MarshalAs(UnmanagedType.U2)] char ch)
     {
-        return to(l, ch, 0ul);
+        return NativeStringFind(self, ch, 0ul);
     }
 
-    internal static unsafe void StringMakeUpper(csString* l)
+    internal static unsafe void StringMakeUpper(csString* self)
     {
-        // sx is called first so the buffer is written only after it has been readied for in-place
+        // NativeStringCopyBeforeWrite is called first so the buffer is written only after it has been readied for in-place
         // change; the +1 below counts the terminator that _wcsupr_s requires in its size.
-        sx(l);
-        ulong s = StringGetDataLength(l) + 1ul;
-        _wcsupr_s(*(char**)l, s);
+        NativeStringCopyBeforeWrite(self);
+        ulong size = StringGetDataLength(self) + 1ul;
+        _wcsupr_s(*(char**)self, size);
     }
 
-    internal static unsafe void StringMakeLower(csString* l)
+    internal static unsafe void StringMakeLower(csString* self)
     {
         // Same order as StringMakeUpper: prepare the buffer, then lower-case it with size
         // including the terminator.
-        sx(l);
-        ulong s = StringGetDataLength(l) + 1ul;
-        _wcslwr_s(*(char**)l, s);
+        NativeStringCopyBeforeWrite(self);
+        ulong size = StringGetDataLength(self) + 1ul;
+        _wcslwr_s(*(char**)self, size);
     }
 
-    internal static unsafe void StringMakeReverse(csString* l)
+    internal static unsafe void StringMakeReverse(csString* self)
     {
-        // Reverse in place after preparing the buffer with sx.
-        sx(l);
-        _wcsrev(*(char**)l);
+        // Reverse in place after preparing the buffer with NativeStringCopyBeforeWrite.
+        NativeStringCopyBeforeWrite(self);
+        _wcsrev(*(char**)self);
     }
 
     /// <summary>
     /// Builds a wide string from nLength bytes converted with code page 0; zero length keeps the
     /// shared empty buffer.
     /// </summary>
-    internal static unsafe csString* StringInit(csString* l, sbyte* lpch, int nLength)
+    internal static unsafe csString* StringInit(csString* self, sbyte* lpch, int nLength)
     {
-        *(char**)l = _csafxPchNil;
+        *(char**)self = _csafxPchNil;
         if (nLength != 0)
         {
-            st(l, (ulong)nLength);
+            NativeStringAllocBuffer(self, (ulong)nLength);
             // Output capacity is nLength + 1 because one byte never yields more than one wide char
             // and room is kept for the terminator.
-            int s = MultiByteToWideChar(0u, 0u, lpch, nLength, *(char**)l, nLength + 1);
-            int u;
+            int converted = MultiByteToWideChar(0u, 0u, lpch, nLength, *(char**)self, nLength + 1);
+            int newLength;
             // A negative conversion result is clamped to -1 before being passed on as the new
             // length.
-            if (s < 0)
+            if (converted < 0)
             {
-                u = -1;
+                newLength = -1;
             }
             else
             {
-                u = s;
+                newLength = converted;
             }
-            int t = u;
-            tj(l, (ulong)t);
+            NativeStringReleaseBuffer(self, (ulong)newLength);
         }
-        return l;
+        return self;
     }
 
-    internal static unsafe int StringFind(csString* l, char* lpszSub)
+    internal static unsafe int StringFind(csString* self, char* lpszSub)
     {
-        return to(l, lpszSub, 0ul);
+        return NativeStringFind(self, lpszSub, 0ul);
     }
 
     /// <summary>
     /// Counts occurrences of one character; an empty string gives 0 because the loop runs only when
     /// the length is above zero.
     /// </summary>
-    internal static unsafe int StringCountChar(csString* l, [MarshalAs(UnmanagedType.U2)] char p_cSpecial)
+    internal static unsafe int StringCountChar(csString* self, [MarshalAs(UnmanagedType.U2)] char p_cSpecial)
     {
-        ulong s;
-        int t = 0;
-        s = 0ul;
-        if (0ul < StringGetLength(l))
+        ulong index;
+        int count = 0;
+        index = 0ul;
+        if (0ul < StringGetLength(self))
         {
             do
             {
-                if (StringGetAt(l, s) == p_cSpecial)
+                if (StringGetAt(self, index) == p_cSpecial)
                 {
-                    t = t + 1;
+                    count = count + 1;
                 }
-                s = s + 1ul;
+                index = index + 1ul;
             }
-            while (s < StringGetLength(l));
+            while (index < StringGetLength(self));
         }
-        return t;
+        return count;
     }
 
-    internal static unsafe int StringCompare(csString* l, char* lpsz)
+    internal static unsafe int StringCompare(csString* self, char* lpsz)
     {
-        return vc(StringDataChars(StringGetData(l)), lpsz);
+        return NativeStringCompare(StringDataChars(StringGetData(self)), lpsz);
     }
 
     /// <summary>
     /// Two-pointer comparer for sorting; both arguments must point to csString values.
     /// </summary>
-    internal static unsafe int CompareStringItems(void* A_0, void* A_1)
+    internal static unsafe int CompareStringItems(void* first, void* second)
     {
-        return vc(StringDataChars(StringGetData((csString*)A_0)), StringDataChars(StringGetData((csString*)A_1)));
+        return NativeStringCompare(StringDataChars(StringGetData((csString*)first)), StringDataChars(StringGetData((csString*)second)));
     }
 
     internal static unsafe uint FormatMessage(uint dwFlags, void* lpSource, uint dwMessageId, uint dwLanguageId,
@@ -712,29 +711,29 @@ internal unsafe partial class Module1
     /// </summary>
     internal static float NormalizeDeg(float p_f)
     {
-        float l;
-        double s = p_f;
+        float result;
+        double value = p_f;
         // The cast to int truncates toward zero, so the remainder keeps the sign of the input: 725
         // gives 5, -30 gives -30 before the correction below.
-        l = (float)(s - (float)((int)(s / 360d) * 360));
-        if (l >= 0f)
+        result = (float)(value - (int)(value / 360d) * 360);
+        if (result >= 0f)
         {
-            return l;
+            return result;
         }
         // Shift a negative remainder into range, so -30 becomes 330; the result lies in [0, 360)
         // apart from float rounding.
-        return l + 360f;
+        return result + 360f;
     }
 
     internal static double NormalizeDeg(double p_f)
     {
         // Same truncating remainder as the float overload; 1080.5 gives 0.5 and -720 gives 0.
-        double l = p_f - (int)(p_f / 360d) * 360;
-        if (l >= 0d)
+        double result = p_f - (int)(p_f / 360d) * 360;
+        if (result >= 0d)
         {
-            return l;
+            return result;
         }
-        return l + 360d;
+        return result + 360d;
     }
 
     internal static unsafe sbyte* strchr(sbyte* _String, int _Ch)
@@ -749,18 +748,9 @@ internal unsafe partial class Module1
     {
         if (type != -1)
         {
-            int l;
             // The unsigned subtraction folds the range check into one compare: only 13 and 14 map
             // to 0 or 1, everything else wraps above 1.
-            if ((uint)(type - 13) > 1u)
-            {
-                l = 0;
-            }
-            else
-            {
-                l = 1;
-            }
-            return l;
+            return (uint)(type - 13) > 1u ? 0 : 1;
         }
         return -1;
     }
@@ -788,9 +778,9 @@ internal unsafe partial class Module1
         // frame.
         ipos.SetNewLocation(0.0, 0.0, 0.0);
         ipos.RefDirection = model.Instances.New<Xbim.Ifc2x3.GeometryResource.IfcDirection>();
-        (ipos.RefDirection as Xbim.Ifc2x3.GeometryResource.IfcDirection).SetXYZ(1.0, 0.0, 0.0);
+        ipos.RefDirection.SetXYZ(1.0, 0.0, 0.0);
         ipos.Axis = model.Instances.New<Xbim.Ifc2x3.GeometryResource.IfcDirection>();
-        (ipos.Axis as Xbim.Ifc2x3.GeometryResource.IfcDirection).SetXYZ(0.0, 0.0, 1.0);
+        ipos.Axis.SetXYZ(0.0, 0.0, 1.0);
 
         (ifcSite.ObjectPlacement as Xbim.Ifc2x3.GeometricConstraintResource.IfcLocalPlacement)
             .RelativePlacement = ipos;
@@ -841,31 +831,31 @@ internal unsafe partial class Module1
     /// Hands over ownership of the buffer: the pointer is cleared so a later BufferFree does not
     /// release it again.
     /// </summary>
-    internal static unsafe sbyte* BufferRelease(msclr.interop.details.at* l)
+    internal static unsafe sbyte* BufferRelease(msclr.interop.details.char_buffer* self)
     {
-        sbyte* s = *(sbyte**)l;
-        *(sbyte**)l = null;
-        return s;
+        sbyte* buffer = *(sbyte**)self;
+        *(sbyte**)self = null;
+        return buffer;
     }
 
-    internal static unsafe sbyte* BufferGet(msclr.interop.details.at* l)
+    internal static unsafe sbyte* BufferGet(msclr.interop.details.char_buffer* self)
     {
-        return *(sbyte**)l;
+        return *(sbyte**)self;
     }
 
-    internal static unsafe void BufferFree(msclr.interop.details.at* l)
+    internal static unsafe void BufferFree(msclr.interop.details.char_buffer* self)
     {
-        OperatorDelete(*(sbyte**)l);
+        OperatorDelete(*(sbyte**)self);
     }
 
     /// <summary>
     /// Allocates _size bytes with OperatorNew; release with BufferFree unless ownership was taken
     /// via BufferRelease.
     /// </summary>
-    internal static unsafe msclr.interop.details.at* BufferInit(msclr.interop.details.at* l, ulong _size)
+    internal static unsafe msclr.interop.details.char_buffer* BufferInit(msclr.interop.details.char_buffer* self, ulong _size)
     {
-        *(void**)l = OperatorNew(_size);
-        return l;
+        *(void**)self = OperatorNew(_size);
+        return self;
     }
 
     /// <summary>

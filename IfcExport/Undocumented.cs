@@ -44,37 +44,37 @@ internal struct csMatrix
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct av
+internal struct FloatArray
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct ar
+internal struct CurveArray
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct aw
+internal struct PlateArray
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct ax
+internal struct MaterialArray
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct ay
+internal struct SectionArray
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct az
+internal struct BeamArray
 {
 }
 
@@ -111,11 +111,11 @@ internal struct cIfcSection
 namespace msclr.interop.details
 {
     /// <summary>
-    /// A char buffer: its first 8 bytes hold the buffer's address.
+    /// Its first 8 bytes hold the buffer's address.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
-    internal struct at
+    internal struct char_buffer
     {
         long data;
     }
