@@ -763,7 +763,7 @@ internal unsafe partial class Module1
     internal static bool SetBuilding(Xbim.IO.XbimModel model,
         Xbim.Ifc2x3.ProductExtension.IfcBuilding building)
     {
-        var r = false;
+        var result = false;
         var ifcSite = model.Instances.New<Xbim.Ifc2x3.ProductExtension.IfcSite>();
         // Site and building both take the model's default owning user and application so their
         // owner history matches the rest of the model.
@@ -809,10 +809,10 @@ internal unsafe partial class Module1
         {
             ifcSite.AddBuilding(building);
             model.IfcProject.AddSite(ifcSite);
-            r = true;
+            result = true;
         }
 
-        return r;
+        return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -884,165 +884,165 @@ internal unsafe partial class Module1
     /// Type checks below use "as", so they also return true for subtypes and false for null.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsAsymmetricIShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsAsymmetricIShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcAsymmetricIShapeProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcAsymmetricIShapeProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsCircleHollowProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsCircleHollowProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcCircleHollowProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcCircleHollowProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsCircleProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsCircleProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcCircleProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcCircleProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsIShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsIShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcIShapeProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcIShapeProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsLShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsLShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcLShapeProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcLShapeProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsRectangleHollowProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsRectangleHollowProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcRectangleHollowProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcRectangleHollowProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsRectangleProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsRectangleProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcRectangleProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcRectangleProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsTShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsTShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcTShapeProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcTShapeProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsUShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsUShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcUShapeProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcUShapeProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsZShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsZShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcZShapeProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcZShapeProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsCShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsCShapeProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcCShapeProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcCShapeProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsArbitraryProfileWithVoids(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsArbitraryProfileWithVoids(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcArbitraryProfileDefWithVoids) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcArbitraryProfileDefWithVoids) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsPolyline(Xbim.Ifc2x3.GeometryResource.IfcCurve u)
+    internal static unsafe bool IsPolyline(Xbim.Ifc2x3.GeometryResource.IfcCurve curve)
     {
-        return (u as Xbim.Ifc2x3.GeometryResource.IfcPolyline) != null;
+        return (curve as Xbim.Ifc2x3.GeometryResource.IfcPolyline) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsCompositeCurve(Xbim.Ifc2x3.GeometryResource.IfcCurve u)
+    internal static unsafe bool IsCompositeCurve(Xbim.Ifc2x3.GeometryResource.IfcCurve curve)
     {
-        return (u as Xbim.Ifc2x3.GeometryResource.IfcCompositeCurve) != null;
+        return (curve as Xbim.Ifc2x3.GeometryResource.IfcCompositeCurve) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsCircle(Xbim.Ifc2x3.GeometryResource.IfcCurve u)
+    internal static unsafe bool IsCircle(Xbim.Ifc2x3.GeometryResource.IfcCurve curve)
     {
-        return (u as Xbim.Ifc2x3.GeometryResource.IfcCircle) != null;
+        return (curve as Xbim.Ifc2x3.GeometryResource.IfcCircle) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsTrimmedCurve(Xbim.Ifc2x3.GeometryResource.IfcCurve u)
+    internal static unsafe bool IsTrimmedCurve(Xbim.Ifc2x3.GeometryResource.IfcCurve curve)
     {
-        return (u as Xbim.Ifc2x3.GeometryResource.IfcTrimmedCurve) != null;
+        return (curve as Xbim.Ifc2x3.GeometryResource.IfcTrimmedCurve) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsArbitraryClosedProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef u)
+    internal static unsafe bool IsArbitraryClosedProfile(Xbim.Ifc2x3.ProfileResource.IfcProfileDef profile)
     {
-        return (u as Xbim.Ifc2x3.ProfileResource.IfcArbitraryClosedProfileDef) != null;
+        return (profile as Xbim.Ifc2x3.ProfileResource.IfcArbitraryClosedProfileDef) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsBooleanResultOperand(Xbim.XbimExtensions.SelectTypes.IfcBooleanOperand u)
+    internal static unsafe bool IsBooleanResultOperand(Xbim.XbimExtensions.SelectTypes.IfcBooleanOperand operand)
     {
-        return (u as Xbim.Ifc2x3.GeometricModelResource.IfcBooleanResult) != null;
+        return (operand as Xbim.Ifc2x3.GeometricModelResource.IfcBooleanResult) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsExtrudedAreaSolid(Xbim.Ifc2x3.GeometryResource.IfcRepresentationItem u)
+    internal static unsafe bool IsExtrudedAreaSolid(Xbim.Ifc2x3.GeometryResource.IfcRepresentationItem item)
     {
-        return (u as Xbim.Ifc2x3.GeometricModelResource.IfcExtrudedAreaSolid) != null;
+        return (item as Xbim.Ifc2x3.GeometricModelResource.IfcExtrudedAreaSolid) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsRevolvedAreaSolid(Xbim.Ifc2x3.GeometryResource.IfcRepresentationItem u)
+    internal static unsafe bool IsRevolvedAreaSolid(Xbim.Ifc2x3.GeometryResource.IfcRepresentationItem item)
     {
-        return (u as Xbim.Ifc2x3.GeometricModelResource.IfcRevolvedAreaSolid) != null;
+        return (item as Xbim.Ifc2x3.GeometricModelResource.IfcRevolvedAreaSolid) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsBooleanResult(Xbim.Ifc2x3.GeometryResource.IfcRepresentationItem u)
+    internal static unsafe bool IsBooleanResult(Xbim.Ifc2x3.GeometryResource.IfcRepresentationItem item)
     {
-        return (u as Xbim.Ifc2x3.GeometricModelResource.IfcBooleanResult) != null;
+        return (item as Xbim.Ifc2x3.GeometricModelResource.IfcBooleanResult) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsColumn(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement u)
+    internal static unsafe bool IsColumn(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement element)
     {
-        return (u as Xbim.Ifc2x3.SharedBldgElements.IfcColumn) != null;
+        return (element as Xbim.Ifc2x3.SharedBldgElements.IfcColumn) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsBeam(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement u)
+    internal static unsafe bool IsBeam(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement element)
     {
-        return (u as Xbim.Ifc2x3.SharedBldgElements.IfcBeam) != null;
+        return (element as Xbim.Ifc2x3.SharedBldgElements.IfcBeam) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsMember(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement u)
+    internal static unsafe bool IsMember(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement element)
     {
-        return (u as Xbim.Ifc2x3.SharedBldgElements.IfcMember) != null;
+        return (element as Xbim.Ifc2x3.SharedBldgElements.IfcMember) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsPlate(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement u)
+    internal static unsafe bool IsPlate(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement element)
     {
-        return (u as Xbim.Ifc2x3.SharedBldgElements.IfcPlate) != null;
+        return (element as Xbim.Ifc2x3.SharedBldgElements.IfcPlate) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsWall(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement u)
+    internal static unsafe bool IsWall(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement element)
     {
-        return (u as Xbim.Ifc2x3.SharedBldgElements.IfcWall) != null;
+        return (element as Xbim.Ifc2x3.SharedBldgElements.IfcWall) != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSlab(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement u)
+    internal static unsafe bool IsSlab(Xbim.Ifc2x3.ProductExtension.IfcBuildingElement element)
     {
-        return (u as Xbim.Ifc2x3.SharedBldgElements.IfcSlab) != null;
+        return (element as Xbim.Ifc2x3.SharedBldgElements.IfcSlab) != null;
     }
 
     /// <summary>
