@@ -2,7 +2,7 @@ using System;
 using System.Runtime.ExceptionServices;
 namespace NorroRex.ManagedWrappers
 {
-    public abstract partial class NativeObjectBase : IDisposable
+    public abstract class NativeObjectBase : IDisposable
     {
         unsafe global::std.ei* m_spNativeClass;
 
@@ -24,24 +24,24 @@ namespace NorroRex.ManagedWrappers
         private unsafe void Cleanup()
         {
             // Borrowed pointers are never released here. Only an owned, non-null pointer reaches
-            // yhi.
+            // Release.
             if (m_pNativeClass != null && m_hasOwnership)
             {
-                yhi();
+                Release();
             }
             if (m_spNativeClass != null)
             {
-                yhi();
+                Release();
             }
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
                 Cleanup();
             else
-                yhi();
+                Release();
         }
 
         public void Dispose()
@@ -49,9 +49,31 @@ namespace NorroRex.ManagedWrappers
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The native vector that the wrapper holds: the shared holder's object where there is
+        /// one, else m_pNativeClass.
+        /// </summary>
+        protected unsafe global::csVector* Instance
+        {
+            get { return m_spNativeClass != null ? Module1.SmartPointerGet(m_spNativeClass) : m_pNativeClass; }
+        }
+
+        /// <summary>
+        /// Releases what the wrapper owns and clears both fields, so a second call does nothing.
+        /// An owned vector is freed with the sized delete of its 24 bytes; a borrowed one and the
+        /// shared holder, which belongs to whoever shares it, are only let go.
+        /// </summary>
+        private unsafe void Release()
+        {
+            if (m_pNativeClass != null && m_hasOwnership)
+                Module1.ygz(m_pNativeClass, 24);
+            m_pNativeClass = null;
+            m_spNativeClass = null;
+        }
     }
 
-    public partial class csVector : NativeObjectBase
+    public class csVector : NativeObjectBase
     {
         unsafe public csVector(global::csVector* ptr, bool hasOwnership) : base(ptr, hasOwnership)
         {
@@ -65,7 +87,7 @@ namespace NorroRex.ManagedWrappers
 
     }
 
-    public abstract partial class NativeMatrixBase : IDisposable
+    public abstract class NativeMatrixBase : IDisposable
     {
         unsafe global::std.el* m_spNativeClass;
 
@@ -83,24 +105,24 @@ namespace NorroRex.ManagedWrappers
         private unsafe void Cleanup()
         {
             // Same ownership rule as NativeObjectBase: a non-owned matrix pointer is not passed to
-            // yhk.
+            // Release.
             if (m_pNativeClass != null && m_hasOwnership)
             {
-                yhk();
+                Release();
             }
             if (m_spNativeClass != null)
             {
-                yhk();
+                Release();
             }
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
                 Cleanup();
             else
-                yhk();
+                Release();
         }
 
         public void Dispose()
@@ -108,9 +130,29 @@ namespace NorroRex.ManagedWrappers
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The native matrix that the wrapper holds: the shared holder's object, held in its first
+        /// field, where there is one, else m_pNativeClass.
+        /// </summary>
+        protected unsafe global::csMatrix* Instance
+        {
+            get { return m_spNativeClass != null ? *(global::csMatrix**)m_spNativeClass : m_pNativeClass; }
+        }
+
+        /// <summary>
+        /// As NativeObjectBase.Release, for the 128-byte matrix.
+        /// </summary>
+        private unsafe void Release()
+        {
+            if (m_pNativeClass != null && m_hasOwnership)
+                Module1.ygz(m_pNativeClass, 128);
+            m_pNativeClass = null;
+            m_spNativeClass = null;
+        }
     }
 
-    public partial class csMatrix : NativeMatrixBase
+    public class csMatrix : NativeMatrixBase
     {
         unsafe public csMatrix(global::csMatrix* ptr, bool hasOwnership) : base(ptr, hasOwnership)
         {

@@ -7,7 +7,7 @@ internal partial class Module1
     /// second argument is ignored.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool vfj(std.ei* _Left, void* __unnamed001)
+    internal static unsafe bool SmartPointerIsNull(std.ei* _Left, void* __unnamed001)
     {
         // Reads the field as a 64-bit value, which assumes 64-bit pointers.
         return *(long*)_Left == 0L;
@@ -17,7 +17,7 @@ internal partial class Module1
     /// Returns the csVector pointer held in the first field of a. The pointer itself is returned,
     /// not a copy of the vector.
     /// </summary>
-    internal static unsafe csVector* vfk(std.ei* a)
+    internal static unsafe csVector* SmartPointerGet(std.ei* a)
     {
         return *(csVector**)a;
     }
