@@ -4,28 +4,28 @@ using System.Security;
 internal partial class Module1
 {
     [FixedAddressValueType]
-    internal static bool pls;
+    internal static bool s_initializedFlag;
 
     [FixedAddressValueType]
     internal static bool plu;
 
     [FixedAddressValueType]
-    internal static int plv;
+    internal static int s_moduleReferenceCount;
 
     [FixedAddressValueType]
-    internal static bool plx;
+    internal static bool s_needsCexit;
 
     [FixedAddressValueType]
     internal static bool pma;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* pof;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
 
     [FixedAddressValueType]
-    internal static ulong pog;
+    internal static ulong __exit_list_size_m;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* poj;
+    internal static unsafe delegate*<void>* __onexitend_m;
 
     [FixedAddressValueType]
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
@@ -59,27 +59,27 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yay();
+    internal static extern unsafe void InitializeDefaultDomainCore();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ybm(d.LanguageSupport* p0);
+    internal static extern unsafe void InitializeModuleCore(CrtImplementationDetails.LanguageSupport* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ybp();
+    internal static extern unsafe void UninitializePerProcess();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ycc(object p0);
+    internal static extern unsafe void StoreUninitializedStateHandle(object p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe object ycd();
+    internal static extern unsafe object GetUninitializedStateObject();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yce();
+    internal static extern unsafe void DestroyUninitializedState();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]

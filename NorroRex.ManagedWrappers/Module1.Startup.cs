@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Security;
 using System.Threading;
-using d;
+using CrtImplementationDetails;
 unsafe partial class Module1
 {
 		/// <summary>
@@ -605,20 +605,20 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 		}
 
 
-		internal static void ThrowNestedLoadException(Exception innerException, Exception nestedException) {
-			throw new d.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException) {
+			throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 		}
 
 		internal static void ThrowModuleLoadException(string errorMessage) {
-			throw new d.ModuleLoadException(errorMessage);
+			throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 		}
 
-		internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, Exception innerException) {
-			throw new d.ModuleLoadException(errorMessage, innerException);
+		internal static void ThrowModuleLoadException(string errorMessage, Exception innerException) {
+			throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 		}
 
-		internal static void RegisterUninitializeHandler(EventHandler handler) 
-				{d.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);}
+		internal static void RegisterModuleUninitializer(EventHandler handler) 
+				{CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool __scrt_is_safe_for_managed_code()
@@ -627,7 +627,7 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 		}
 
 		[SecuritySafeCritical]
-		internal static int ExitCallbackNoOp(void* cookie)
+		internal static int LockForExit(void* cookie)
 		{
 			GC.KeepAlive(int.MaxValue);
 			return 0;
@@ -635,7 +635,7 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 
 		[SecuritySafeCritical]
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool ShouldRunUninitializer()
+		internal static bool ShouldRunNativeCleanup()
 		{
 			// && binds tighter than ||, so this reads as (yau() && !plu) || (yav() && !pma &&
 			// startup state is default).
@@ -643,67 +643,67 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool IsStartupCompleted()
+		internal static bool IsInitializedFlagSet()
 		{
-			return pls;
+			return s_initializedFlag;
 		}
 
-		internal static void ClearPendingCount()
+		internal static void ResetProcessInitialized()
 		{
-			plw = 0;
+			s_processInitialized = 0;
 		}
 
-		internal static void ResetUninitState()
+		internal static void ResetProcessExitHandled()
 		{
-			pln = 0;
+			s_processExitHandled = 0;
 		}
 
-		internal static void ClearUninitializedFlag()
+		internal static void ResetDefaultDomain()
 		{
-			ply = false;
+			s_isDefaultDomain = false;
 		}
 
-		internal static void ResetProgressZ()
+		internal static void ResetNativeProgress()
 		{
-			plz = default(d.Progress);
+			s_nativeProgress = default(CrtImplementationDetails.Progress);
 		}
 
-		internal static void ResetProgressP()
+		internal static void ResetVtableProgress()
 		{
-			plp = default(d.Progress);
+			s_vtableProgress = default(CrtImplementationDetails.Progress);
 		}
 
-		internal static void ResetProgressMb()
+		internal static void ResetPerAppDomainProgress()
 		{
-			pmb = default(d.Progress);
+			s_perAppDomainProgress = default(CrtImplementationDetails.Progress);
 		}
 
-		internal static void ResetProgressR()
+		internal static void ResetPerProcessProgress()
 		{
-			plr = default(d.Progress);
+			s_perProcessProgress = default(CrtImplementationDetails.Progress);
 		}
 
 		[SecuritySafeCritical]
-		internal static void InitializeDefaultAppDomain(d.LanguageSupport* _Module)
+		internal static void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* _Module)
 		{
-			// The message is stored before yay runs. If yay throws, LoadModule reports this text
-			// through GetHandleMessage.
-			SetHandleMessage((azx*)_Module, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-			yay();
+			// The message is stored before InitializeDefaultDomainCore runs. If InitializeDefaultDomainCore throws, InitializeModule reports this text
+			// through GetFailureMessage.
+			SetFailureMessage((gcroot*)_Module, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+			InitializeDefaultDomainCore();
 		}
 
 		[SecurityCritical]
 		[DebuggerStepThrough]
-		internal static void RegisterUnloadEvents(d.LanguageSupport* _Module)
+		internal static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* _Module)
 		{
 			// This message replaces the previous one, so a failure while registering the handler
 			// is reported with this text.
-			SetHandleMessage((azx*)_Module, "The C++ module failed to load during registration for the unload events.\n");
-			RegisterUninitializeHandler(new EventHandler(OnUnloadEvent));
+			SetFailureMessage((gcroot*)_Module, "The C++ module failed to load during registration for the unload events.\n");
+			RegisterModuleUninitializer(new EventHandler(OnProcessExit));
 		}
 
 		[SecurityCritical]
-		internal static void RunAppExitCallback()
+		internal static void RunAppExitCallbacks()
 		{
 			_app_exit_callback();
 		}
@@ -715,13 +715,13 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 			// plu is cleared only after _exit_callback returns. If the callback throws, the flag
 			// stays set.
 			plu = false;
-			// _cexit runs only while plx is set. Clearing plx afterwards keeps a repeated call
+			// _cexit runs only while s_needsCexit is set. Clearing s_needsCexit afterwards keeps a repeated call
 			// from running it a second time.
-			if (plx)
+			if (s_needsCexit)
 			{
 				_cexit();
 				__scrt_current_native_startup_state = default(__scrt_native_startup_state);
-				plx = false;
+				s_needsCexit = false;
 			}
 			pma = false;
 			// Always returns 0, whatever state was reset.
@@ -731,19 +731,19 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 		[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 		[SecurityCritical]
 		[PrePrepareMethod]
-		internal static void OnUnloadEvent(object sender, EventArgs args)
+		internal static void OnProcessExit(object sender, EventArgs args)
 		{
-			// Runs at most once per reset. Only the first caller sees pln change from 0 to 1, and
-			// ResetUninitState sets it back to 0. plw must also be nonzero.
-			if (plw != 0 && Interlocked.Exchange(ref pln, 1) == 0)
+			// Runs at most once per reset. Only the first caller sees s_processExitHandled change from 0 to 1, and
+			// ResetProcessExitHandled sets it back to 0. s_processInitialized must also be nonzero.
+			if (s_processInitialized != 0 && Interlocked.Exchange(ref s_processExitHandled, 1) == 0)
 			{
-				// plv counts loads. Only the call that brings it to zero runs ybp, after the app
+				// s_moduleReferenceCount counts loads. Only the call that brings it to zero runs UninitializePerProcess, after the app
 				// exit callback.
-				bool destroy = Interlocked.Decrement(ref plv) == 0;
-				RunAppExitCallback();
+				bool destroy = Interlocked.Decrement(ref s_moduleReferenceCount) == 0;
+				RunAppExitCallbacks();
 				if (destroy)
 				{
-					ybp();
+					UninitializePerProcess();
 				}
 			}
 		}
@@ -751,86 +751,86 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 		[DebuggerStepThrough]
 		[SecurityCritical]
 		[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-		internal static void ReleaseAfterFailure(d.LanguageSupport* _Module, Exception innerException)
+		internal static void UninitializeModule(CrtImplementationDetails.LanguageSupport* _Module, Exception innerException)
 		{
 			// An exception from this cleanup is wrapped together with the original load exception,
 			// so neither is lost. The untyped catch also covers throws that are not Exception
 			// objects.
 			try {
-				bool destroy = Interlocked.Decrement(ref plv) == 0;
-				RunAppExitCallback();
+				bool destroy = Interlocked.Decrement(ref s_moduleReferenceCount) == 0;
+				RunAppExitCallbacks();
 				if (destroy)
 				{
-					ybp();
+					UninitializePerProcess();
 				}
 			}
 			catch (Exception e) {
-				ThrowNestedLoadException(innerException, e);
+				ThrowNestedModuleLoadException(innerException, e);
 			} catch {
-				ThrowNestedLoadException(innerException, null);
+				ThrowNestedModuleLoadException(innerException, null);
 			}
 		}
 
 		[SecurityCritical]
-		internal static d.LanguageSupport* AllocateModuleHandle(d.LanguageSupport* _Module)
+		internal static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* _Module)
 		{
-			AllocateHandle((azx*)_Module);
+			AllocateFailureMessage((gcroot*)_Module);
 			return _Module;
 		}
 
 		[SecurityCritical]
-		internal static void FreeModuleHandle(d.LanguageSupport* _Module)
+		internal static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* _Module)
 		{
-			FreeHandle((azx*)_Module);
+			FreeFailureMessage((gcroot*)_Module);
 		}
 
 		[SecurityCritical]
 		[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 		[DebuggerStepThrough]
-		internal static void LoadModule(d.LanguageSupport* _Module)
+		internal static void InitializeModule(CrtImplementationDetails.LanguageSupport* _Module)
 		{
 			bool needsManagedUninit = false;
 			// The increment and the flag are set inside a finally block of an empty try. A thread
-			// abort therefore cannot land between them, and the failure path decrements plv
+			// abort therefore cannot land between them, and the failure path decrements s_moduleReferenceCount
 			// exactly when it was incremented.
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try {
-				SetHandleMessage((azx*)_Module, "The C++ module failed to load.\n");
+				SetFailureMessage((gcroot*)_Module, "The C++ module failed to load.\n");
 				RuntimeHelpers.PrepareConstrainedRegions();
 				try {} finally {
-					Interlocked.Increment(ref plv);
+					Interlocked.Increment(ref s_moduleReferenceCount);
 					needsManagedUninit = true;
 				}
-				ybm(_Module);
+				InitializeModuleCore(_Module);
 			} catch(Exception e) {
 				// Undoes the increment only if it happened. A failure in the first
-				// SetHandleMessage call leaves plv untouched.
+				// SetFailureMessage call leaves s_moduleReferenceCount untouched.
 				if (needsManagedUninit) {
-					ReleaseAfterFailure(_Module, e);
+					UninitializeModule(_Module, e);
 				}
-				// The error text is whatever the last SetHandleMessage call stored, so it names
+				// The error text is whatever the last SetFailureMessage call stored, so it names
 				// the step that failed.
-				ThrowModuleLoadExceptionWithInner(GetHandleMessage((azx*)_Module), e);
+				ThrowModuleLoadException(GetFailureMessage((gcroot*)_Module), e);
 			} catch {
 				if (needsManagedUninit) {
-					ReleaseAfterFailure(_Module, null);
+					UninitializeModule(_Module, null);
 				}
-				ThrowModuleLoadExceptionWithInner(GetHandleMessage((azx*)_Module), null);
+				ThrowModuleLoadException(GetFailureMessage((gcroot*)_Module), null);
 			}
 		}
 
 		[SecuritySafeCritical]
-		internal static string GetHandleMessage(azx* _Module)
+		internal static string GetFailureMessage(gcroot* _Module)
 		{
 			// The first eight bytes of the module record hold a GCHandle as an IntPtr.
-			// AllocateHandle must have run first, and FreeHandle must not have run yet.
+			// AllocateFailureMessage must have run first, and FreeFailureMessage must not have run yet.
 			GCHandle gch = GCHandle.FromIntPtr(new IntPtr(*(long*)_Module));
 			return (string)gch.Target;
 		}
 
 		[SecurityCritical]
 		[DebuggerStepThrough]
-		internal static azx* SetHandleMessage(azx* _Module, string t)
+		internal static gcroot* SetFailureMessage(gcroot* _Module, string t)
 		{
 			GCHandle gch = GCHandle.FromIntPtr(new IntPtr(*(long*)_Module));
 			gch.Target = t;
@@ -839,7 +839,7 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 
 		[SecurityCritical]
 		[DebuggerStepThrough]
-		internal static void FreeHandle(azx* _Module)
+		internal static void FreeFailureMessage(gcroot* _Module)
 		{
 			GCHandle gch = GCHandle.FromIntPtr(new IntPtr(*(long*)_Module));
 			// The slot is zeroed after freeing, so a later FromIntPtr on this record receives zero
@@ -850,9 +850,9 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 
 		[SecuritySafeCritical]
 		[DebuggerStepThrough]
-		internal static azx* AllocateHandle(azx* _Module)
+		internal static gcroot* AllocateFailureMessage(gcroot* _Module)
 		{
-			// The handle starts with a null target. SetHandleMessage fills it in later.
+			// The handle starts with a null target. SetFailureMessage fills it in later.
 			IntPtr node = GCHandle.ToIntPtr(GCHandle.Alloc(null));
 			*(long*)_Module = (long)node;
 			return _Module;
@@ -869,12 +869,12 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static ValueType GetPohValue()
+	internal static ValueType GetUninitializedStateHandle()
 	{
-		// A null poh yields null rather than a boxed handle.
-		if (poh != null)
+		// A null s_uninitializedStateHandle yields null rather than a boxed handle.
+		if (s_uninitializedStateHandle != null)
 		{
-			IntPtr sentinel = new IntPtr(poh);
+			IntPtr sentinel = new IntPtr(s_uninitializedStateHandle);
 			return (ValueType)GCHandle.FromIntPtr(sentinel);
 		}
 		return null;
@@ -882,72 +882,72 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void SetPohValue(object value)
+	internal static void SetUninitializedStateHandle(object value)
 	{
-		poh = null;
-		ycc(value);
+		s_uninitializedStateHandle = null;
+		StoreUninitializedStateHandle(value);
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool HasPohHandle()
+	internal static bool IsUninitializedStateCreated()
 	{
-		return ycd() != null;
+		return GetUninitializedStateObject() != null;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static void EnterLockCount()
+	internal static void AddUninitializedStateReference()
 	{
-		// The first entry creates the lock object and resets poi to 0 before counting, so the
+		// The first entry creates the lock object and resets s_uninitializedStateRefCount to 0 before counting, so the
 		// count starts at 1.
-		if (!HasPohHandle())
+		if (!IsUninitializedStateCreated())
 		{
-			SetPohValue(new object());
-			poi = 0;
+			SetUninitializedStateHandle(new object());
+			s_uninitializedStateRefCount = 0;
 		}
-		poi = poi + 1;
+		s_uninitializedStateRefCount = s_uninitializedStateRefCount + 1;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void ExitLockCount()
+	internal static void ReleaseUninitializedStateReference()
 	{
-		// yce runs when poi returns to 0. Every EnterLockCount must be paired with one
-		// ExitLockCount, or yce runs early or never.
-		poi = poi - 1;
-		if (poi == 0)
+		// DestroyUninitializedState runs when s_uninitializedStateRefCount returns to 0. Every AddUninitializedStateReference must be paired with one
+		// ReleaseUninitializedStateReference, or DestroyUninitializedState runs early or never.
+		s_uninitializedStateRefCount = s_uninitializedStateRefCount - 1;
+		if (s_uninitializedStateRefCount == 0)
 		{
-			yce();
+			DestroyUninitializedState();
 		}
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void EnterMonitor()
+	internal static void EnterUninitializedStateLock()
 	{
-		// Requires ycd() to be non-null. TryEnterMonitor and TryExitMonitor check HasPohHandle
+		// Requires GetUninitializedStateObject() to be non-null. LockUninitializedState and UnlockUninitializedState check IsUninitializedStateCreated
 		// first.
-		Monitor.Enter(ycd());
+		Monitor.Enter(GetUninitializedStateObject());
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void ExitMonitor()
+	internal static void ExitUninitializedStateLock()
 	{
-		Monitor.Exit(ycd());
+		Monitor.Exit(GetUninitializedStateObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TryEnterMonitor()
+	internal static bool LockUninitializedState()
 	{
 		bool entered = false;
-		if (HasPohHandle())
+		if (IsUninitializedStateCreated())
 		{
-			EnterMonitor();
+			EnterUninitializedStateLock();
 			entered = true;
 		}
 		return entered;
@@ -956,12 +956,12 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TryExitMonitor()
+	internal static bool UnlockUninitializedState()
 	{
 		bool exited = false;
-		if (HasPohHandle())
+		if (IsUninitializedStateCreated())
 		{
-			ExitMonitor();
+			ExitUninitializedStateLock();
 			exited = true;
 		}
 		return exited;
@@ -970,19 +970,19 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool AcquireOnceLock()
+	internal static bool InitializeHelper()
 	{
-		// The entry is counted even when the returned value is false. ReleaseOnceLock must still
+		// The entry is counted even when the returned value is false. ReleaseHelper must still
 		// balance it.
-		EnterLockCount();
-		return HasPohHandle();
+		AddUninitializedStateReference();
+		return IsUninitializedStateCreated();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void ReleaseOnceLock()
+	internal static void ReleaseHelper()
 	{
-		ExitLockCount();
+		ReleaseUninitializedStateReference();
 	}
 
 	[SecurityCritical]
@@ -990,15 +990,15 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 	internal static int _initatexit_m()
 	{
 		int _InitResult = 0;
-		if (AcquireOnceLock())
+		if (InitializeHelper())
 		{
-			// 256 bytes hold 32 eight-byte entries, which matches pog = 32. The pointer is stored
+			// 256 bytes hold 32 eight-byte entries, which matches __exit_list_size_m = 32. The pointer is stored
 			// only in encoded form.
 			IntPtr sentinel = Marshal.AllocHGlobal(256);
-			pof = (delegate*<void>*)EncodePointer(sentinel.ToPointer());
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(sentinel.ToPointer());
 			// Begin and end start equal, so the exit list begins empty.
-			poj = pof;
-			pog = 32ul;
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32ul;
 			_InitResult = 1;
 		}
 
@@ -1009,7 +1009,7 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 	[SecurityCritical]
 	internal static int _initatexit_app_domain() 
 	{
-		if (AcquireOnceLock())
+		if (InitializeHelper())
 		{
 			IntPtr sentinel = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(sentinel.ToPointer());
@@ -1037,9 +1037,9 @@ internal static global::aiq.csPair* WriteAiqPairKey(global::aiq.csPair* a, int k
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle() 
 	{
-		// d.ThisModule is used only to reach the module that contains this code, which is where
+		// CrtImplementationDetails.ThisModule is used only to reach the module that contains this code, which is where
 		// method tokens are resolved.
-		return typeof(d.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]

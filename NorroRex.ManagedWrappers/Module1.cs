@@ -12,25 +12,25 @@ internal partial class Module1
     /// this way below.
     /// </summary>
     [FixedAddressValueType]
-    internal static int pln;
+    internal static int s_processExitHandled;
 
     [FixedAddressValueType]
-    internal static d.Progress plp;
+    internal static CrtImplementationDetails.Progress s_vtableProgress;
 
     [FixedAddressValueType]
-    internal static d.Progress plr;
+    internal static CrtImplementationDetails.Progress s_perProcessProgress;
 
     [FixedAddressValueType]
-    internal static int plw;
+    internal static int s_processInitialized;
 
     [FixedAddressValueType]
-    internal static bool ply;
+    internal static bool s_isDefaultDomain;
 
     [FixedAddressValueType]
-    internal static d.Progress plz;
+    internal static CrtImplementationDetails.Progress s_nativeProgress;
 
     [FixedAddressValueType]
-    internal static d.Progress pmb;
+    internal static CrtImplementationDetails.Progress s_perAppDomainProgress;
 
     /// <summary>
     /// Holds the end of a list of parameterless native function pointers; the matching begin is
@@ -41,10 +41,10 @@ internal partial class Module1
     internal static unsafe delegate*<void>* __onexitend_app_domain;
 
     [FixedAddressValueType]
-    internal static unsafe void* poh;
+    internal static unsafe void* s_uninitializedStateHandle;
 
     [FixedAddressValueType]
-    internal static int poi;
+    internal static int s_uninitializedStateRefCount;
 
     /// <summary>
     /// An unsigned 64-bit size, so it can never go negative; code that counts it down must stop at

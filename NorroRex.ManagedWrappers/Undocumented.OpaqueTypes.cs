@@ -1026,7 +1026,7 @@ internal struct azv
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct azx
+internal struct gcroot
 {
 }
 
@@ -1613,7 +1613,7 @@ namespace boost.uuids
     }
 }
 
-namespace d
+namespace CrtImplementationDetails
 {
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     [NativeCppClass]
@@ -3175,7 +3175,7 @@ internal enum __scrt_native_startup_state
     uninitialized
 }
 
-namespace d
+namespace CrtImplementationDetails
 {
     internal enum Progress
     {
