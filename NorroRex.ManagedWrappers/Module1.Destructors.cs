@@ -4,15 +4,15 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Destroys a native object through yfq and then, only when bit 0 of flags is set, frees its 88
+    /// Destroys a native object through CmdDBExportDataReqDestruct and then, only when bit 0 of flags is set, frees its 88
     /// bytes of storage. The object pointer is returned either way. With flags 0 the object is torn
     /// down but its storage stays, which is needed for objects living in arrays or inside other
     /// objects. Every release routine below works the same way, and the size passed to delete must
     /// match the size of its own type.
     /// </summary>
-    internal static void* qzd(cCmdDBExportDataReq* obj, uint flags)
+    internal static void* CmdDBExportDataReqDeletingDestructor(cCmdDBExportDataReq* obj, uint flags)
     {
-        yfq(obj);
+        CmdDBExportDataReqDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
@@ -20,56 +20,56 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Same release pattern as qzd for a 120-byte object.
+    /// Same release pattern as CmdDBExportDataReqDeletingDestructor for a 120-byte object.
     /// </summary>
-    internal static void* qzs(cCmdAnalyze* obj, uint flags)
+    internal static void* CmdAnalyzeDeletingDestructor(cCmdAnalyze* obj, uint flags)
     {
-        qzq(obj);
+        CmdAnalyzeDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 120ul);
         }
         return obj;
     }
-    internal static void* qzx(cInfoAnalysisFinished* obj, uint flags)
+    internal static void* InfoAnalysisFinishedDeletingDestructor(cInfoAnalysisFinished* obj, uint flags)
     {
-        qzv(obj);
+        InfoAnalysisFinishedDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 128ul);
         }
         return obj;
     }
-    internal static void* rac(cCmdGetSRfromBucklingFigure* obj, uint flags)
+    internal static void* CmdGetSRfromBucklingFigureDeletingDestructor(cCmdGetSRfromBucklingFigure* obj, uint flags)
     {
-        raa(obj);
+        CmdGetSRfromBucklingFigureDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 160ul);
         }
         return obj;
     }
-    internal static void* rah(cInfoSRfromBucklingFigure* obj, uint flags)
+    internal static void* InfoSRfromBucklingFigureDeletingDestructor(cInfoSRfromBucklingFigure* obj, uint flags)
     {
-        raf(obj);
+        InfoSRfromBucklingFigureDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 280ul);
         }
         return obj;
     }
-    internal static void* raw(cCmdIntersectVoronoiCells* obj, uint flags)
+    internal static void* CmdIntersectVoronoiCellsDeletingDestructor(cCmdIntersectVoronoiCells* obj, uint flags)
     {
-        rau(obj);
+        CmdIntersectVoronoiCellsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 240ul);
         }
         return obj;
     }
-    internal static void* rbb(cCmdMaterialConcreteDlg* obj, uint flags)
+    internal static void* CmdMaterialConcreteDlgDeletingDestructor(cCmdMaterialConcreteDlg* obj, uint flags)
     {
-        raz(obj);
+        CmdMaterialConcreteDlgDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
@@ -91,117 +91,117 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* rbz(cCmdCollectHierarchicalUpdateCmds* obj, uint flags)
+    internal static void* CmdCollectHierarchicalUpdateCmdsDeletingDestructor(cCmdCollectHierarchicalUpdateCmds* obj, uint flags)
     {
-        rby(obj);
+        CmdCollectHierarchicalUpdateCmdsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 112ul);
         }
         return obj;
     }
-    internal static void* rcq(cCmdDBTransformObject* obj, uint flags)
+    internal static void* CmdDBTransformObjectDeletingDestructor(cCmdDBTransformObject* obj, uint flags)
     {
-        rco(obj);
+        CmdDBTransformObjectDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 232ul);
         }
         return obj;
     }
-    internal static void* rda(cCmdDBWindAutoZone* obj, uint flags)
+    internal static void* CmdDBWindAutoZoneDeletingDestructor(cCmdDBWindAutoZone* obj, uint flags)
     {
-        rcy(obj);
+        CmdDBWindAutoZoneDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 128ul);
         }
         return obj;
     }
-    internal static void* rdf(cCmdDBHeightOfWindSurfaces* obj, uint flags)
+    internal static void* CmdDBHeightOfWindSurfacesDeletingDestructor(cCmdDBHeightOfWindSurfaces* obj, uint flags)
     {
-        rdd(obj);
+        CmdDBHeightOfWindSurfacesDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
         }
         return obj;
     }
-    internal static void* rdk(cCmdDBGetSupportsOfBeams* obj, uint flags)
+    internal static void* CmdDBGetSupportsOfBeamsDeletingDestructor(cCmdDBGetSupportsOfBeams* obj, uint flags)
     {
-        rdi(obj);
+        CmdDBGetSupportsOfBeamsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* rdu(cInfoMembersOnPoly* obj, uint flags)
+    internal static void* InfoMembersOnPolyDeletingDestructor(cInfoMembersOnPoly* obj, uint flags)
     {
-        rds(obj);
+        InfoMembersOnPolyDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* rdy(cInfoWindAutoZone* obj, uint flags)
+    internal static void* InfoWindAutoZoneDeletingDestructor(cInfoWindAutoZone* obj, uint flags)
     {
-        yfp(obj);
+        InfoWindAutoZoneDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 120ul);
         }
         return obj;
     }
-    internal static void* rej(cInfoSupportsOfBeams* obj, uint flags)
+    internal static void* InfoSupportsOfBeamsDeletingDestructor(cInfoSupportsOfBeams* obj, uint flags)
     {
-        reh(obj);
+        InfoSupportsOfBeamsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* res(cCmdDBRequireObjByName* obj, uint flags)
+    internal static void* CmdDBRequireObjByNameDeletingDestructor(cCmdDBRequireObjByName* obj, uint flags)
     {
-        yfo(obj);
+        CmdDBRequireObjByNameDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
         }
         return obj;
     }
-    internal static void* rfm(cCmdInitializeIODll* obj, uint flags)
+    internal static void* CmdInitializeIODllDeletingDestructor(cCmdInitializeIODll* obj, uint flags)
     {
-        rfk(obj);
+        CmdInitializeIODllDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
         }
         return obj;
     }
-    internal static void* rfw(cInfoAPICreatedObjects* obj, uint flags)
+    internal static void* InfoAPICreatedObjectsDeletingDestructor(cInfoAPICreatedObjects* obj, uint flags)
     {
-        rfu(obj);
+        InfoAPICreatedObjectsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* rgb(cInfoAPIModifiedObjects* obj, uint flags)
+    internal static void* InfoAPIModifiedObjectsDeletingDestructor(cInfoAPIModifiedObjects* obj, uint flags)
     {
-        rfz(obj);
+        InfoAPIModifiedObjectsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* rgl(cCmdDesign* obj, uint flags)
+    internal static void* CmdDesignDeletingDestructor(cCmdDesign* obj, uint flags)
     {
-        rgj(obj);
+        CmdDesignDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 208ul);
@@ -221,315 +221,315 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* rhv(cCmdCopySection* obj, uint flags)
+    internal static void* CmdCopySectionDeletingDestructor(cCmdCopySection* obj, uint flags)
     {
-        rht(obj);
+        CmdCopySectionDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* rje(cCmdSecInf4BucklingImp* obj, uint flags)
+    internal static void* CmdSecInf4BucklingImpDeletingDestructor(cCmdSecInf4BucklingImp* obj, uint flags)
     {
-        rjc(obj);
+        CmdSecInf4BucklingImpDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
         }
         return obj;
     }
-    internal static void* rjj(cCmdConvertSectionAndMaterial* obj, uint flags)
+    internal static void* CmdConvertSectionAndMaterialDeletingDestructor(cCmdConvertSectionAndMaterial* obj, uint flags)
     {
-        rjh(obj);
+        CmdConvertSectionAndMaterialDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 320ul);
         }
         return obj;
     }
-    internal static void* rjo(cCmdConvertMaterial* obj, uint flags)
+    internal static void* CmdConvertMaterialDeletingDestructor(cCmdConvertMaterial* obj, uint flags)
     {
-        rjm(obj);
+        CmdConvertMaterialDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 96ul);
         }
         return obj;
     }
-    internal static void* rju(cCmdUpdateSecModel* obj, uint flags)
+    internal static void* CmdUpdateSecModelDeletingDestructor(cCmdUpdateSecModel* obj, uint flags)
     {
-        rjs(obj);
+        CmdUpdateSecModelDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 96ul);
         }
         return obj;
     }
-    internal static void* rjz(cCmdLoadSectionByNameAndMaterial* obj, uint flags)
+    internal static void* CmdLoadSectionByNameAndMaterialDeletingDestructor(cCmdLoadSectionByNameAndMaterial* obj, uint flags)
     {
-        rjx(obj);
+        CmdLoadSectionByNameAndMaterialDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* rke(cCmdJointSectionManager* obj, uint flags)
+    internal static void* CmdJointSectionManagerDeletingDestructor(cCmdJointSectionManager* obj, uint flags)
     {
-        rkc(obj);
+        CmdJointSectionManagerDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 112ul);
         }
         return obj;
     }
-    internal static void* rko(cCmdNewJointAt* obj, uint flags)
+    internal static void* CmdNewJointAtDeletingDestructor(cCmdNewJointAt* obj, uint flags)
     {
-        rkm(obj);
+        CmdNewJointAtDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 144ul);
         }
         return obj;
     }
-    internal static void* rky(cCmdUpdateJointTypeAt* obj, uint flags)
+    internal static void* CmdUpdateJointTypeAtDeletingDestructor(cCmdUpdateJointTypeAt* obj, uint flags)
     {
-        rkw(obj);
+        CmdUpdateJointTypeAtDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
         }
         return obj;
     }
-    internal static void* rln(cCmdGetIDEAVersion* obj, uint flags)
+    internal static void* CmdGetIDEAVersionDeletingDestructor(cCmdGetIDEAVersion* obj, uint flags)
     {
-        rll(obj);
+        CmdGetIDEAVersionDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
         }
         return obj;
     }
-    internal static void* rls(cCmdGetMemberStabilityParams* obj, uint flags)
+    internal static void* CmdGetMemberStabilityParamsDeletingDestructor(cCmdGetMemberStabilityParams* obj, uint flags)
     {
-        rlq(obj);
+        CmdGetMemberStabilityParamsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 96ul);
         }
         return obj;
     }
-    internal static void* rmc(cCmdGetMemberPicToDoc* obj, uint flags)
+    internal static void* CmdGetMemberPicToDocDeletingDestructor(cCmdGetMemberPicToDoc* obj, uint flags)
     {
-        rma(obj);
+        CmdGetMemberPicToDocDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* rmm(cCmdGetColumnRules* obj, uint flags)
+    internal static void* CmdGetColumnRulesDeletingDestructor(cCmdGetColumnRules* obj, uint flags)
     {
-        rmk(obj);
+        CmdGetColumnRulesDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 96ul);
         }
         return obj;
     }
-    internal static void* rmr(cCmdRCBeamRdResToDoc* obj, uint flags)
+    internal static void* CmdRCBeamRdResToDocDeletingDestructor(cCmdRCBeamRdResToDoc* obj, uint flags)
     {
-        rmp(obj);
+        CmdRCBeamRdResToDocDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* rnb(cCmdCalculatePlacedJoints* obj, uint flags)
+    internal static void* CmdCalculatePlacedJointsDeletingDestructor(cCmdCalculatePlacedJoints* obj, uint flags)
     {
-        rmz(obj);
+        CmdCalculatePlacedJointsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
         }
         return obj;
     }
-    internal static void* rnv(cCmdNewCBDesigner* obj, uint flags)
+    internal static void* CmdNewCBDesignerDeletingDestructor(cCmdNewCBDesigner* obj, uint flags)
     {
-        rnt(obj);
+        CmdNewCBDesignerDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 168ul);
         }
         return obj;
     }
-    internal static void* roa(cCmdGenerateEffectiveCompositeSections* obj, uint flags)
+    internal static void* CmdGenerateEffectiveCompositeSectionsDeletingDestructor(cCmdGenerateEffectiveCompositeSections* obj, uint flags)
     {
-        rny(obj);
+        CmdGenerateEffectiveCompositeSectionsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* rof(cCmdCheckSteelSections4CBDesign* obj, uint flags)
+    internal static void* CmdCheckSteelSections4CBDesignDeletingDestructor(cCmdCheckSteelSections4CBDesign* obj, uint flags)
     {
-        rod(obj);
+        CmdCheckSteelSections4CBDesignDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* rok(cCmdCheckCompositeBeam* obj, uint flags)
+    internal static void* CmdCheckCompositeBeamDeletingDestructor(cCmdCheckCompositeBeam* obj, uint flags)
     {
-        roi(obj);
+        CmdCheckCompositeBeamDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
         }
         return obj;
     }
-    internal static void* rop(cInfoCheckCompositeBeam* obj, uint flags)
+    internal static void* InfoCheckCompositeBeamDeletingDestructor(cInfoCheckCompositeBeam* obj, uint flags)
     {
-        ron(obj);
+        InfoCheckCompositeBeamDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* rou(cCmdNotSimplySupportedBeamErrorDlg* obj, uint flags)
+    internal static void* CmdNotSimplySupportedBeamErrorDlgDeletingDestructor(cCmdNotSimplySupportedBeamErrorDlg* obj, uint flags)
     {
-        ros(obj);
+        CmdNotSimplySupportedBeamErrorDlgDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* roy(cCmdNewSnapShot* obj, uint flags)
+    internal static void* CmdNewSnapShotDeletingDestructor(cCmdNewSnapShot* obj, uint flags)
     {
-        yfn(obj);
+        CmdNewSnapShotDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 120ul);
         }
         return obj;
     }
-    internal static void* rqh(cCmdGeomSetObjVR* obj, uint flags)
+    internal static void* CmdGeomSetObjVRDeletingDestructor(cCmdGeomSetObjVR* obj, uint flags)
     {
-        rqf(obj);
+        CmdGeomSetObjVRDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 96ul);
         }
         return obj;
     }
-    internal static void* rrb(cCmdGeomConvertBeam2Plates* obj, uint flags)
+    internal static void* CmdGeomConvertBeam2PlatesDeletingDestructor(cCmdGeomConvertBeam2Plates* obj, uint flags)
     {
-        rqz(obj);
+        CmdGeomConvertBeam2PlatesDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 96ul);
         }
         return obj;
     }
-    internal static void* rrg(cCmdGeomBeamZperpendicularToSurface* obj, uint flags)
+    internal static void* CmdGeomBeamZperpendicularToSurfaceDeletingDestructor(cCmdGeomBeamZperpendicularToSurface* obj, uint flags)
     {
-        rre(obj);
+        CmdGeomBeamZperpendicularToSurfaceDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 120ul);
         }
         return obj;
     }
-    internal static void* rrq(cCmdGeomDrawRuntimeForces* obj, uint flags)
+    internal static void* CmdGeomDrawRuntimeForcesDeletingDestructor(cCmdGeomDrawRuntimeForces* obj, uint flags)
     {
-        rro(obj);
+        CmdGeomDrawRuntimeForcesDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 208ul);
         }
         return obj;
     }
-    internal static void* rsa(cCmdShellRunScriptFile* obj, uint flags)
+    internal static void* CmdShellRunScriptFileDeletingDestructor(cCmdShellRunScriptFile* obj, uint flags)
     {
-        rry(obj);
+        CmdShellRunScriptFileDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 120ul);
         }
         return obj;
     }
-    internal static void* rsg(cCmdShellCheckScript* obj, uint flags)
+    internal static void* CmdShellCheckScriptDeletingDestructor(cCmdShellCheckScript* obj, uint flags)
     {
-        rse(obj);
+        CmdShellCheckScriptDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
         }
         return obj;
     }
-    internal static void* rsq(cCmdShellDesignRun* obj, uint flags)
+    internal static void* CmdShellDesignRunDeletingDestructor(cCmdShellDesignRun* obj, uint flags)
     {
-        rso(obj);
+        CmdShellDesignRunDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* rtq(cInfoShellCheckSectionParameter* obj, uint flags)
+    internal static void* InfoShellCheckSectionParameterDeletingDestructor(cInfoShellCheckSectionParameter* obj, uint flags)
     {
-        rto(obj);
+        InfoShellCheckSectionParameterDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* rtv(cCmdShellPrepareBuildUp* obj, uint flags)
+    internal static void* CmdShellPrepareBuildUpDeletingDestructor(cCmdShellPrepareBuildUp* obj, uint flags)
     {
-        rtt(obj);
+        CmdShellPrepareBuildUpDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 128ul);
         }
         return obj;
     }
-    internal static void* rua(cInfoShellPrepareBuildUp* obj, uint flags)
+    internal static void* InfoShellPrepareBuildUpDeletingDestructor(cInfoShellPrepareBuildUp* obj, uint flags)
     {
-        rty(obj);
+        InfoShellPrepareBuildUpDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* ruf(cInfoShellRunFinished* obj, uint flags)
+    internal static void* InfoShellRunFinishedDeletingDestructor(cInfoShellRunFinished* obj, uint flags)
     {
-        rud(obj);
+        InfoShellRunFinishedDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 96ul);
         }
         return obj;
     }
-    internal static void* ruu(cInfoShellInputDlg* obj, uint flags)
+    internal static void* InfoShellInputDlgDeletingDestructor(cInfoShellInputDlg* obj, uint flags)
     {
-        rus(obj);
+        InfoShellInputDlgDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 104ul);
         }
         return obj;
     }
-    internal static void* rve(cCmdShellDebugContinue* obj, uint flags)
+    internal static void* CmdShellDebugContinueDeletingDestructor(cCmdShellDebugContinue* obj, uint flags)
     {
-        rvc(obj);
+        CmdShellDebugContinueDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
@@ -549,36 +549,36 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* rvt(cCmdGeomLoadXMLDatabase* obj, uint flags)
+    internal static void* CmdGeomLoadXMLDatabaseDeletingDestructor(cCmdGeomLoadXMLDatabase* obj, uint flags)
     {
-        rvr(obj);
+        CmdGeomLoadXMLDatabaseDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
         }
         return obj;
     }
-    internal static void* rvy(cCmdGeomExportReinforcementResMesh* obj, uint flags)
+    internal static void* CmdGeomExportReinforcementResMeshDeletingDestructor(cCmdGeomExportReinforcementResMesh* obj, uint flags)
     {
-        rvw(obj);
+        CmdGeomExportReinforcementResMeshDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 376ul);
         }
         return obj;
     }
-    internal static void* rwi(cCmdCreateSection* obj, uint flags)
+    internal static void* CmdCreateSectionDeletingDestructor(cCmdCreateSection* obj, uint flags)
     {
-        rwg(obj);
+        CmdCreateSectionDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 128ul);
         }
         return obj;
     }
-    internal static void* rwn(cCmdModifyPlateSegmentMeshStyle* obj, uint flags)
+    internal static void* CmdModifyPlateSegmentMeshStyleDeletingDestructor(cCmdModifyPlateSegmentMeshStyle* obj, uint flags)
     {
-        rwl(obj);
+        CmdModifyPlateSegmentMeshStyleDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
@@ -605,18 +605,18 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* ryg(cCmdOpenJSONFile* obj, uint flags)
+    internal static void* CmdOpenJSONFileDeletingDestructor(cCmdOpenJSONFile* obj, uint flags)
     {
-        rye(obj);
+        CmdOpenJSONFileDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* ryl(cCmdCalculationSettingsPackages* obj, uint flags)
+    internal static void* CmdCalculationSettingsPackagesDeletingDestructor(cCmdCalculationSettingsPackages* obj, uint flags)
     {
-        ryj(obj);
+        CmdCalculationSettingsPackagesDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 104ul);
@@ -633,9 +633,9 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* rza(cCmdIsAgentExists* obj, uint flags)
+    internal static void* CmdIsAgentExistsDeletingDestructor(cCmdIsAgentExists* obj, uint flags)
     {
-        ryy(obj);
+        CmdIsAgentExistsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
@@ -688,27 +688,27 @@ internal unsafe partial class Module1
     {
         yfm(obj, strExt, strDesc, 1);
     }
-    internal static void* sag(cInfoImpExpList* obj, uint flags)
+    internal static void* InfoImpExpListDeletingDestructor(cInfoImpExpList* obj, uint flags)
     {
-        sae(obj);
+        InfoImpExpListDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* sak(cInfoThreadProgress* obj, uint flags)
+    internal static void* InfoThreadProgressDeletingDestructor(cInfoThreadProgress* obj, uint flags)
     {
-        yfl(obj);
+        InfoThreadProgressDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
         }
         return obj;
     }
-    internal static void* sau(cInfoDBInfo* obj, uint flags)
+    internal static void* InfoDBInfoDeletingDestructor(cInfoDBInfo* obj, uint flags)
     {
-        sas(obj);
+        InfoDBInfoDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
@@ -716,12 +716,12 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Runs the batch teardown from yfx on the cCmdDBBatch part of this cInfoDBBatch, relying on
+    /// Runs the batch teardown from InfoDBBatchDestruct on the cCmdDBBatch part of this cInfoDBBatch, relying on
     /// that base part beginning at the same address.
     /// </summary>
     internal static void scv(cInfoDBBatch* obj)
     {
-        yfx((cCmdDBBatch*)obj);
+        InfoDBBatchDestruct((cCmdDBBatch*)obj);
     }
     /// <summary>
     /// Copies through qwl on the cCmdDBBatch part and returns obj; acna is the same.
@@ -739,18 +739,18 @@ internal unsafe partial class Module1
     /// <summary>
     /// Tears down the batch part, then frees 136 bytes only when bit 0 of flags is set.
     /// </summary>
-    internal static void* scx(cInfoDBBatch* obj, uint flags)
+    internal static void* InfoDBBatchDeletingDestructor(cInfoDBBatch* obj, uint flags)
     {
-        yfx((cCmdDBBatch*)obj);
+        InfoDBBatchDestruct((cCmdDBBatch*)obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 136ul);
         }
         return obj;
     }
-    internal static void* sdc(cInfoDBBatchProcessed* obj, uint flags)
+    internal static void* InfoDBBatchProcessedDeletingDestructor(cInfoDBBatchProcessed* obj, uint flags)
     {
-        sda(obj);
+        InfoDBBatchProcessedDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
@@ -769,27 +769,27 @@ internal unsafe partial class Module1
         }
         return obj;
     }
-    internal static void* sdn(cInfoDBMoveToSubModel* obj, uint flags)
+    internal static void* InfoDBMoveToSubModelDeletingDestructor(cInfoDBMoveToSubModel* obj, uint flags)
     {
-        sdl(obj);
+        InfoDBMoveToSubModelDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* sec(cInfoNewProjectCreated* obj, uint flags)
+    internal static void* InfoNewProjectCreatedDeletingDestructor(cInfoNewProjectCreated* obj, uint flags)
     {
-        yfk(obj);
+        InfoNewProjectCreatedDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* seg(cInfoProjectTree* obj, uint flags)
+    internal static void* InfoProjectTreeDeletingDestructor(cInfoProjectTree* obj, uint flags)
     {
-        yfj(obj);
+        InfoProjectTreeDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
@@ -806,63 +806,63 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* seq(cInfoGetModelPath* obj, uint flags)
+    internal static void* InfoGetModelPathDeletingDestructor(cInfoGetModelPath* obj, uint flags)
     {
-        seo(obj);
+        InfoGetModelPathDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* sew(cInfoSectionBanks* obj, uint flags)
+    internal static void* InfoSectionBanksDeletingDestructor(cInfoSectionBanks* obj, uint flags)
     {
-        seu(obj);
+        InfoSectionBanksDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 88ul);
         }
         return obj;
     }
-    internal static void* sfb(cInfoSM_WS* obj, uint flags)
+    internal static void* InfoSM_WSDeletingDestructor(cInfoSM_WS* obj, uint flags)
     {
-        sez(obj);
+        InfoSM_WSDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* sfg(cInfoDeep* obj, uint flags)
+    internal static void* InfoDeepDeletingDestructor(cInfoDeep* obj, uint flags)
     {
-        sfe(obj);
+        InfoDeepDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* sfl(cInfoGenerateLoadComb* obj, uint flags)
+    internal static void* InfoGenerateLoadCombDeletingDestructor(cInfoGenerateLoadComb* obj, uint flags)
     {
-        sfj(obj);
+        InfoGenerateLoadCombDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 112ul);
         }
         return obj;
     }
-    internal static void* sgy(cInfoSecEN1993_1_1* obj, uint flags)
+    internal static void* InfoSecEN1993_1_1DeletingDestructor(cInfoSecEN1993_1_1* obj, uint flags)
     {
-        yfi(obj);
+        InfoSecEN1993_1_1Destruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 112ul);
         }
         return obj;
     }
-    internal static void* shr(cInfoExportJoints* obj, uint flags)
+    internal static void* InfoExportJointsDeletingDestructor(cInfoExportJoints* obj, uint flags)
     {
-        yfh(obj);
+        InfoExportJointsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 64ul);
@@ -879,54 +879,54 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* sib(cInfoEvalCaseIDs* obj, uint flags)
+    internal static void* InfoEvalCaseIDsDeletingDestructor(cInfoEvalCaseIDs* obj, uint flags)
     {
-        shz(obj);
+        InfoEvalCaseIDsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* sig(cInfoConvertSectionAndMaterial* obj, uint flags)
+    internal static void* InfoConvertSectionAndMaterialDeletingDestructor(cInfoConvertSectionAndMaterial* obj, uint flags)
     {
-        sie(obj);
+        InfoConvertSectionAndMaterialDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 176ul);
         }
         return obj;
     }
-    internal static void* sil(cInfoConvertMaterial* obj, uint flags)
+    internal static void* InfoConvertMaterialDeletingDestructor(cInfoConvertMaterial* obj, uint flags)
     {
-        sij(obj);
+        InfoConvertMaterialDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
         }
         return obj;
     }
-    internal static void* siq(cInfoLTS* obj, uint flags)
+    internal static void* InfoLTSDeletingDestructor(cInfoLTS* obj, uint flags)
     {
-        sio(obj);
+        InfoLTSDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 144ul);
         }
         return obj;
     }
-    internal static void* six(cInfoGenerateEffectiveCompositeSections* obj, uint flags)
+    internal static void* InfoGenerateEffectiveCompositeSectionsDeletingDestructor(cInfoGenerateEffectiveCompositeSections* obj, uint flags)
     {
-        siv(obj);
+        InfoGenerateEffectiveCompositeSectionsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
         }
         return obj;
     }
-    internal static void* sjc(cInfoGetMemberStabilityParams* obj, uint flags)
+    internal static void* InfoGetMemberStabilityParamsDeletingDestructor(cInfoGetMemberStabilityParams* obj, uint flags)
     {
-        sja(obj);
+        InfoGetMemberStabilityParamsDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 192ul);
@@ -943,81 +943,81 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* skl(cInfoColumnRules* obj, uint flags)
+    internal static void* InfoColumnRulesDeletingDestructor(cInfoColumnRules* obj, uint flags)
     {
-        skj(obj);
+        InfoColumnRulesDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
         }
         return obj;
     }
-    internal static void* skr(cInfoRCBeamRdResToDoc* obj, uint flags)
+    internal static void* InfoRCBeamRdResToDocDeletingDestructor(cInfoRCBeamRdResToDoc* obj, uint flags)
     {
-        skp(obj);
+        InfoRCBeamRdResToDocDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* skw(cInfoRCColumnResToDoc* obj, uint flags)
+    internal static void* InfoRCColumnResToDocDeletingDestructor(cInfoRCColumnResToDoc* obj, uint flags)
     {
-        sku(obj);
+        InfoRCColumnResToDocDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* sll(cInfoModifyPlateSegmentMeshStyle* obj, uint flags)
+    internal static void* InfoModifyPlateSegmentMeshStyleDeletingDestructor(cInfoModifyPlateSegmentMeshStyle* obj, uint flags)
     {
-        slj(obj);
+        InfoModifyPlateSegmentMeshStyleDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 48ul);
         }
         return obj;
     }
-    internal static void* slv(cInfoImpSensitivityCalc* obj, uint flags)
+    internal static void* InfoImpSensitivityCalcDeletingDestructor(cInfoImpSensitivityCalc* obj, uint flags)
     {
-        slt(obj);
+        InfoImpSensitivityCalcDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 96ul);
         }
         return obj;
     }
-    internal static void* sne(cInfoGetPlateSegmentMesh* obj, uint flags)
+    internal static void* InfoGetPlateSegmentMeshDeletingDestructor(cInfoGetPlateSegmentMesh* obj, uint flags)
     {
-        snc(obj);
+        InfoGetPlateSegmentMeshDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
         }
         return obj;
     }
-    internal static void* snj(cInfoGetIntermediateStiffenerMesh* obj, uint flags)
+    internal static void* InfoGetIntermediateStiffenerMeshDeletingDestructor(cInfoGetIntermediateStiffenerMesh* obj, uint flags)
     {
-        snh(obj);
+        InfoGetIntermediateStiffenerMeshDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
         }
         return obj;
     }
-    internal static void* sno(cInfoGetEdgeStiffenerMesh* obj, uint flags)
+    internal static void* InfoGetEdgeStiffenerMeshDeletingDestructor(cInfoGetEdgeStiffenerMesh* obj, uint flags)
     {
-        snm(obj);
+        InfoGetEdgeStiffenerMeshDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 56ul);
         }
         return obj;
     }
-    internal static void* snt(cCmdActivateSectionDrafter* obj, uint flags)
+    internal static void* CmdActivateSectionDrafterDeletingDestructor(cCmdActivateSectionDrafter* obj, uint flags)
     {
-        snr(obj);
+        CmdActivateSectionDrafterDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 72ul);
@@ -1044,9 +1044,9 @@ internal unsafe partial class Module1
         qfn((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static void* spw(cInfoCreateSection* obj, uint flags)
+    internal static void* InfoCreateSectionDeletingDestructor(cInfoCreateSection* obj, uint flags)
     {
-        spu(obj);
+        InfoCreateSectionDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 80ul);
@@ -1080,9 +1080,9 @@ internal unsafe partial class Module1
     /// The 68-byte size is not a multiple of eight, so this record is packed more tightly than its
     /// neighbours; it still has to match the type exactly.
     /// </summary>
-    internal static void* ssu(t_DBSecDraft_PlateSegment* obj, uint flags)
+    internal static void* DBSecDraft_PlateSegmentDeletingDestructor(t_DBSecDraft_PlateSegment* obj, uint flags)
     {
-        sso(obj);
+        DBSecDraft_PlateSegmentDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 68ul);
@@ -1102,11 +1102,11 @@ internal unsafe partial class Module1
         }
     }
     /// <summary>
-    /// Like ssu, this uses an unaligned size of 164 bytes that must track the struct.
+    /// Like DBSecDraft_PlateSegmentDeletingDestructor, this uses an unaligned size of 164 bytes that must track the struct.
     /// </summary>
-    internal static void* sub(t_DBSecDraft_Edge_Stiffener* obj, uint flags)
+    internal static void* DBSecDraft_Edge_StiffenerDeletingDestructor(t_DBSecDraft_Edge_Stiffener* obj, uint flags)
     {
-        stz(obj);
+        DBSecDraft_Edge_StiffenerDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 164ul);
@@ -1127,9 +1127,9 @@ internal unsafe partial class Module1
     {
         sul(obj);
     }
-    internal static void* svc(SecDrafter_PlateSegmentDB* obj, uint flags)
+    internal static void* SecDrafter_PlateSegmentDBDeletingDestructor(SecDrafter_PlateSegmentDB* obj, uint flags)
     {
-        sva(obj);
+        SecDrafter_PlateSegmentDBDestruct(obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 176ul);

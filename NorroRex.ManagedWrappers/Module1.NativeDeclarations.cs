@@ -123,335 +123,335 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qzq(cCmdAnalyze* p0);
+    internal static extern unsafe void CmdAnalyzeDestruct(cCmdAnalyze* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qzv(cInfoAnalysisFinished* p0);
+    internal static extern unsafe void InfoAnalysisFinishedDestruct(cInfoAnalysisFinished* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void raa(cCmdGetSRfromBucklingFigure* p0);
+    internal static extern unsafe void CmdGetSRfromBucklingFigureDestruct(cCmdGetSRfromBucklingFigure* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void raf(cInfoSRfromBucklingFigure* p0);
+    internal static extern unsafe void InfoSRfromBucklingFigureDestruct(cInfoSRfromBucklingFigure* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rau(cCmdIntersectVoronoiCells* p0);
+    internal static extern unsafe void CmdIntersectVoronoiCellsDestruct(cCmdIntersectVoronoiCells* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void raz(cCmdMaterialConcreteDlg* p0);
+    internal static extern unsafe void CmdMaterialConcreteDlgDestruct(cCmdMaterialConcreteDlg* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rby(cCmdCollectHierarchicalUpdateCmds* p0);
+    internal static extern unsafe void CmdCollectHierarchicalUpdateCmdsDestruct(cCmdCollectHierarchicalUpdateCmds* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rco(cCmdDBTransformObject* p0);
+    internal static extern unsafe void CmdDBTransformObjectDestruct(cCmdDBTransformObject* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rcy(cCmdDBWindAutoZone* p0);
+    internal static extern unsafe void CmdDBWindAutoZoneDestruct(cCmdDBWindAutoZone* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rdd(cCmdDBHeightOfWindSurfaces* p0);
+    internal static extern unsafe void CmdDBHeightOfWindSurfacesDestruct(cCmdDBHeightOfWindSurfaces* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rdi(cCmdDBGetSupportsOfBeams* p0);
+    internal static extern unsafe void CmdDBGetSupportsOfBeamsDestruct(cCmdDBGetSupportsOfBeams* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rds(cInfoMembersOnPoly* p0);
+    internal static extern unsafe void InfoMembersOnPolyDestruct(cInfoMembersOnPoly* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void reh(cInfoSupportsOfBeams* p0);
+    internal static extern unsafe void InfoSupportsOfBeamsDestruct(cInfoSupportsOfBeams* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rfk(cCmdInitializeIODll* p0);
+    internal static extern unsafe void CmdInitializeIODllDestruct(cCmdInitializeIODll* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rfu(cInfoAPICreatedObjects* p0);
+    internal static extern unsafe void InfoAPICreatedObjectsDestruct(cInfoAPICreatedObjects* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rfz(cInfoAPIModifiedObjects* p0);
+    internal static extern unsafe void InfoAPIModifiedObjectsDestruct(cInfoAPIModifiedObjects* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rgj(cCmdDesign* p0);
+    internal static extern unsafe void CmdDesignDestruct(cCmdDesign* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rht(cCmdCopySection* p0);
+    internal static extern unsafe void CmdCopySectionDestruct(cCmdCopySection* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rjc(cCmdSecInf4BucklingImp* p0);
+    internal static extern unsafe void CmdSecInf4BucklingImpDestruct(cCmdSecInf4BucklingImp* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rjh(cCmdConvertSectionAndMaterial* p0);
+    internal static extern unsafe void CmdConvertSectionAndMaterialDestruct(cCmdConvertSectionAndMaterial* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rjm(cCmdConvertMaterial* p0);
+    internal static extern unsafe void CmdConvertMaterialDestruct(cCmdConvertMaterial* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rjs(cCmdUpdateSecModel* p0);
+    internal static extern unsafe void CmdUpdateSecModelDestruct(cCmdUpdateSecModel* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rjx(cCmdLoadSectionByNameAndMaterial* p0);
+    internal static extern unsafe void CmdLoadSectionByNameAndMaterialDestruct(cCmdLoadSectionByNameAndMaterial* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rkc(cCmdJointSectionManager* p0);
+    internal static extern unsafe void CmdJointSectionManagerDestruct(cCmdJointSectionManager* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rkm(cCmdNewJointAt* p0);
+    internal static extern unsafe void CmdNewJointAtDestruct(cCmdNewJointAt* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rkw(cCmdUpdateJointTypeAt* p0);
+    internal static extern unsafe void CmdUpdateJointTypeAtDestruct(cCmdUpdateJointTypeAt* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rll(cCmdGetIDEAVersion* p0);
+    internal static extern unsafe void CmdGetIDEAVersionDestruct(cCmdGetIDEAVersion* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rlq(cCmdGetMemberStabilityParams* p0);
+    internal static extern unsafe void CmdGetMemberStabilityParamsDestruct(cCmdGetMemberStabilityParams* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rma(cCmdGetMemberPicToDoc* p0);
+    internal static extern unsafe void CmdGetMemberPicToDocDestruct(cCmdGetMemberPicToDoc* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rmk(cCmdGetColumnRules* p0);
+    internal static extern unsafe void CmdGetColumnRulesDestruct(cCmdGetColumnRules* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rmp(cCmdRCBeamRdResToDoc* p0);
+    internal static extern unsafe void CmdRCBeamRdResToDocDestruct(cCmdRCBeamRdResToDoc* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rmz(cCmdCalculatePlacedJoints* p0);
+    internal static extern unsafe void CmdCalculatePlacedJointsDestruct(cCmdCalculatePlacedJoints* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rnt(cCmdNewCBDesigner* p0);
+    internal static extern unsafe void CmdNewCBDesignerDestruct(cCmdNewCBDesigner* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rny(cCmdGenerateEffectiveCompositeSections* p0);
+    internal static extern unsafe void CmdGenerateEffectiveCompositeSectionsDestruct(cCmdGenerateEffectiveCompositeSections* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rod(cCmdCheckSteelSections4CBDesign* p0);
+    internal static extern unsafe void CmdCheckSteelSections4CBDesignDestruct(cCmdCheckSteelSections4CBDesign* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void roi(cCmdCheckCompositeBeam* p0);
+    internal static extern unsafe void CmdCheckCompositeBeamDestruct(cCmdCheckCompositeBeam* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ron(cInfoCheckCompositeBeam* p0);
+    internal static extern unsafe void InfoCheckCompositeBeamDestruct(cInfoCheckCompositeBeam* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ros(cCmdNotSimplySupportedBeamErrorDlg* p0);
+    internal static extern unsafe void CmdNotSimplySupportedBeamErrorDlgDestruct(cCmdNotSimplySupportedBeamErrorDlg* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rqf(cCmdGeomSetObjVR* p0);
+    internal static extern unsafe void CmdGeomSetObjVRDestruct(cCmdGeomSetObjVR* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rqz(cCmdGeomConvertBeam2Plates* p0);
+    internal static extern unsafe void CmdGeomConvertBeam2PlatesDestruct(cCmdGeomConvertBeam2Plates* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rre(cCmdGeomBeamZperpendicularToSurface* p0);
+    internal static extern unsafe void CmdGeomBeamZperpendicularToSurfaceDestruct(cCmdGeomBeamZperpendicularToSurface* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rro(cCmdGeomDrawRuntimeForces* p0);
+    internal static extern unsafe void CmdGeomDrawRuntimeForcesDestruct(cCmdGeomDrawRuntimeForces* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rry(cCmdShellRunScriptFile* p0);
+    internal static extern unsafe void CmdShellRunScriptFileDestruct(cCmdShellRunScriptFile* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rse(cCmdShellCheckScript* p0);
+    internal static extern unsafe void CmdShellCheckScriptDestruct(cCmdShellCheckScript* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rso(cCmdShellDesignRun* p0);
+    internal static extern unsafe void CmdShellDesignRunDestruct(cCmdShellDesignRun* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rto(cInfoShellCheckSectionParameter* p0);
+    internal static extern unsafe void InfoShellCheckSectionParameterDestruct(cInfoShellCheckSectionParameter* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rtt(cCmdShellPrepareBuildUp* p0);
+    internal static extern unsafe void CmdShellPrepareBuildUpDestruct(cCmdShellPrepareBuildUp* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rty(cInfoShellPrepareBuildUp* p0);
+    internal static extern unsafe void InfoShellPrepareBuildUpDestruct(cInfoShellPrepareBuildUp* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rud(cInfoShellRunFinished* p0);
+    internal static extern unsafe void InfoShellRunFinishedDestruct(cInfoShellRunFinished* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rus(cInfoShellInputDlg* p0);
+    internal static extern unsafe void InfoShellInputDlgDestruct(cInfoShellInputDlg* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rvc(cCmdShellDebugContinue* p0);
+    internal static extern unsafe void CmdShellDebugContinueDestruct(cCmdShellDebugContinue* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rvr(cCmdGeomLoadXMLDatabase* p0);
+    internal static extern unsafe void CmdGeomLoadXMLDatabaseDestruct(cCmdGeomLoadXMLDatabase* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rvw(cCmdGeomExportReinforcementResMesh* p0);
+    internal static extern unsafe void CmdGeomExportReinforcementResMeshDestruct(cCmdGeomExportReinforcementResMesh* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rwg(cCmdCreateSection* p0);
+    internal static extern unsafe void CmdCreateSectionDestruct(cCmdCreateSection* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rwl(cCmdModifyPlateSegmentMeshStyle* p0);
+    internal static extern unsafe void CmdModifyPlateSegmentMeshStyleDestruct(cCmdModifyPlateSegmentMeshStyle* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void rye(cCmdOpenJSONFile* p0);
+    internal static extern unsafe void CmdOpenJSONFileDestruct(cCmdOpenJSONFile* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ryj(cCmdCalculationSettingsPackages* p0);
+    internal static extern unsafe void CmdCalculationSettingsPackagesDestruct(cCmdCalculationSettingsPackages* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ryy(cCmdIsAgentExists* p0);
+    internal static extern unsafe void CmdIsAgentExistsDestruct(cCmdIsAgentExists* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sae(cInfoImpExpList* p0);
+    internal static extern unsafe void InfoImpExpListDestruct(cInfoImpExpList* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sas(cInfoDBInfo* p0);
+    internal static extern unsafe void InfoDBInfoDestruct(cInfoDBInfo* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sda(cInfoDBBatchProcessed* p0);
+    internal static extern unsafe void InfoDBBatchProcessedDestruct(cInfoDBBatchProcessed* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sdl(cInfoDBMoveToSubModel* p0);
+    internal static extern unsafe void InfoDBMoveToSubModelDestruct(cInfoDBMoveToSubModel* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void seo(cInfoGetModelPath* p0);
+    internal static extern unsafe void InfoGetModelPathDestruct(cInfoGetModelPath* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void seu(cInfoSectionBanks* p0);
+    internal static extern unsafe void InfoSectionBanksDestruct(cInfoSectionBanks* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sez(cInfoSM_WS* p0);
+    internal static extern unsafe void InfoSM_WSDestruct(cInfoSM_WS* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sfe(cInfoDeep* p0);
+    internal static extern unsafe void InfoDeepDestruct(cInfoDeep* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sfj(cInfoGenerateLoadComb* p0);
+    internal static extern unsafe void InfoGenerateLoadCombDestruct(cInfoGenerateLoadComb* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void shz(cInfoEvalCaseIDs* p0);
+    internal static extern unsafe void InfoEvalCaseIDsDestruct(cInfoEvalCaseIDs* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sie(cInfoConvertSectionAndMaterial* p0);
+    internal static extern unsafe void InfoConvertSectionAndMaterialDestruct(cInfoConvertSectionAndMaterial* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sij(cInfoConvertMaterial* p0);
+    internal static extern unsafe void InfoConvertMaterialDestruct(cInfoConvertMaterial* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sio(cInfoLTS* p0);
+    internal static extern unsafe void InfoLTSDestruct(cInfoLTS* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void siv(cInfoGenerateEffectiveCompositeSections* p0);
+    internal static extern unsafe void InfoGenerateEffectiveCompositeSectionsDestruct(cInfoGenerateEffectiveCompositeSections* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sja(cInfoGetMemberStabilityParams* p0);
+    internal static extern unsafe void InfoGetMemberStabilityParamsDestruct(cInfoGetMemberStabilityParams* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void skj(cInfoColumnRules* p0);
+    internal static extern unsafe void InfoColumnRulesDestruct(cInfoColumnRules* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void skp(cInfoRCBeamRdResToDoc* p0);
+    internal static extern unsafe void InfoRCBeamRdResToDocDestruct(cInfoRCBeamRdResToDoc* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sku(cInfoRCColumnResToDoc* p0);
+    internal static extern unsafe void InfoRCColumnResToDocDestruct(cInfoRCColumnResToDoc* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void slj(cInfoModifyPlateSegmentMeshStyle* p0);
+    internal static extern unsafe void InfoModifyPlateSegmentMeshStyleDestruct(cInfoModifyPlateSegmentMeshStyle* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void slt(cInfoImpSensitivityCalc* p0);
+    internal static extern unsafe void InfoImpSensitivityCalcDestruct(cInfoImpSensitivityCalc* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void snc(cInfoGetPlateSegmentMesh* p0);
+    internal static extern unsafe void InfoGetPlateSegmentMeshDestruct(cInfoGetPlateSegmentMesh* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void snh(cInfoGetIntermediateStiffenerMesh* p0);
+    internal static extern unsafe void InfoGetIntermediateStiffenerMeshDestruct(cInfoGetIntermediateStiffenerMesh* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void snm(cInfoGetEdgeStiffenerMesh* p0);
+    internal static extern unsafe void InfoGetEdgeStiffenerMeshDestruct(cInfoGetEdgeStiffenerMesh* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void snr(cCmdActivateSectionDrafter* p0);
+    internal static extern unsafe void CmdActivateSectionDrafterDestruct(cCmdActivateSectionDrafter* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void spu(cInfoCreateSection* p0);
+    internal static extern unsafe void InfoCreateSectionDestruct(cInfoCreateSection* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -495,7 +495,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sso(t_DBSecDraft_PlateSegment* p0);
+    internal static extern unsafe void DBSecDraft_PlateSegmentDestruct(t_DBSecDraft_PlateSegment* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -503,7 +503,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void stz(t_DBSecDraft_Edge_Stiffener* p0);
+    internal static extern unsafe void DBSecDraft_Edge_StiffenerDestruct(t_DBSecDraft_Edge_Stiffener* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -527,7 +527,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void sva(SecDrafter_PlateSegmentDB* p0);
+    internal static extern unsafe void SecDrafter_PlateSegmentDBDestruct(SecDrafter_PlateSegmentDB* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]

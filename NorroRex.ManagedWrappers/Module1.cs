@@ -382,23 +382,23 @@ internal partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void yfh(cInfoExportJoints* p0);
+    internal static extern unsafe void InfoExportJointsDestruct(cInfoExportJoints* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfi(cInfoSecEN1993_1_1* p0);
+    internal static extern unsafe void InfoSecEN1993_1_1Destruct(cInfoSecEN1993_1_1* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void yfj(cInfoProjectTree* p0);
+    internal static extern unsafe void InfoProjectTreeDestruct(cInfoProjectTree* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void yfk(cInfoNewProjectCreated* p0);
+    internal static extern unsafe void InfoNewProjectCreatedDestruct(cInfoNewProjectCreated* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfl(cInfoThreadProgress* p0);
+    internal static extern unsafe void InfoThreadProgressDestruct(cInfoThreadProgress* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -406,19 +406,19 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfn(cCmdNewSnapShot* p0);
+    internal static extern unsafe void CmdNewSnapShotDestruct(cCmdNewSnapShot* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfo(cCmdDBRequireObjByName* p0);
+    internal static extern unsafe void CmdDBRequireObjByNameDestruct(cCmdDBRequireObjByName* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfp(cInfoWindAutoZone* p0);
+    internal static extern unsafe void InfoWindAutoZoneDestruct(cInfoWindAutoZone* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfq(cCmdDBExportDataReq* p0);
+    internal static extern unsafe void CmdDBExportDataReqDestruct(cCmdDBExportDataReq* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -450,7 +450,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfx(cCmdDBBatch* p0);
+    internal static extern unsafe void InfoDBBatchDestruct(cCmdDBBatch* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
