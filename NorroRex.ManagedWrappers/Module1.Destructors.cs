@@ -77,18 +77,18 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Copies the shared cCommBase part from source into obj through qfn and returns obj so calls
+    /// Copies the shared cCommBase part from source into obj through CommBaseAssign and returns obj so calls
     /// can be chained. Only that base part is copied, so this type must add no fields of its own.
-    /// accn does the same thing.
+    /// CmdOptionExportDlgAssign does the same thing.
     /// </summary>
-    internal static cCmdOptionExportDlg* rbf(cCmdOptionExportDlg* obj, cCmdOptionExportDlg* source)
+    internal static cCmdOptionExportDlg* CmdOptionExportDlgCopyConstruct(cCmdOptionExportDlg* obj, cCmdOptionExportDlg* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdOptionExportDlg* accn(cCmdOptionExportDlg* obj, cCmdOptionExportDlg* source)
+    internal static cCmdOptionExportDlg* CmdOptionExportDlgAssign(cCmdOptionExportDlg* obj, cCmdOptionExportDlg* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* CmdCollectHierarchicalUpdateCmdsDeletingDestructor(cCmdCollectHierarchicalUpdateCmds* obj, uint flags)
@@ -209,16 +209,16 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Copies only the cCommBase part, as rbf does; aces is the same.
+    /// Copies only the cCommBase part, as CmdOptionExportDlgCopyConstruct does; CmdGetSectionBanksAssign is the same.
     /// </summary>
-    internal static cCmdGetSectionBanks* rhj(cCmdGetSectionBanks* obj, cCmdGetSectionBanks* source)
+    internal static cCmdGetSectionBanks* CmdGetSectionBanksCopyConstruct(cCmdGetSectionBanks* obj, cCmdGetSectionBanks* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdGetSectionBanks* aces(cCmdGetSectionBanks* obj, cCmdGetSectionBanks* source)
+    internal static cCmdGetSectionBanks* CmdGetSectionBanksAssign(cCmdGetSectionBanks* obj, cCmdGetSectionBanks* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* CmdCopySectionDeletingDestructor(cCmdCopySection* obj, uint flags)
@@ -537,16 +537,16 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Copies only the cCommBase part, as rbf does; ackc is the same.
+    /// Copies only the cCommBase part, as CmdOptionExportDlgCopyConstruct does; CmdGeomGetGeometryListAssign is the same.
     /// </summary>
-    internal static cCmdGeomGetGeometryList* rvi(cCmdGeomGetGeometryList* obj, cCmdGeomGetGeometryList* source)
+    internal static cCmdGeomGetGeometryList* CmdGeomGetGeometryListCopyConstruct(cCmdGeomGetGeometryList* obj, cCmdGeomGetGeometryList* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdGeomGetGeometryList* ackc(cCmdGeomGetGeometryList* obj, cCmdGeomGetGeometryList* source)
+    internal static cCmdGeomGetGeometryList* CmdGeomGetGeometryListAssign(cCmdGeomGetGeometryList* obj, cCmdGeomGetGeometryList* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* CmdGeomLoadXMLDatabaseDeletingDestructor(cCmdGeomLoadXMLDatabase* obj, uint flags)
@@ -585,24 +585,24 @@ internal unsafe partial class Module1
         }
         return obj;
     }
-    internal static cCmdWasDefaultModelRecovery* rxq(cCmdWasDefaultModelRecovery* obj, cCmdWasDefaultModelRecovery* source)
+    internal static cCmdWasDefaultModelRecovery* CmdWasDefaultModelRecoveryCopyConstruct(cCmdWasDefaultModelRecovery* obj, cCmdWasDefaultModelRecovery* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdWasDefaultModelRecovery* acla(cCmdWasDefaultModelRecovery* obj, cCmdWasDefaultModelRecovery* source)
+    internal static cCmdWasDefaultModelRecovery* CmdWasDefaultModelRecoveryAssign(cCmdWasDefaultModelRecovery* obj, cCmdWasDefaultModelRecovery* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdGetProjectTree* rxv(cCmdGetProjectTree* obj, cCmdGetProjectTree* source)
+    internal static cCmdGetProjectTree* CmdGetProjectTreeCopyConstruct(cCmdGetProjectTree* obj, cCmdGetProjectTree* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdGetProjectTree* aclc(cCmdGetProjectTree* obj, cCmdGetProjectTree* source)
+    internal static cCmdGetProjectTree* CmdGetProjectTreeAssign(cCmdGetProjectTree* obj, cCmdGetProjectTree* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* CmdOpenJSONFileDeletingDestructor(cCmdOpenJSONFile* obj, uint flags)
@@ -623,14 +623,14 @@ internal unsafe partial class Module1
         }
         return obj;
     }
-    internal static cCmdUpdateSearch* ryu(cCmdUpdateSearch* obj, cCmdUpdateSearch* source)
+    internal static cCmdUpdateSearch* CmdUpdateSearchCopyConstruct(cCmdUpdateSearch* obj, cCmdUpdateSearch* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdUpdateSearch* aclm(cCmdUpdateSearch* obj, cCmdUpdateSearch* source)
+    internal static cCmdUpdateSearch* CmdUpdateSearchAssign(cCmdUpdateSearch* obj, cCmdUpdateSearch* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* CmdIsAgentExistsDeletingDestructor(cCmdIsAgentExists* obj, uint flags)
@@ -646,34 +646,34 @@ internal unsafe partial class Module1
     /// cInfoFalse, cInfoTrue and cInfoCancel carry nothing beyond cCommBase, so copying that base
     /// part copies the whole object.
     /// </summary>
-    internal static cInfoFalse* rze(cInfoFalse* obj, cInfoFalse* source)
+    internal static cInfoFalse* InfoFalseCopyConstruct(cInfoFalse* obj, cInfoFalse* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cInfoFalse* aclq(cInfoFalse* obj, cInfoFalse* source)
+    internal static cInfoFalse* InfoFalseAssign(cInfoFalse* obj, cInfoFalse* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cInfoTrue* rzj(cInfoTrue* obj, cInfoTrue* source)
+    internal static cInfoTrue* InfoTrueCopyConstruct(cInfoTrue* obj, cInfoTrue* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cInfoTrue* acls(cInfoTrue* obj, cInfoTrue* source)
+    internal static cInfoTrue* InfoTrueAssign(cInfoTrue* obj, cInfoTrue* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cInfoCancel* rzo(cInfoCancel* obj, cInfoCancel* source)
+    internal static cInfoCancel* InfoCancelCopyConstruct(cInfoCancel* obj, cInfoCancel* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cInfoCancel* aclu(cInfoCancel* obj, cInfoCancel* source)
+    internal static cInfoCancel* InfoCancelAssign(cInfoCancel* obj, cInfoCancel* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     /// <summary>
@@ -724,16 +724,16 @@ internal unsafe partial class Module1
         InfoDBBatchDestruct((cCmdDBBatch*)obj);
     }
     /// <summary>
-    /// Copies through qwl on the cCmdDBBatch part and returns obj; acna is the same.
+    /// Copies through CmdDBBatchAssign on the cCmdDBBatch part and returns obj; InfoDBBatchAssign is the same.
     /// </summary>
-    internal static cInfoDBBatch* scw(cInfoDBBatch* obj, cInfoDBBatch* source)
+    internal static cInfoDBBatch* InfoDBBatchCopyConstruct(cInfoDBBatch* obj, cInfoDBBatch* source)
     {
-        qwl((cCmdDBBatch*)obj, (cCmdDBBatch*)source);
+        CmdDBBatchAssign((cCmdDBBatch*)obj, (cCmdDBBatch*)source);
         return obj;
     }
-    internal static cInfoDBBatch* acna(cInfoDBBatch* obj, cInfoDBBatch* source)
+    internal static cInfoDBBatch* InfoDBBatchAssign(cInfoDBBatch* obj, cInfoDBBatch* source)
     {
-        qwl((cCmdDBBatch*)obj, (cCmdDBBatch*)source);
+        CmdDBBatchAssign((cCmdDBBatch*)obj, (cCmdDBBatch*)source);
         return obj;
     }
     /// <summary>
@@ -796,14 +796,14 @@ internal unsafe partial class Module1
         }
         return obj;
     }
-    internal static cInfoServerListChanged* sek(cInfoServerListChanged* obj, cInfoServerListChanged* source)
+    internal static cInfoServerListChanged* InfoServerListChangedCopyConstruct(cInfoServerListChanged* obj, cInfoServerListChanged* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cInfoServerListChanged* acnk(cInfoServerListChanged* obj, cInfoServerListChanged* source)
+    internal static cInfoServerListChanged* InfoServerListChangedAssign(cInfoServerListChanged* obj, cInfoServerListChanged* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* InfoGetModelPathDeletingDestructor(cInfoGetModelPath* obj, uint flags)
@@ -869,14 +869,14 @@ internal unsafe partial class Module1
         }
         return obj;
     }
-    internal static cInfoPlacedJointsCalculated* shv(cInfoPlacedJointsCalculated* obj, cInfoPlacedJointsCalculated* source)
+    internal static cInfoPlacedJointsCalculated* InfoPlacedJointsCalculatedCopyConstruct(cInfoPlacedJointsCalculated* obj, cInfoPlacedJointsCalculated* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cInfoPlacedJointsCalculated* acoq(cInfoPlacedJointsCalculated* obj, cInfoPlacedJointsCalculated* source)
+    internal static cInfoPlacedJointsCalculated* InfoPlacedJointsCalculatedAssign(cInfoPlacedJointsCalculated* obj, cInfoPlacedJointsCalculated* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* InfoEvalCaseIDsDeletingDestructor(cInfoEvalCaseIDs* obj, uint flags)
@@ -933,14 +933,14 @@ internal unsafe partial class Module1
         }
         return obj;
     }
-    internal static cInfoFoundLoadCombSet* sjv(cInfoFoundLoadCombSet* obj, cInfoFoundLoadCombSet* source)
+    internal static cInfoFoundLoadCombSet* InfoFoundLoadCombSetCopyConstruct(cInfoFoundLoadCombSet* obj, cInfoFoundLoadCombSet* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cInfoFoundLoadCombSet* acpi(cInfoFoundLoadCombSet* obj, cInfoFoundLoadCombSet* source)
+    internal static cInfoFoundLoadCombSet* InfoFoundLoadCombSetAssign(cInfoFoundLoadCombSet* obj, cInfoFoundLoadCombSet* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* InfoColumnRulesDeletingDestructor(cInfoColumnRules* obj, uint flags)
@@ -1024,24 +1024,24 @@ internal unsafe partial class Module1
         }
         return obj;
     }
-    internal static cCmdIsRunningSectionDrafter* snx(cCmdIsRunningSectionDrafter* obj, cCmdIsRunningSectionDrafter* source)
+    internal static cCmdIsRunningSectionDrafter* CmdIsRunningSectionDrafterCopyConstruct(cCmdIsRunningSectionDrafter* obj, cCmdIsRunningSectionDrafter* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdIsRunningSectionDrafter* acqm(cCmdIsRunningSectionDrafter* obj, cCmdIsRunningSectionDrafter* source)
+    internal static cCmdIsRunningSectionDrafter* CmdIsRunningSectionDrafterAssign(cCmdIsRunningSectionDrafter* obj, cCmdIsRunningSectionDrafter* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdGetSectionDrafterStage* sor(cCmdGetSectionDrafterStage* obj, cCmdGetSectionDrafterStage* source)
+    internal static cCmdGetSectionDrafterStage* CmdGetSectionDrafterStageCopyConstruct(cCmdGetSectionDrafterStage* obj, cCmdGetSectionDrafterStage* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
-    internal static cCmdGetSectionDrafterStage* acqu(cCmdGetSectionDrafterStage* obj, cCmdGetSectionDrafterStage* source)
+    internal static cCmdGetSectionDrafterStage* CmdGetSectionDrafterStageAssign(cCmdGetSectionDrafterStage* obj, cCmdGetSectionDrafterStage* source)
     {
-        qfn((cCommBase*)obj, (cCommBase*)source);
+        CommBaseAssign((cCommBase*)obj, (cCommBase*)source);
         return obj;
     }
     internal static void* InfoCreateSectionDeletingDestructor(cInfoCreateSection* obj, uint flags)

@@ -1031,13 +1031,13 @@ internal partial class Module1
 	{
 		// Command objects are copied through their cCommBase part. Copy construction and
 		// assignment use the same routine.
-		qfn((cCommBase*)self, (cCommBase*)cCmdGetAsynCmdNumSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdGetAsynCmdNumSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdGetAsynCmdNum* GetAsynCmdNumAssign(cCmdGetAsynCmdNum* self, cCmdGetAsynCmdNum* cCmdGetAsynCmdNumSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdGetAsynCmdNumSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdGetAsynCmdNumSrc);
 		return self;
 	}
 
@@ -1053,25 +1053,25 @@ internal partial class Module1
 
 	internal static unsafe cCmdFillFortranFactors* FillFortranFactorsCopyConstruct(cCmdFillFortranFactors* self, cCmdFillFortranFactors* cCmdFillFortranFactorsSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdFillFortranFactorsSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdFillFortranFactorsSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdFillFortranFactors* FillFortranFactorsAssign(cCmdFillFortranFactors* self, cCmdFillFortranFactors* cCmdFillFortranFactorsSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdFillFortranFactorsSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdFillFortranFactorsSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdCloseNorroRex* CloseAppCopyConstruct(cCmdCloseNorroRex* self, cCmdCloseNorroRex* cCmdCloseNorroRexSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdCloseNorroRexSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdCloseNorroRexSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdCloseNorroRex* CloseAppAssign(cCmdCloseNorroRex* self, cCmdCloseNorroRex* cCmdCloseNorroRexSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdCloseNorroRexSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdCloseNorroRexSrc);
 		return self;
 	}
 
@@ -1087,13 +1087,13 @@ internal partial class Module1
 
 	internal static unsafe cCmdGetImpExpList* GetImpExpListCopyConstruct(cCmdGetImpExpList* self, cCmdGetImpExpList* cCmdGetImpExpListSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdGetImpExpListSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdGetImpExpListSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdGetImpExpList* GetImpExpListAssign(cCmdGetImpExpList* self, cCmdGetImpExpList* cCmdGetImpExpListSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdGetImpExpListSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdGetImpExpListSrc);
 		return self;
 	}
 
@@ -1109,37 +1109,37 @@ internal partial class Module1
 
 	internal static unsafe cCmdShowProgressConsole* ShowProgressConsoleCopyConstruct(cCmdShowProgressConsole* self, cCmdShowProgressConsole* cCmdShowProgressConsoleSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdShowProgressConsoleSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdShowProgressConsoleSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdShowProgressConsole* ShowProgressConsoleAssign(cCmdShowProgressConsole* self, cCmdShowProgressConsole* cCmdShowProgressConsoleSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdShowProgressConsoleSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdShowProgressConsoleSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdCollectAnalyticsData* CollectAnalyticsDataCopyConstruct(cCmdCollectAnalyticsData* self, cCmdCollectAnalyticsData* cCmdCollectAnalyticsDataSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdCollectAnalyticsDataSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdCollectAnalyticsDataSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdCollectAnalyticsData* CollectAnalyticsDataAssign(cCmdCollectAnalyticsData* self, cCmdCollectAnalyticsData* cCmdCollectAnalyticsDataSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdCollectAnalyticsDataSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdCollectAnalyticsDataSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdSetView* SetViewCopyConstruct(cCmdSetView* self, cCmdSetView* cCmdSetViewSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdSetViewSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdSetViewSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdSetView* SetViewAssign(cCmdSetView* self, cCmdSetView* cCmdSetViewSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdSetViewSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdSetViewSrc);
 		return self;
 	}
 
@@ -1215,13 +1215,13 @@ internal partial class Module1
 
 	internal static unsafe cCmdDBGetInfo* DBGetInfoCopyConstruct(cCmdDBGetInfo* self, cCmdDBGetInfo* cCmdDBGetInfoSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdDBGetInfoSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdDBGetInfoSrc);
 		return self;
 	}
 
 	internal static unsafe cCmdDBGetInfo* DBGetInfoAssign(cCmdDBGetInfo* self, cCmdDBGetInfo* cCmdDBGetInfoSrc)
 	{
-		qfn((cCommBase*)self, (cCommBase*)cCmdDBGetInfoSrc);
+		CommBaseAssign((cCommBase*)self, (cCommBase*)cCmdDBGetInfoSrc);
 		return self;
 	}
 

@@ -479,7 +479,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qfn(cCommBase* p0, cCommBase* p1);
+    internal static extern unsafe void CommBaseAssign(cCommBase* p0, cCommBase* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -487,7 +487,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qwl(cCmdDBBatch* p0, cCmdDBBatch* p1);
+    internal static extern unsafe void CmdDBBatchAssign(cCmdDBBatch* p0, cCmdDBBatch* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
