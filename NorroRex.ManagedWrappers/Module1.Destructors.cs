@@ -716,12 +716,12 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Runs the batch teardown from InfoDBBatchDestruct on the cCmdDBBatch part of this cInfoDBBatch, relying on
+    /// Runs the batch teardown from CmdDBBatchDestruct on the cCmdDBBatch part of this cInfoDBBatch, relying on
     /// that base part beginning at the same address.
     /// </summary>
-    internal static void scv(cInfoDBBatch* obj)
+    internal static void InfoDBBatchDestruct(cInfoDBBatch* obj)
     {
-        InfoDBBatchDestruct((cCmdDBBatch*)obj);
+        CmdDBBatchDestruct((cCmdDBBatch*)obj);
     }
     /// <summary>
     /// Copies through CmdDBBatchAssign on the cCmdDBBatch part and returns obj; InfoDBBatchAssign is the same.
@@ -741,7 +741,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* InfoDBBatchDeletingDestructor(cInfoDBBatch* obj, uint flags)
     {
-        InfoDBBatchDestruct((cCmdDBBatch*)obj);
+        CmdDBBatchDestruct((cCmdDBBatch*)obj);
         if ((flags & 1u) != 0u)
         {
             delete(obj, 136ul);
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
     /// Writes the accuracy into the first eight bytes of the object, so the accuracy double must
     /// stay the first field of the layout.
     /// </summary>
-    internal static void ssb(csPoly* obj, double dAccuracy)
+    internal static void PolySetAccuracy(csPoly* obj, double dAccuracy)
     {
         *(double*)obj = dAccuracy;
     }
@@ -1147,7 +1147,7 @@ internal unsafe partial class Module1
     /// The string is copied into native memory from the global heap, and the caller owns the buffer
     /// and must free it, for example with Marshal.FreeHGlobal; a null str gives a null pointer.
     /// </summary>
-    internal static char* swk(string str)
+    internal static char* MarshalStringToHGlobal(string str)
     {
         IntPtr intPtr = Marshal.StringToHGlobalUni(str);
         return (char*)intPtr.ToPointer();
@@ -1202,9 +1202,9 @@ internal unsafe partial class Module1
     }
     /// <summary>
     /// Hands the buffer in the first field to the caller and zeroes the field, so the caller now
-    /// owns the buffer and a later release through sxi on this object frees nothing twice.
+    /// owns the buffer and a later release through FreeBuffer on this object frees nothing twice.
     /// </summary>
-    internal static sbyte* sxg(msclr.interop.details.oo* obj)
+    internal static sbyte* DetachBuffer(msclr.interop.details.char_buffer* obj)
     {
         // The field must be read before it is cleared; swapping these two steps would return zero
         // and lose the buffer.
@@ -1213,26 +1213,26 @@ internal unsafe partial class Module1
         return (sbyte*)buffer;
     }
     /// <summary>
-    /// Returns the buffer in the first field and keeps ownership with the object, unlike sxg.
+    /// Returns the buffer in the first field and keeps ownership with the object, unlike DetachBuffer.
     /// </summary>
-    internal static sbyte* sxh(msclr.interop.details.oo* obj)
+    internal static sbyte* GetBuffer(msclr.interop.details.char_buffer* obj)
     {
         return (sbyte*)(*(long*)obj);
     }
     /// <summary>
     /// Frees the buffer in the first field without clearing it, so after this call the field still
-    /// holds the freed pointer and the object must not be released again or read through sxh.
+    /// holds the freed pointer and the object must not be released again or read through GetBuffer.
     /// </summary>
-    internal static void sxi(msclr.interop.details.oo* obj)
+    internal static void FreeBuffer(msclr.interop.details.char_buffer* obj)
     {
         ygz((void*)*(long*)obj);
     }
     /// <summary>
     /// Stores a new buffer of _size bytes from yha in the first field, overwriting any earlier
-    /// pointer without freeing it, so call this only on an empty object or after sxg has taken the
+    /// pointer without freeing it, so call this only on an empty object or after DetachBuffer has taken the
     /// old buffer.
     /// </summary>
-    internal static msclr.interop.details.oo* sxj(msclr.interop.details.oo* obj, ulong _size)
+    internal static msclr.interop.details.char_buffer* AllocateBuffer(msclr.interop.details.char_buffer* obj, ulong _size)
     {
         *(long*)obj = (long)yha(_size);
         return obj;

@@ -363,13 +363,13 @@ internal partial class Module1
 		// The string is first initialized by ygu and then filled from the byte text. Assigning
 		// without that first step would operate on uninitialized storage.
 		ygu(self);
-		pvx(self, (sbyte*)psz);
+		NativeStringAssign(self, (sbyte*)psz);
 		return self;
 	}
 
 	internal static unsafe csString* StringAssignBytes(csString* self, byte* psz)
 	{
-		pvx(self, (sbyte*)psz);
+		NativeStringAssign(self, (sbyte*)psz);
 		return self;
 	}
 
@@ -529,7 +529,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* LanguageDeletingDestructor(csLanguage* self, uint flags)
 	{
-		ygo(self);
+		LanguageDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 176uL);
@@ -539,7 +539,7 @@ internal partial class Module1
 
 	internal static unsafe void StringWithIdDestruct(t_StringWithID* self)
 	{
-		ygt((csString*)self);
+		NativeStringDestroy((csString*)self);
 	}
 
 	/// <summary>
@@ -548,7 +548,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* RegistryDeletingDestructor(csRegistry* self, uint flags)
 	{
-		ygn(self);
+		RegistryDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 24uL);
@@ -563,7 +563,7 @@ internal partial class Module1
 
 	internal static unsafe void StandardsAiscDestruct(csStandards.t_Standards_AISC* self)
 	{
-		ygt((csString*)self);
+		NativeStringDestroy((csString*)self);
 	}
 
 	[SpecialName]
@@ -571,13 +571,13 @@ internal partial class Module1
 	{
 		// Copying and moving both go through the same copy routine, so a move leaves the source
 		// string intact.
-		pvv((csString*)self, (csString*)source);
+		NativeStringConstruct((csString*)self, (csString*)source);
 		return self;
 	}
 
 	internal static unsafe csStandards.t_Standards_AISC* StandardsAiscMoveConstruct(csStandards.t_Standards_AISC* self, csStandards.t_Standards_AISC* source)
 	{
-		pvv((csString*)self, (csString*)source);
+		NativeStringConstruct((csString*)self, (csString*)source);
 		return self;
 	}
 
@@ -585,36 +585,36 @@ internal partial class Module1
 	{
 		// Assignment and move assignment share the same copy routine. The source keeps its value
 		// after a move.
-		pvx((csString*)self, (csString*)source);
+		NativeStringAssign((csString*)self, (csString*)source);
 		return self;
 	}
 
 	internal static unsafe csStandards.t_Standards_AISC* StandardsAiscMoveAssign(csStandards.t_Standards_AISC* self, csStandards.t_Standards_AISC* source)
 	{
-		pvx((csString*)self, (csString*)source);
+		NativeStringAssign((csString*)self, (csString*)source);
 		return self;
 	}
 
 	internal static unsafe t_BeamToBeam* BeamToBeamConstruct(t_BeamToBeam* self)
 	{
-		pvv((csString*)self);
+		NativeStringConstruct((csString*)self);
 		return self;
 	}
 
 	internal static unsafe void BeamToBeamDestruct(t_BeamToBeam* self)
 	{
-		ygt((csString*)self);
+		NativeStringDestroy((csString*)self);
 	}
 
 	internal static unsafe t_GPlate* GPlateConstruct(t_GPlate* self)
 	{
-		pvv((csString*)self);
+		NativeStringConstruct((csString*)self);
 		return self;
 	}
 
 	internal static unsafe void GPlateDestruct(t_GPlate* self)
 	{
-		ygt((csString*)self);
+		NativeStringDestroy((csString*)self);
 	}
 
 	[SpecialName]
@@ -647,131 +647,131 @@ internal partial class Module1
 	{
 		// Every skin control type is copied, assigned and destroyed through its t_ControlBase
 		// part. The layouts of these types must start with that base.
-		qey((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_HeaderSrc);
+		SkinControlBaseCopyConstruct((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_HeaderSrc);
 		return self;
 	}
 
 	internal static unsafe void SkinHeaderDestruct(csSkin.t_Header* self)
 	{
-		qez((csSkin.t_ControlBase*)self);
+		SkinControlBaseDestruct((csSkin.t_ControlBase*)self);
 	}
 
 	[SpecialName]
 	internal static unsafe csSkin.t_Dialog* SkinDialogCopyConstruct(csSkin.t_Dialog* self, csSkin.t_Dialog* t_DialogSrc)
 	{
-		qey((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_DialogSrc);
+		SkinControlBaseCopyConstruct((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_DialogSrc);
 		return self;
 	}
 
 	internal static unsafe void SkinDialogDestruct(csSkin.t_Dialog* self)
 	{
-		qez((csSkin.t_ControlBase*)self);
+		SkinControlBaseDestruct((csSkin.t_ControlBase*)self);
 	}
 
 	[SpecialName]
 	internal static unsafe csSkin.t_DockBar* SkinDockBarCopyConstruct(csSkin.t_DockBar* self, csSkin.t_DockBar* t_DockBarSrc)
 	{
-		qey((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_DockBarSrc);
+		SkinControlBaseCopyConstruct((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_DockBarSrc);
 		return self;
 	}
 
 	internal static unsafe void SkinDockBarDestruct(csSkin.t_DockBar* self)
 	{
-		qez((csSkin.t_ControlBase*)self);
+		SkinControlBaseDestruct((csSkin.t_ControlBase*)self);
 	}
 
 	[SpecialName]
 	internal static unsafe csSkin.t_StatusBar* SkinStatusBarCopyConstruct(csSkin.t_StatusBar* self, csSkin.t_StatusBar* t_StatusBarSrc)
 	{
-		qey((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_StatusBarSrc);
+		SkinControlBaseCopyConstruct((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_StatusBarSrc);
 		return self;
 	}
 
 	internal static unsafe void SkinStatusBarDestruct(csSkin.t_StatusBar* self)
 	{
-		qez((csSkin.t_ControlBase*)self);
+		SkinControlBaseDestruct((csSkin.t_ControlBase*)self);
 	}
 
 	[SpecialName]
 	internal static unsafe csSkin.t_Separator* SkinSeparatorCopyConstruct(csSkin.t_Separator* self, csSkin.t_Separator* t_SeparatorSrc)
 	{
-		qey((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_SeparatorSrc);
+		SkinControlBaseCopyConstruct((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_SeparatorSrc);
 		return self;
 	}
 
 	internal static unsafe void SkinSeparatorDestruct(csSkin.t_Separator* self)
 	{
-		qez((csSkin.t_ControlBase*)self);
+		SkinControlBaseDestruct((csSkin.t_ControlBase*)self);
 	}
 
 	[SpecialName]
 	internal static unsafe csSkin.t_Edit* SkinEditCopyConstruct(csSkin.t_Edit* self, csSkin.t_Edit* t_EditSrc)
 	{
-		qey((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_EditSrc);
+		SkinControlBaseCopyConstruct((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_EditSrc);
 		return self;
 	}
 
 	internal static unsafe void SkinEditDestruct(csSkin.t_Edit* self)
 	{
-		qez((csSkin.t_ControlBase*)self);
+		SkinControlBaseDestruct((csSkin.t_ControlBase*)self);
 	}
 
 	[SpecialName]
 	internal static unsafe csSkin.t_Button* SkinButtonCopyConstruct(csSkin.t_Button* self, csSkin.t_Button* t_ButtonSrc)
 	{
-		qey((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_ButtonSrc);
+		SkinControlBaseCopyConstruct((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_ButtonSrc);
 		return self;
 	}
 
 	internal static unsafe void SkinButtonDestruct(csSkin.t_Button* self)
 	{
-		qez((csSkin.t_ControlBase*)self);
+		SkinControlBaseDestruct((csSkin.t_ControlBase*)self);
 	}
 
 	internal static unsafe void SkinGroupBoxDestruct(csSkin.t_GroupBox* self)
 	{
-		qez((csSkin.t_ControlBase*)self);
+		SkinControlBaseDestruct((csSkin.t_ControlBase*)self);
 	}
 
 	internal static unsafe csSkin.t_Header* SkinHeaderAssign(csSkin.t_Header* self, csSkin.t_Header* t_HeaderSrc)
 	{
-		qfa((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_HeaderSrc);
+		SkinControlBaseAssign((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_HeaderSrc);
 		return self;
 	}
 
 	internal static unsafe csSkin.t_Dialog* SkinDialogAssign(csSkin.t_Dialog* self, csSkin.t_Dialog* t_DialogSrc)
 	{
-		qfa((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_DialogSrc);
+		SkinControlBaseAssign((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_DialogSrc);
 		return self;
 	}
 
 	internal static unsafe csSkin.t_DockBar* SkinDockBarAssign(csSkin.t_DockBar* self, csSkin.t_DockBar* t_DockBarSrc)
 	{
-		qfa((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_DockBarSrc);
+		SkinControlBaseAssign((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_DockBarSrc);
 		return self;
 	}
 
 	internal static unsafe csSkin.t_StatusBar* SkinStatusBarAssign(csSkin.t_StatusBar* self, csSkin.t_StatusBar* t_StatusBarSrc)
 	{
-		qfa((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_StatusBarSrc);
+		SkinControlBaseAssign((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_StatusBarSrc);
 		return self;
 	}
 
 	internal static unsafe csSkin.t_Separator* SkinSeparatorAssign(csSkin.t_Separator* self, csSkin.t_Separator* t_SeparatorSrc)
 	{
-		qfa((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_SeparatorSrc);
+		SkinControlBaseAssign((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_SeparatorSrc);
 		return self;
 	}
 
 	internal static unsafe csSkin.t_Edit* SkinEditAssign(csSkin.t_Edit* self, csSkin.t_Edit* t_EditSrc)
 	{
-		qfa((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_EditSrc);
+		SkinControlBaseAssign((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_EditSrc);
 		return self;
 	}
 
 	internal static unsafe csSkin.t_Button* SkinButtonAssign(csSkin.t_Button* self, csSkin.t_Button* t_ButtonSrc)
 	{
-		qfa((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_ButtonSrc);
+		SkinControlBaseAssign((csSkin.t_ControlBase*)self, (csSkin.t_ControlBase*)t_ButtonSrc);
 		return self;
 	}
 
@@ -799,7 +799,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The value from qhg is converted from radians to degrees (180/pi) and rounded to nDigit
+	/// The value from VectorAngleX is converted from radians to degrees (180/pi) and rounded to nDigit
 	/// places. It is then folded into the range 0 to 360.
 	/// </summary>
 	internal static unsafe double VectorAngleXDegrees(csVector* self, int nDigit)
@@ -807,15 +807,15 @@ internal partial class Module1
 		double result;
 		// The rounding happens before the sign test and the modulo. A value such as -0.0001 that
 		// rounds to 0 is therefore treated as non-negative and gives 0, not 360.
-		if (Round(((double)qhg(self) * 57.29577951308232), nDigit) >= 0.0)
+		if (Round(((double)VectorAngleX(self) * 57.29577951308232), nDigit) >= 0.0)
 		{
-			result = Round(((double)qhg(self) * 57.29577951308232), nDigit) % 360.0;
+			result = Round(((double)VectorAngleX(self) * 57.29577951308232), nDigit) % 360.0;
 		}
 		else
 		{
 			// A negative angle is measured back from 360. For example, -30 becomes 360 - 30 = 330.
 			// An exact negative multiple of 360, such as -360, yields 360 rather than 0.
-			result = 360.0 - -Round(((double)qhg(self) * 57.29577951308232), nDigit) % 360.0;
+			result = 360.0 - -Round(((double)VectorAngleX(self) * 57.29577951308232), nDigit) % 360.0;
 		}
 		return result;
 	}
@@ -823,13 +823,13 @@ internal partial class Module1
 	internal static unsafe double VectorAngleYDegrees(csVector* self, int nDigit)
 	{
 		double result;
-		if (Round(((double)qhi(self) * 57.29577951308232), nDigit) >= 0.0)
+		if (Round(((double)VectorAngleY(self) * 57.29577951308232), nDigit) >= 0.0)
 		{
-			result = Round(((double)qhi(self) * 57.29577951308232), nDigit) % 360.0;
+			result = Round(((double)VectorAngleY(self) * 57.29577951308232), nDigit) % 360.0;
 		}
 		else
 		{
-			result = 360.0 - -Round(((double)qhi(self) * 57.29577951308232), nDigit) % 360.0;
+			result = 360.0 - -Round(((double)VectorAngleY(self) * 57.29577951308232), nDigit) % 360.0;
 		}
 		return result;
 	}
@@ -837,13 +837,13 @@ internal partial class Module1
 	internal static unsafe double VectorAngleZDegrees(csVector* self, int nDigit)
 	{
 		double result;
-		if (Round(((double)qhk(self) * 57.29577951308232), nDigit) >= 0.0)
+		if (Round(((double)VectorAngleZ(self) * 57.29577951308232), nDigit) >= 0.0)
 		{
-			result = Round(((double)qhk(self) * 57.29577951308232), nDigit) % 360.0;
+			result = Round(((double)VectorAngleZ(self) * 57.29577951308232), nDigit) % 360.0;
 		}
 		else
 		{
-			result = 360.0 - -Round(((double)qhk(self) * 57.29577951308232), nDigit) % 360.0;
+			result = 360.0 - -Round(((double)VectorAngleZ(self) * 57.29577951308232), nDigit) % 360.0;
 		}
 		return result;
 	}
@@ -1019,7 +1019,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* CmdDataDeletingDestructor(cCmdData* self, uint flags)
 	{
-		qna(self);
+		CmdDataDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 64uL);
@@ -1043,7 +1043,7 @@ internal partial class Module1
 
 	internal static unsafe void* MaterialSteelDeletingDestructor(cCmdMaterialSteel* self, uint flags)
 	{
-		qnp(self);
+		CmdMaterialSteelDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 80uL);
@@ -1077,7 +1077,7 @@ internal partial class Module1
 
 	internal static unsafe void* LicenceDeletingDestructor(cCmdLicence* self, uint flags)
 	{
-		qoe(self);
+		CmdLicenceDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 88uL);
@@ -1099,7 +1099,7 @@ internal partial class Module1
 
 	internal static unsafe void* GenerateLoadCombDeletingDestructor(cCmdGenerateLoadComb* self, uint flags)
 	{
-		qpa(self);
+		CmdGenerateLoadCombDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 136uL);
@@ -1145,7 +1145,7 @@ internal partial class Module1
 
 	internal static unsafe void* InfoUICommandListDeletingDestructor(cInfoUICommandList* self, uint flags)
 	{
-		qre(self);
+		InfoUICommandListDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 88uL);
@@ -1155,7 +1155,7 @@ internal partial class Module1
 
 	internal static unsafe void* UICommandDeletingDestructor(cCmdUICommand* self, uint flags)
 	{
-		ygb(self);
+		CmdUICommandDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 96uL);
@@ -1165,7 +1165,7 @@ internal partial class Module1
 
 	internal static unsafe void* OpenCspiFileDeletingDestructor(cCmdOpenCSPIFile* self, uint flags)
 	{
-		qrx(self);
+		CmdOpenCSPIFileDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 48uL);
@@ -1175,7 +1175,7 @@ internal partial class Module1
 
 	internal static unsafe void* PushLogDeletingDestructor(cCmdPushLog* self, uint flags)
 	{
-		qsc(self);
+		CmdPushLogDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 48uL);
@@ -1185,7 +1185,7 @@ internal partial class Module1
 
 	internal static unsafe void* ProgressBarDeletingDestructor(cCmdProgressBar* self, uint flags)
 	{
-		qsh(self);
+		CmdProgressBarDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 88uL);
@@ -1195,7 +1195,7 @@ internal partial class Module1
 
 	internal static unsafe void* MessageBoxDeletingDestructor(cCmdMessageBox* self, uint flags)
 	{
-		qsm(self);
+		CmdMessageBoxDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 64uL);
@@ -1239,7 +1239,7 @@ internal partial class Module1
 
 	internal static unsafe void* AttribBaseDeletingDestructor(cCmdDBAttribBase* self, uint flags)
 	{
-		yga(self);
+		CmdDBAttribBaseDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 104uL);
@@ -1249,7 +1249,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBAddDeletingDestructor(cCmdDBAdd* self, uint flags)
 	{
-		qvt(self);
+		CmdDBAddDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 144uL);
@@ -1259,7 +1259,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBModifyDeletingDestructor(cCmdDBModify* self, uint flags)
 	{
-		yfz(self);
+		CmdDBModifyDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 120uL);
@@ -1269,7 +1269,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBDeleteDeletingDestructor(cCmdDBDelete* self, uint flags)
 	{
-		yfy(self);
+		CmdDBDeleteDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 104uL);
@@ -1279,7 +1279,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBBatchDeletingDestructor(cCmdDBBatch* self, uint flags)
 	{
-		InfoDBBatchDestruct(self);
+		CmdDBBatchDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 136uL);
@@ -1289,7 +1289,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBMoveToSubModelDeletingDestructor(cCmdDBMoveToSubModel* self, uint flags)
 	{
-		yfv(self);
+		CmdDBMoveToSubModelDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 88uL);
@@ -1299,7 +1299,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBImportDeletingDestructor(cCmdDBImport* self, uint flags)
 	{
-		yfu(self);
+		CmdDBImportDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 64uL);
@@ -1309,7 +1309,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBImportDataDeletingDestructor(cCmdDBImportData* self, uint flags)
 	{
-		yft(self);
+		CmdDBImportDataDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 88uL);
@@ -1319,7 +1319,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBGetModelDataFromFileDeletingDestructor(cCmdDBGetModelDataFromFile* self, uint flags)
 	{
-		yfs(self);
+		CmdDBGetModelDataFromFileDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 56uL);
@@ -1329,7 +1329,7 @@ internal partial class Module1
 
 	internal static unsafe void* DBExportDeletingDestructor(cCmdDBExport* self, uint flags)
 	{
-		yfr(self);
+		CmdDBExportDestruct(self);
 		if ((flags & 1) != 0)
 		{
 			delete((void*)self, 80uL);

@@ -83,43 +83,43 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qna(cCmdData* p0);
+    internal static extern unsafe void CmdDataDestruct(cCmdData* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qnp(cCmdMaterialSteel* p0);
+    internal static extern unsafe void CmdMaterialSteelDestruct(cCmdMaterialSteel* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qoe(cCmdLicence* p0);
+    internal static extern unsafe void CmdLicenceDestruct(cCmdLicence* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qpa(cCmdGenerateLoadComb* p0);
+    internal static extern unsafe void CmdGenerateLoadCombDestruct(cCmdGenerateLoadComb* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qre(cInfoUICommandList* p0);
+    internal static extern unsafe void InfoUICommandListDestruct(cInfoUICommandList* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qrx(cCmdOpenCSPIFile* p0);
+    internal static extern unsafe void CmdOpenCSPIFileDestruct(cCmdOpenCSPIFile* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qsc(cCmdPushLog* p0);
+    internal static extern unsafe void CmdPushLogDestruct(cCmdPushLog* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qsh(cCmdProgressBar* p0);
+    internal static extern unsafe void CmdProgressBarDestruct(cCmdProgressBar* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qsm(cCmdMessageBox* p0);
+    internal static extern unsafe void CmdMessageBoxDestruct(cCmdMessageBox* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qvt(cCmdDBAdd* p0);
+    internal static extern unsafe void CmdDBAddDestruct(cCmdDBAdd* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -467,15 +467,15 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qey(csSkin.t_ControlBase* p0, csSkin.t_ControlBase* p1);
+    internal static extern unsafe void SkinControlBaseCopyConstruct(csSkin.t_ControlBase* p0, csSkin.t_ControlBase* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qez(csSkin.t_ControlBase* p0);
+    internal static extern unsafe void SkinControlBaseDestruct(csSkin.t_ControlBase* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void qfa(csSkin.t_ControlBase* p0, csSkin.t_ControlBase* p1);
+    internal static extern unsafe void SkinControlBaseAssign(csSkin.t_ControlBase* p0, csSkin.t_ControlBase* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -547,15 +547,15 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe double qhg(csVector* p0);
+    internal static extern unsafe double VectorAngleX(csVector* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe double qhi(csVector* p0);
+    internal static extern unsafe double VectorAngleY(csVector* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe double qhk(csVector* p0);
+    internal static extern unsafe double VectorAngleZ(csVector* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]

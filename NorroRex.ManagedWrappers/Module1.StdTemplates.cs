@@ -2711,7 +2711,7 @@ internal partial class Module1
     {
         // Runs the string destructor on the start of the record, so the string part is assumed to sit
         // at offset 0.
-        ygt((csString*) a);
+        NativeStringDestroy((csString*) a);
         if (((int) A_0 & 1) != 0)
             delete((void*) a, 16UL);
         return (void*) a;

@@ -422,23 +422,23 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfr(cCmdDBExport* p0);
+    internal static extern unsafe void CmdDBExportDestruct(cCmdDBExport* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfs(cCmdDBGetModelDataFromFile* p0);
+    internal static extern unsafe void CmdDBGetModelDataFromFileDestruct(cCmdDBGetModelDataFromFile* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yft(cCmdDBImportData* p0);
+    internal static extern unsafe void CmdDBImportDataDestruct(cCmdDBImportData* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfu(cCmdDBImport* p0);
+    internal static extern unsafe void CmdDBImportDestruct(cCmdDBImport* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfv(cCmdDBMoveToSubModel* p0);
+    internal static extern unsafe void CmdDBMoveToSubModelDestruct(cCmdDBMoveToSubModel* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -450,19 +450,19 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void InfoDBBatchDestruct(cCmdDBBatch* p0);
+    internal static extern unsafe void CmdDBBatchDestruct(cCmdDBBatch* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfy(cCmdDBDelete* p0);
+    internal static extern unsafe void CmdDBDeleteDestruct(cCmdDBDelete* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yfz(cCmdDBModify* p0);
+    internal static extern unsafe void CmdDBModifyDestruct(cCmdDBModify* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void yga(cCmdDBAttribBase* p0);
+    internal static extern unsafe void CmdDBAttribBaseDestruct(cCmdDBAttribBase* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -470,7 +470,7 @@ internal partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void ygb(cCmdUICommand* p0);
+    internal static extern unsafe void CmdUICommandDestruct(cCmdUICommand* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -531,15 +531,15 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe csString* pvv(csString* p0, char* p1);
+    internal static extern unsafe csString* NativeStringConstruct(csString* p0, char* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void ygn(csRegistry* p0);
+    internal static extern unsafe void RegistryDestruct(csRegistry* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ygo(csLanguage* p0);
+    internal static extern unsafe void LanguageDestruct(csLanguage* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -560,19 +560,19 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe csString* pvv(csString* p0, csString* p1);
+    internal static extern unsafe csString* NativeStringConstruct(csString* p0, csString* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe csString* pvx(csString* p0, char* p1);
+    internal static extern unsafe csString* NativeStringAssign(csString* p0, char* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe csString* pvx(csString* p0, csString* p1);
+    internal static extern unsafe csString* NativeStringAssign(csString* p0, csString* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe csString* pvv(csString* p0);
+    internal static extern unsafe csString* NativeStringConstruct(csString* p0);
 
     /// <summary>
     /// There is no error signal. Text that is not a number gives 0, which looks the same as a real
@@ -604,7 +604,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ygt(csString* p0);
+    internal static extern unsafe void NativeStringDestroy(csString* p0);
 
     /// <summary>
     /// U2 passes the char as a single 16-bit UTF-16 unit. A character outside the Basic
@@ -616,7 +616,7 @@ internal partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe csString* pvx(csString* p0, sbyte* p1);
+    internal static extern unsafe csString* NativeStringAssign(csString* p0, sbyte* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]

@@ -1626,7 +1626,7 @@ namespace msclr.interop.details
 {
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     [NativeCppClass]
-    internal struct oo
+    internal struct char_buffer
     {
     }
 }
