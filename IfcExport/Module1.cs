@@ -527,8 +527,9 @@ internal unsafe partial class Module1
 
     internal static unsafe void StringMakeUpper(csString* self)
     {
-        // NativeStringCopyBeforeWrite is called first so the buffer is written only after it has been readied for in-place
-        // change; the +1 below counts the terminator that _wcsupr_s requires in its size.
+        // NativeStringCopyBeforeWrite is called first so the buffer is written only after it has
+        // been readied for in-place change; the +1 below counts the terminator that _wcsupr_s
+        // requires in its size.
         NativeStringCopyBeforeWrite(self);
         ulong size = StringGetDataLength(self) + 1ul;
         _wcsupr_s(*(char**)self, size);

@@ -4,11 +4,11 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Destroys a native object through CmdDBExportDataReqDestruct and then, only when bit 0 of flags is set, frees its 88
-    /// bytes of storage. The object pointer is returned either way. With flags 0 the object is torn
-    /// down but its storage stays, which is needed for objects living in arrays or inside other
-    /// objects. Every release routine below works the same way, and the size passed to delete must
-    /// match the size of its own type.
+    /// Destroys a native object through CmdDBExportDataReqDestruct and then, only when bit 0 of
+    /// flags is set, frees its 88 bytes of storage. The object pointer is returned either way. With
+    /// flags 0 the object is torn down but its storage stays, which is needed for objects living in
+    /// arrays or inside other objects. Every release routine below works the same way, and the size
+    /// passed to delete must match the size of its own type.
     /// </summary>
     internal static void* CmdDBExportDataReqDeletingDestructor(cCmdDBExportDataReq* obj, uint flags)
     {
@@ -77,9 +77,9 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Copies the shared cCommBase part from source into obj through CommBaseAssign and returns obj so calls
-    /// can be chained. Only that base part is copied, so this type must add no fields of its own.
-    /// CmdOptionExportDlgAssign does the same thing.
+    /// Copies the shared cCommBase part from source into obj through CommBaseAssign and returns obj
+    /// so calls can be chained. Only that base part is copied, so this type must add no fields of
+    /// its own. CmdOptionExportDlgAssign does the same thing.
     /// </summary>
     internal static cCmdOptionExportDlg* CmdOptionExportDlgCopyConstruct(cCmdOptionExportDlg* obj, cCmdOptionExportDlg* source)
     {
@@ -209,7 +209,8 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Copies only the cCommBase part, as CmdOptionExportDlgCopyConstruct does; CmdGetSectionBanksAssign is the same.
+    /// Copies only the cCommBase part, as CmdOptionExportDlgCopyConstruct does;
+    /// CmdGetSectionBanksAssign is the same.
     /// </summary>
     internal static cCmdGetSectionBanks* CmdGetSectionBanksCopyConstruct(cCmdGetSectionBanks* obj, cCmdGetSectionBanks* source)
     {
@@ -537,7 +538,8 @@ internal unsafe partial class Module1
         return obj;
     }
     /// <summary>
-    /// Copies only the cCommBase part, as CmdOptionExportDlgCopyConstruct does; CmdGeomGetGeometryListAssign is the same.
+    /// Copies only the cCommBase part, as CmdOptionExportDlgCopyConstruct does;
+    /// CmdGeomGetGeometryListAssign is the same.
     /// </summary>
     internal static cCmdGeomGetGeometryList* CmdGeomGetGeometryListCopyConstruct(cCmdGeomGetGeometryList* obj, cCmdGeomGetGeometryList* source)
     {
@@ -724,7 +726,8 @@ internal unsafe partial class Module1
         CmdDBBatchDestruct((cCmdDBBatch*)obj);
     }
     /// <summary>
-    /// Copies through CmdDBBatchAssign on the cCmdDBBatch part and returns obj; InfoDBBatchAssign is the same.
+    /// Copies through CmdDBBatchAssign on the cCmdDBBatch part and returns obj; InfoDBBatchAssign
+    /// is the same.
     /// </summary>
     internal static cInfoDBBatch* InfoDBBatchCopyConstruct(cInfoDBBatch* obj, cInfoDBBatch* source)
     {
@@ -1102,7 +1105,8 @@ internal unsafe partial class Module1
         }
     }
     /// <summary>
-    /// Like DBSecDraft_PlateSegmentDeletingDestructor, this uses an unaligned size of 164 bytes that must track the struct.
+    /// Like DBSecDraft_PlateSegmentDeletingDestructor, this uses an unaligned size of 164 bytes
+    /// that must track the struct.
     /// </summary>
     internal static void* DBSecDraft_Edge_StiffenerDeletingDestructor(t_DBSecDraft_Edge_Stiffener* obj, uint flags)
     {
@@ -1213,7 +1217,8 @@ internal unsafe partial class Module1
         return (sbyte*)buffer;
     }
     /// <summary>
-    /// Returns the buffer in the first field and keeps ownership with the object, unlike DetachBuffer.
+    /// Returns the buffer in the first field and keeps ownership with the object, unlike
+    /// DetachBuffer.
     /// </summary>
     internal static sbyte* GetBuffer(msclr.interop.details.char_buffer* obj)
     {
@@ -1229,8 +1234,8 @@ internal unsafe partial class Module1
     }
     /// <summary>
     /// Stores a new buffer of _size bytes from yha in the first field, overwriting any earlier
-    /// pointer without freeing it, so call this only on an empty object or after DetachBuffer has taken the
-    /// old buffer.
+    /// pointer without freeing it, so call this only on an empty object or after DetachBuffer has
+    /// taken the old buffer.
     /// </summary>
     internal static msclr.interop.details.char_buffer* AllocateBuffer(msclr.interop.details.char_buffer* obj, ulong _size)
     {

@@ -388,7 +388,7 @@ internal partial class Module1
 
 	internal static unsafe int StringCompareNoCase(csString* self, char* lpsz)
 	{
-		// This compares the CmdIntersectVoronoiCellsDeletingDestructor buffers directly. Both strings must be null-terminated. The sign
+		// This compares the raw buffers directly. Both strings must be null-terminated. The sign
 		// of the result orders the strings, and 0 means equal ignoring case.
 		return _wcsicmp((char*)(void*)(*(long*)self), lpsz);
 	}
@@ -799,8 +799,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The value from VectorAngleX is converted from radians to degrees (180/pi) and rounded to nDigit
-	/// places. It is then folded into the range 0 to 360.
+	/// The value from VectorAngleX is converted from radians to degrees (180/pi) and rounded to
+	/// nDigit places. It is then folded into the range 0 to 360.
 	/// </summary>
 	internal static unsafe double VectorAngleXDegrees(csVector* self, int nDigit)
 	{
@@ -951,7 +951,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The 16 CmdIntersectVoronoiCellsDeletingDestructor bytes of the UUID start at the object itself. The size is fixed at 16 whether it
+	/// The 16 raw bytes of the UUID start at the object itself. The size is fixed at 16 whether it
 	/// is asked of the type or of an instance.
 	/// </summary>
 	internal static unsafe byte* UuidData(uuid* self)
@@ -1227,7 +1227,7 @@ internal partial class Module1
 
 	internal static unsafe void AttribSetValue(cCmdDBAttribBase* self, t_Attrs nType, csString* val)
 	{
-		// Only the CmdIntersectVoronoiCellsDeletingDestructor character buffer is passed on. The string must stay alive and unchanged
+		// Only the raw character buffer is passed on. The string must stay alive and unchanged
 		// until qvh returns.
 		qvh(self, nType, (char*)(*(long*)val));
 	}

@@ -93,8 +93,9 @@ unsafe partial class Module1
     [SecuritySafeCritical]
     internal static void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* _Module)
     {
-        // The message is stored before InitializeDefaultDomainCore runs. If InitializeDefaultDomainCore throws, InitializeModule reports this text
-        // through GetFailureMessage.
+        // The message is stored before InitializeDefaultDomainCore runs. If
+        // InitializeDefaultDomainCore throws, InitializeModule reports this text through
+        // GetFailureMessage.
         SetFailureMessage((gcroot*)_Module, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomainCore();
     }
@@ -122,8 +123,8 @@ unsafe partial class Module1
         // plu is cleared only after _exit_callback returns. If the callback throws, the flag
         // stays set.
         plu = false;
-        // _cexit runs only while s_needsCexit is set. Clearing s_needsCexit afterwards keeps a repeated call
-        // from running it a second time.
+        // _cexit runs only while s_needsCexit is set. Clearing s_needsCexit afterwards keeps a
+        // repeated call from running it a second time.
         if (s_needsCexit)
         {
             _cexit();
@@ -140,12 +141,13 @@ unsafe partial class Module1
     [PrePrepareMethod]
     internal static void OnProcessExit(object sender, EventArgs args)
     {
-        // Runs at most once per reset. Only the first caller sees s_processExitHandled change from 0 to 1, and
-        // ResetProcessExitHandled sets it back to 0. s_processInitialized must also be nonzero.
+        // Runs at most once per reset. Only the first caller sees s_processExitHandled change from
+        // 0 to 1, and ResetProcessExitHandled sets it back to 0. s_processInitialized must also be
+        // nonzero.
         if (s_processInitialized != 0 && Interlocked.Exchange(ref s_processExitHandled, 1) == 0)
         {
-            // s_moduleReferenceCount counts loads. Only the call that brings it to zero runs UninitializePerProcess, after the app
-            // exit callback.
+            // s_moduleReferenceCount counts loads. Only the call that brings it to zero runs
+            // UninitializePerProcess, after the app exit callback.
             bool destroy = Interlocked.Decrement(ref s_moduleReferenceCount) == 0;
             RunAppExitCallbacks();
             if (destroy)
@@ -197,9 +199,9 @@ unsafe partial class Module1
     internal static void InitializeModule(CrtImplementationDetails.LanguageSupport* _Module)
     {
         bool needsManagedUninit = false;
-        // The increment and the flag are set inside a finally block of an empty try. A thread
-        // abort therefore cannot land between them, and the failure path decrements s_moduleReferenceCount
-        // exactly when it was incremented.
+        // The increment and the flag are set inside a finally block of an empty try. A thread abort
+        // therefore cannot land between them, and the failure path decrements
+        // s_moduleReferenceCount exactly when it was incremented.
         RuntimeHelpers.PrepareConstrainedRegions();
         try {
             SetFailureMessage((gcroot*)_Module, "The C++ module failed to load.\n");
@@ -307,8 +309,8 @@ unsafe partial class Module1
     [SecurityCritical]
     internal static void AddUninitializedStateReference()
     {
-        // The first entry creates the lock object and resets s_uninitializedStateRefCount to 0 before counting, so the
-        // count starts at 1.
+        // The first entry creates the lock object and resets s_uninitializedStateRefCount to 0
+        // before counting, so the count starts at 1.
         if (!IsUninitializedStateCreated())
         {
             SetUninitializedStateHandle(new object());
@@ -321,7 +323,8 @@ unsafe partial class Module1
     [DebuggerStepThrough]
     internal static void ReleaseUninitializedStateReference()
     {
-        // DestroyUninitializedState runs when s_uninitializedStateRefCount returns to 0. Every AddUninitializedStateReference must be paired with one
+        // DestroyUninitializedState runs when s_uninitializedStateRefCount returns to 0. Every
+        // AddUninitializedStateReference must be paired with one
         // ReleaseUninitializedStateReference, or DestroyUninitializedState runs early or never.
         s_uninitializedStateRefCount = s_uninitializedStateRefCount - 1;
         if (s_uninitializedStateRefCount == 0)
@@ -334,8 +337,8 @@ unsafe partial class Module1
     [DebuggerStepThrough]
     internal static void EnterUninitializedStateLock()
     {
-        // Requires GetUninitializedStateObject() to be non-null. LockUninitializedState and UnlockUninitializedState check IsUninitializedStateCreated
-        // first.
+        // Requires GetUninitializedStateObject() to be non-null. LockUninitializedState and
+        // UnlockUninitializedState check IsUninitializedStateCreated first.
         Monitor.Enter(GetUninitializedStateObject());
     }
 
@@ -399,8 +402,8 @@ unsafe partial class Module1
         int _InitResult = 0;
         if (InitializeHelper())
         {
-            // 256 bytes hold 32 eight-byte entries, which matches __exit_list_size_m = 32. The pointer is stored
-            // only in encoded form.
+            // 256 bytes hold 32 eight-byte entries, which matches __exit_list_size_m = 32. The
+            // pointer is stored only in encoded form.
             IntPtr sentinel = Marshal.AllocHGlobal(256);
             __onexitbegin_m = (delegate*<void>*)EncodePointer(sentinel.ToPointer());
             // Begin and end start equal, so the exit list begins empty.
@@ -444,8 +447,8 @@ unsafe partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        // CrtImplementationDetails.ThisModule is used only to reach the module that contains this code, which is where
-        // method tokens are resolved.
+        // CrtImplementationDetails.ThisModule is used only to reach the module that contains this
+        // code, which is where method tokens are resolved.
         return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 

@@ -1178,7 +1178,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copies the pointer value as a CmdIntersectVoronoiCellsDeletingDestructor 8-byte word. No string data is duplicated, so both slots
+    /// Copies the pointer value as a raw 8-byte word. No string data is duplicated, so both slots
     /// then refer to the same characters.
     /// </summary>
     internal static unsafe void vrp(std.aaq* __unnamed000, sbyte** _Ptr, sbyte** a)
@@ -1187,7 +1187,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Sizes a CmdIntersectVoronoiCellsDeletingDestructor allocation by request. Requests of 0x1000 (4096) bytes or more go to wxb,
+    /// Sizes a raw allocation by request. Requests of 0x1000 (4096) bytes or more go to wxb,
     /// smaller non-zero requests go to new, and a zero-byte request returns null without
     /// allocating. Callers must accept null for a zero count.
     /// </summary>
