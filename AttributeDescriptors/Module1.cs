@@ -1713,7 +1713,7 @@ internal partial class Module1
         float result;
         // The arithmetic is done in double and only the final value is narrowed back to float.
         double value = p_f;
-        result = (float)(value - (int)(value / 360d) * 360);
+        result = (float)(value - (float)((int)(value / 360d) * 360));
         if (result >= 0f)
         {
             return result;

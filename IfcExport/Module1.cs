@@ -716,7 +716,7 @@ internal unsafe partial class Module1
         double value = p_f;
         // The cast to int truncates toward zero, so the remainder keeps the sign of the input: 725
         // gives 5, -30 gives -30 before the correction below.
-        result = (float)(value - (int)(value / 360d) * 360);
+        result = (float)(value - (float)((int)(value / 360d) * 360));
         if (result >= 0f)
         {
             return result;
