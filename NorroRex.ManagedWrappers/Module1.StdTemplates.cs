@@ -482,7 +482,7 @@ internal unsafe partial class Module1
     /// what they point to. Two handles to equal but distinct nodes compare unequal.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool vlf(boost.multi_index.detail.pw* x, boost.multi_index.detail.pw* y)
+    internal static unsafe bool NodeHandleEquals(boost.multi_index.detail.pw* x, boost.multi_index.detail.pw* y)
     {
         return *(long*)x == *(long*)y;
     }
@@ -493,10 +493,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same handle-identity comparison as vlf: only the first 8 bytes are compared.
+    /// Same handle-identity comparison as NodeHandleEquals: only the first 8 bytes are compared.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool vlh(boost.multi_index.detail.pz* x, boost.multi_index.detail.pz* y)
+    internal static unsafe bool NodeHandleEquals(boost.multi_index.detail.pz* x, boost.multi_index.detail.pz* y)
     {
         return *(long*)x == *(long*)y;
     }
@@ -666,7 +666,7 @@ internal unsafe partial class Module1
     /// Same handle-identity comparison: only the first 8 bytes are compared.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool vmv(boost.multi_index.detail.wa* x, boost.multi_index.detail.wa* y)
+    internal static unsafe bool NodeHandleEquals(boost.multi_index.detail.wa* x, boost.multi_index.detail.wa* y)
     {
         return *(long*)x == *(long*)y;
     }
@@ -1713,7 +1713,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xdf(std.hs* a, std.hs* _Right)
+    internal static unsafe bool IteratorNotEquals(std.hs* a, std.hs* _Right)
     {
         // Iterator inequality: two iterators differ exactly when their stored node addresses differ.
         // Only the first 8 bytes take part in the comparison.
@@ -1729,7 +1729,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xdl(std.hu* a, std.hu* _Right)
+    internal static unsafe bool IteratorNotEquals(std.hu* a, std.hu* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1740,7 +1740,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xdr(std.hw* a, std.hw* _Right)
+    internal static unsafe bool IteratorNotEquals(std.hw* a, std.hw* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1751,7 +1751,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xdv(std.ip* a, std.ip* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ip* a, std.ip* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1762,7 +1762,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xdz(std.fm* a, std.fm* _Right)
+    internal static unsafe bool IteratorNotEquals(std.fm* a, std.fm* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1773,7 +1773,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xeg(std.hz* a, std.hz* _Right)
+    internal static unsafe bool IteratorNotEquals(std.hz* a, std.hz* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1784,7 +1784,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xek(std.ib* a, std.ib* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ib* a, std.ib* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1795,7 +1795,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xes(std.ie* a, std.ie* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ie* a, std.ie* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1806,7 +1806,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xey(std.ih* a, std.ih* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ih* a, std.ih* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1817,7 +1817,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xfc(std.ij* a, std.ij* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ij* a, std.ij* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1828,7 +1828,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xfk(std.il* a, std.il* _Right)
+    internal static unsafe bool IteratorNotEquals(std.il* a, std.il* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1863,7 +1863,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xgi(std.iz* a, std.iz* _Right)
+    internal static unsafe bool IteratorNotEquals(std.iz* a, std.iz* _Right)
     {
         return *(long*) a != *(long*) _Right;
     }
@@ -1895,13 +1895,13 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xgq(std.hs* a, std.hs* _Right)
+    internal static unsafe bool IteratorEquals(std.hs* a, std.hs* _Right)
     {
-        // Iterator equality, the exact complement of xdf, comparing the stored node addresses only.
+        // Iterator equality, the exact complement of IteratorNotEquals, comparing the stored node addresses only.
         return *(long*) a == *(long*) _Right;
     }
 
-    internal static unsafe ulong xgr(std.ox* a)
+    internal static unsafe ulong MaxSize(std.ox* a)
     {
         // Largest element count whose byte size still fits in 64 bits for this container's element
         // size. The value does not depend on the container, so a is not read.
@@ -1909,92 +1909,92 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xgs(std.hu* a, std.hu* _Right)
+    internal static unsafe bool IteratorEquals(std.hu* a, std.hu* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
-    internal static unsafe ulong xgt(std.oy* a)
+    internal static unsafe ulong MaxSize(std.oy* a)
     {
         return 576460752303423487UL;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xgu(std.hw* a, std.hw* _Right)
+    internal static unsafe bool IteratorEquals(std.hw* a, std.hw* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xgv(std.ip* a, std.ip* _Right)
+    internal static unsafe bool IteratorEquals(std.ip* a, std.ip* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xgw(std.fm* a, std.fm* _Right)
+    internal static unsafe bool IteratorEquals(std.fm* a, std.fm* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
-    internal static unsafe ulong xgx(std.pb* a)
+    internal static unsafe ulong MaxSize(std.pb* a)
     {
         return 576460752303423487UL;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xgy(std.hz* a, std.hz* _Right)
+    internal static unsafe bool IteratorEquals(std.hz* a, std.hz* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xgz(std.ib* a, std.ib* _Right)
+    internal static unsafe bool IteratorEquals(std.ib* a, std.ib* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
-    internal static unsafe ulong xha(std.pd* a)
+    internal static unsafe ulong MaxSize(std.pd* a)
     {
         // Maximum element count for a container whose elements are larger, so the bound is lower than
         // the usual one.
         return 256204778801521550UL;
     }
 
-    internal static unsafe ulong xhb(std.pe* a)
+    internal static unsafe ulong MaxSize(std.pe* a)
     {
         return 576460752303423487UL;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xhc(std.ie* a, std.ie* _Right)
+    internal static unsafe bool IteratorEquals(std.ie* a, std.ie* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
-    internal static unsafe ulong xhd(std.pf* a)
+    internal static unsafe ulong MaxSize(std.pf* a)
     {
         return 576460752303423487UL;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xhe(std.ih* a, std.ih* _Right)
+    internal static unsafe bool IteratorEquals(std.ih* a, std.ih* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xhf(std.ij* a, std.ij* _Right)
+    internal static unsafe bool IteratorEquals(std.ij* a, std.ij* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
-    internal static unsafe ulong xhg(std.pg* a)
+    internal static unsafe ulong MaxSize(std.pg* a)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhh(std.ph* a)
+    internal static unsafe ulong MaxSize(std.ph* a)
     {
         // Maximum count for a container with a larger element size than those returning
         // 576460752303423487.
@@ -2002,73 +2002,73 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xhi(std.il* a, std.il* _Right)
+    internal static unsafe bool IteratorEquals(std.il* a, std.il* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
-    internal static unsafe ulong xhj(std.pj* a)
+    internal static unsafe ulong MaxSize(std.pj* a)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhk(std.pk* a)
+    internal static unsafe ulong MaxSize(std.pk* a)
     {
         return 576460752303423487UL;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xhm(std.iz* a, std.iz* _Right)
+    internal static unsafe bool IteratorEquals(std.iz* a, std.iz* _Right)
     {
         return *(long*) a == *(long*) _Right;
     }
 
-    internal static unsafe ulong xho(std.wp* A_0)
+    internal static unsafe ulong MaxSize(std.wp* A_0)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhp(std.ws* A_0)
+    internal static unsafe ulong MaxSize(std.ws* A_0)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhq(std.wv* A_0)
+    internal static unsafe ulong MaxSize(std.wv* A_0)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhr(std.wy* A_0)
+    internal static unsafe ulong MaxSize(std.wy* A_0)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhs(std.xh* A_0)
+    internal static unsafe ulong MaxSize(std.xh* A_0)
     {
         return 256204778801521550UL;
     }
 
-    internal static unsafe ulong xht(std.xk* A_0)
+    internal static unsafe ulong MaxSize(std.xk* A_0)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhu(std.xn* A_0)
+    internal static unsafe ulong MaxSize(std.xn* A_0)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhv(std.xq* A_0)
+    internal static unsafe ulong MaxSize(std.xq* A_0)
     {
         return 576460752303423487UL;
     }
 
-    internal static unsafe ulong xhw(std.xt* A_0)
+    internal static unsafe ulong MaxSize(std.xt* A_0)
     {
         return 144115188075855871UL;
     }
 
-    internal static unsafe ulong xhx(std.xw* A_0)
+    internal static unsafe ulong MaxSize(std.xw* A_0)
     {
         return 576460752303423487UL;
     }
